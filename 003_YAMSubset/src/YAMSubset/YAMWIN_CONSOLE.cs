@@ -1,0 +1,236 @@
+using System;
+using System.Collections;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+
+namespace YAMWIN_CONSOLE
+{
+  internal class YAMWIN_CONSOLE
+  {
+    internal static ArrayList multiList1 = new ArrayList();
+    internal static Hug myHug = new Hug();
+    internal static PSNet_Files myPSNet_Files = (PSNet_Files) null;
+    internal static YAM_Part_subset myYAM_Part = (YAM_Part_subset) null;
+    internal static YAM_Bin_subset myYAM_Bin = (YAM_Bin_subset) null;
+    internal static string versionString = "";
+    internal static string vendorString = "";
+    internal static string partNumber = "";
+    internal static string prevPartNumber = "";
+    internal static string currentPN = "";
+    internal static string priceFile = "";
+    internal static string stockFile = "";
+    internal static string tempStr = "";
+    internal static string tempCostStr = "";
+    internal static string tempListStr = "";
+    internal static string showSS = "";
+    internal static string useBin = "No Record";
+    internal static string path = "c:\\ixvovo\\lookup.txt";
+    internal static int useQuantity = 0;
+    internal static int partCount = 1;
+    internal static int stackPointer = 0;
+
+    public virtual PSNet_Files PSNet_Files
+    {
+      get
+      {
+        return YAMWIN_CONSOLE.myPSNet_Files;
+      }
+    }
+
+    private static void addNoSSLines()
+    {
+      YAMWIN_CONSOLE.multiList1.Add((object) ("sD " + YAMWIN_CONSOLE.myYAM_Part.getDescription().Trim()));
+      YAMWIN_CONSOLE.multiList1.Add((object) ("sC " + YAMWIN_CONSOLE.myYAM_Part.get8CostPriceString().Remove(5, 1).Trim()));
+      YAMWIN_CONSOLE.multiList1.Add((object) ("sS " + YAMWIN_CONSOLE.myYAM_Part.get8ListPriceString().Remove(5, 1).Trim()));
+      YAMWIN_CONSOLE.multiList1.Add((object) ("sP " + PSNet_Files.get8CustomPriceString(YAMWIN_CONSOLE.myYAM_Part.getListPrice()).Remove(5, 1).Trim()));
+      YAMWIN_CONSOLE.multiList1.Add((object) ("sA $ " + PSNet_Files.get8CustomPriceString(YAMWIN_CONSOLE.myYAM_Part.getListPrice()).Trim()));
+      YAMWIN_CONSOLE.multiList1.Add((object) ("sB " + YAMWIN_CONSOLE.showSS + YAMWIN_CONSOLE.useBin));
+      YAMWIN_CONSOLE.multiList1.Add((object) ("sO " + YAMWIN_CONSOLE.useQuantity.ToString()));
+    }
+
+    private static void addNOPartNOBinLines()
+    {
+      YAMWIN_CONSOLE.multiList1.Add((object) "sC 0");
+      YAMWIN_CONSOLE.multiList1.Add((object) "sS 0");
+      YAMWIN_CONSOLE.multiList1.Add((object) "sP 0");
+      YAMWIN_CONSOLE.multiList1.Add((object) "sB No record");
+      YAMWIN_CONSOLE.multiList1.Add((object) "sO 0");
+    }
+
+    private static void popup()
+    {
+      string fileName = "c:\\ixvovo\\yamwin.exe";
+      try
+      {
+        Process.Start(fileName, YAMWIN_CONSOLE.currentPN);
+      }
+      catch (Exception ex)
+      {
+        Console.WriteLine("Unable to open program: yamwin.exe");
+        Console.WriteLine(ex.ToString());
+      }
+    }
+
+    private static void searchYAM()
+    {
+      YAMWIN_CONSOLE.currentPN = YAMWIN_CONSOLE.partNumber;
+      YAMWIN_CONSOLE.useBin = "No Record";
+      YAMWIN_CONSOLE.useQuantity = 0;
+      bool flag = false;
+      int num = 0;
+      YAMWIN_CONSOLE.showSS = "";
+      do
+      {
+        ++num;
+        YAMWIN_CONSOLE.myYAM_Part.setPartNumber(YAMWIN_CONSOLE.currentPN);
+        if (YAM_Part_subset.getPart(YAMWIN_CONSOLE.myYAM_Part))
+        {
+          YAMWIN_CONSOLE.myYAM_Bin.setPartNumber(YAMWIN_CONSOLE.myYAM_Part.getPartNumber());
+          if (YAM_Bin_subset.getPart(YAMWIN_CONSOLE.myYAM_Bin, false))
+          {
+            if (YAMWIN_CONSOLE.useBin.Equals("No Record"))
+              YAMWIN_CONSOLE.useBin = YAMWIN_CONSOLE.myYAM_Bin.getBin();
+            if ((int) YAMWIN_CONSOLE.myYAM_Bin.getQty() > 0 && YAMWIN_CONSOLE.useQuantity == 0)
+            {
+              YAMWIN_CONSOLE.useBin = YAMWIN_CONSOLE.myYAM_Bin.getBin();
+              YAMWIN_CONSOLE.useQuantity = (int) YAMWIN_CONSOLE.myYAM_Bin.getQty();
+            }
+          }
+          if (YAMWIN_CONSOLE.myYAM_Part.Superseded && num < 100)
+          {
+            YAMWIN_CONSOLE.currentPN = YAMWIN_CONSOLE.myYAM_Part.getSupersede();
+            YAMWIN_CONSOLE.showSS = "SS-->";
+          }
+          else
+          {
+            flag = true;
+            YAMWIN_CONSOLE.addNoSSLines();
+            if (File.Exists(YAMWIN_CONSOLE.path))
+            {
+              int num2 = File.GetLastWriteTime(YAMWIN_CONSOLE.path).CompareTo(DateTime.Now.AddSeconds(-3.0));
+              if (num2 > 0)
+              {
+                File.WriteAllText(YAMWIN_CONSOLE.path, YAMWIN_CONSOLE.currentPN);
+              }
+              else
+              {
+                File.WriteAllText(YAMWIN_CONSOLE.path, YAMWIN_CONSOLE.currentPN);
+                YAMWIN_CONSOLE.popup();
+              }
+            }
+            else
+            {
+              File.WriteAllText(YAMWIN_CONSOLE.path, YAMWIN_CONSOLE.currentPN);
+              YAMWIN_CONSOLE.popup();
+            }
+          }
+        }
+        else
+        {
+          flag = true;
+          YAMWIN_CONSOLE.myYAM_Part.init18(YAMWIN_CONSOLE.currentPN);
+          YAMWIN_CONSOLE.myYAM_Bin.setPartNumber(YAMWIN_CONSOLE.currentPN);
+          if (YAM_Bin_subset.getPart(YAMWIN_CONSOLE.myYAM_Bin, false))
+          {
+            YAMWIN_CONSOLE.multiList1.Add((object) "sC 0");
+            YAMWIN_CONSOLE.multiList1.Add((object) "sS 0");
+            YAMWIN_CONSOLE.multiList1.Add((object) "sP 0");
+            YAMWIN_CONSOLE.multiList1.Add((object) ("sB " + YAMWIN_CONSOLE.myYAM_Bin.getBin()));
+            YAMWIN_CONSOLE.multiList1.Add((object) ("sO " + YAMWIN_CONSOLE.myYAM_Bin.getQtyString()));
+          }
+          else
+          {
+            YAMWIN_CONSOLE.myYAM_Bin.init18(YAMWIN_CONSOLE.currentPN);
+            YAMWIN_CONSOLE.addNOPartNOBinLines();
+          }
+        }
+      }
+      while (!flag);
+    }
+
+    private static void Main(string[] args)
+    {
+      TcpListener tcpListener = (TcpListener) null;
+      try
+      {
+        int port = 13000;
+        IPAddress localaddr = IPAddress.Parse("127.0.0.1");
+        tcpListener = new TcpListener(localaddr, port);
+        tcpListener.Start();
+        byte[] buffer = new byte[256];
+        string str1 = (string) null;
+        Console.WriteLine("Listening on IP address 127.0.0.1    Port 13000");
+        File.WriteAllText(YAMWIN_CONSOLE.path, "555-555-0100");
+        while (true)
+        {
+          Console.Write("Waiting for a connection... ");
+          TcpClient tcpClient = tcpListener.AcceptTcpClient();
+          str1 = (string) null;
+          NetworkStream stream = tcpClient.GetStream();
+          int length;
+          while ((length = stream.Read(buffer, 0, buffer.Length)) != 0)
+          {
+            str1 = Encoding.ASCII.GetString(buffer, 0, length);
+            YAMWIN_CONSOLE.multiList1.Clear();
+            string str2 = "\r";
+            string str3 = "\n";
+            YAMWIN_CONSOLE.versionString = str1.Substring(str1.LastIndexOf("$V ") + 3, 15);
+            if (YAMWIN_CONSOLE.versionString.IndexOf(str2) != -1)
+              YAMWIN_CONSOLE.versionString = YAMWIN_CONSOLE.versionString.Remove(YAMWIN_CONSOLE.versionString.IndexOf(str2));
+            if (YAMWIN_CONSOLE.versionString.IndexOf(str3) != -1)
+              YAMWIN_CONSOLE.versionString = YAMWIN_CONSOLE.versionString.Remove(YAMWIN_CONSOLE.versionString.IndexOf(str3));
+            YAMWIN_CONSOLE.multiList1.Add((object) ("$V " + YAMWIN_CONSOLE.versionString));
+            if (str1.Contains("sI "))
+            {
+              YAMWIN_CONSOLE.vendorString = str1.Substring(str1.LastIndexOf("SE ") + 3, 15);
+              if (YAMWIN_CONSOLE.vendorString.IndexOf(str2) != -1)
+                YAMWIN_CONSOLE.vendorString = YAMWIN_CONSOLE.vendorString.Remove(YAMWIN_CONSOLE.vendorString.IndexOf(str2));
+              if (YAMWIN_CONSOLE.vendorString.IndexOf(str3) != -1)
+                YAMWIN_CONSOLE.vendorString = YAMWIN_CONSOLE.vendorString.Remove(YAMWIN_CONSOLE.vendorString.IndexOf(str3));
+              YAMWIN_CONSOLE.multiList1.Add((object) ("SE " + YAMWIN_CONSOLE.vendorString));
+              YAMWIN_CONSOLE.partNumber = str1.Substring(str1.LastIndexOf("sI ") + 3, 15);
+              if (YAMWIN_CONSOLE.partNumber.IndexOf(str2) != -1)
+                YAMWIN_CONSOLE.partNumber = YAMWIN_CONSOLE.partNumber.Remove(YAMWIN_CONSOLE.partNumber.IndexOf(str2));
+              if (YAMWIN_CONSOLE.partNumber.IndexOf(str3) != -1)
+                YAMWIN_CONSOLE.partNumber = YAMWIN_CONSOLE.partNumber.Remove(YAMWIN_CONSOLE.partNumber.IndexOf(str3));
+              YAMWIN_CONSOLE.multiList1.Add((object) ("sI " + YAMWIN_CONSOLE.partNumber));
+              Console.WriteLine("Connected!  " + YAMWIN_CONSOLE.partNumber);
+              YAMWIN_CONSOLE.myPSNet_Files = new PSNet_Files("Yamaha");
+              YAMWIN_CONSOLE.priceFile = PSNet_Files.DevString + PSNet_Files.PriceName;
+              YAMWIN_CONSOLE.stockFile = PSNet_Files.DevString + PSNet_Files.StockName;
+              YAMWIN_CONSOLE.myYAM_Part = new YAM_Part_subset();
+              YAM_Part_subset.setFileName(YAMWIN_CONSOLE.priceFile);
+              YAM_Part_subset.openFile();
+              YAMWIN_CONSOLE.myYAM_Bin = new YAM_Bin_subset();
+              YAM_Bin_subset.setFileName(YAMWIN_CONSOLE.stockFile);
+              YAM_Bin_subset.openFile();
+              YAMWIN_CONSOLE.searchYAM();
+              YAM_Part_subset.closeFile();
+              YAM_Bin_subset.closeFile();
+            }
+            YAMWIN_CONSOLE.multiList1.Add((object) "QUIT");
+            for (int index = 0; index < YAMWIN_CONSOLE.multiList1.Count; ++index)
+            {
+              byte[] bytes = Encoding.ASCII.GetBytes(YAMWIN_CONSOLE.multiList1[index].ToString() + "\n");
+              stream.Write(bytes, 0, bytes.Length);
+            }
+          }
+          tcpClient.Close();
+        }
+      }
+      catch (SocketException ex)
+      {
+        Console.WriteLine("SocketException: {0}", (object) ex);
+      }
+      finally
+      {
+        tcpListener.Stop();
+      }
+      Console.WriteLine("\nHit enter to continue...");
+      Console.Read();
+    }
+  }
+}

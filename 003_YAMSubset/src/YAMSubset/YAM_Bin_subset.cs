@@ -1,0 +1,929 @@
+using System;
+using System.IO;
+using System.Text;
+
+public class YAM_Bin_subset
+{
+  private static ASCIIEncoding ascii = new ASCIIEncoding();
+  private static FileStream myFileStream;
+  private static string myFileName;
+  private static long myFilePointer = 0L;
+  private static int RecordLength = 153;
+  private static byte[] byteRec = new byte[YAM_Bin_subset.RecordLength];
+  private static byte[] outBytes = new byte[2];
+  private static MemoryStream myMemoryStream = new MemoryStream(YAM_Bin_subset.byteRec);
+  private static BinaryReader myBinaryReader = new BinaryReader((Stream) YAM_Bin_subset.myMemoryStream);
+  private static string str;
+  private string PartNumber;
+  private string Bin;
+  private string Info;
+  private float AvgCost;
+  private short Qty;
+  private short[] Year = new short[10];
+  private DateTime LastUpdate;
+  private short Min;
+  private short Max;
+  private short OrderQty;
+  private string PO;
+  private string OrderDate;
+
+  public virtual string ShortBin
+  {
+    set
+    {
+      this.Bin = value.PadRight(6);
+    }
+  }
+
+  public virtual string ShortInfo
+  {
+    set
+    {
+      this.Info = value.PadRight(75);
+    }
+  }
+
+  public virtual byte[] AvgCostBytes
+  {
+    get
+    {
+      return Hug.FloatToBytes(this.AvgCost);
+    }
+  }
+
+  public virtual string AvgCostString
+  {
+    get
+    {
+      return string.Format("{0,3:F2}", (object) this.AvgCost);
+    }
+    set
+    {
+      this.AvgCost = float.Parse(value.Trim());
+    }
+  }
+
+  public virtual string QtyString
+  {
+    get
+    {
+      return this.Qty.ToString();
+    }
+    set
+    {
+      this.Qty = short.Parse(value.Trim());
+    }
+  }
+
+  public virtual byte[] QtyBytes
+  {
+    get
+    {
+      return Hug.Int16ToBytes(this.Qty);
+    }
+  }
+
+  public virtual string YTDString
+  {
+    get
+    {
+      return this.Year[0].ToString();
+    }
+  }
+
+  public virtual short YTD
+  {
+    get
+    {
+      return this.Year[0];
+    }
+    set
+    {
+      this.Year[0] = value;
+    }
+  }
+
+  public virtual byte[] YearBytes
+  {
+    get
+    {
+      byte[] numArray1 = new byte[20];
+      byte[] numArray2 = new byte[2];
+      for (int index = 0; index <= 9; ++index)
+      {
+        numArray2 = Hug.Int16ToBytes(this.Year[index]);
+        numArray1[index * 2] = numArray2[0];
+        numArray1[index * 2 + 1] = numArray2[1];
+      }
+      return numArray1;
+    }
+  }
+
+  public virtual byte[] LastUpdateBytes
+  {
+    get
+    {
+      byte[] numArray = new byte[4];
+      int num1 = this.LastUpdate.Second;
+      int num2 = this.LastUpdate.Minute;
+      int num3 = this.LastUpdate.Hour;
+      int num4 = this.LastUpdate.Day;
+      int num5 = this.LastUpdate.Month;
+      int num6 = this.LastUpdate.Year - 1980;
+      numArray[3] = (byte) ((num6 << 1) + (num5 >> 3));
+      numArray[2] = (byte) (((num5 & 7) << 5) + num4);
+      numArray[1] = (byte) ((num3 << 3) + (num2 >> 3));
+      numArray[0] = (byte) (((num2 & 7) << 5) + (num1 >> 1));
+      return numArray;
+    }
+  }
+
+  public virtual string LastUpdateString
+  {
+    get
+    {
+      return this.LastUpdate.ToString("MM/dd/yyyy HH:mm:ss");
+    }
+    set
+    {
+      this.LastUpdate = new DateTime(int.Parse(value.Substring(6, 4)), int.Parse(value.Substring(0, 2)), int.Parse(value.Substring(3, 2)), int.Parse(value.Substring(11, 2)), int.Parse(value.Substring(14, 2)), int.Parse(value.Substring(17, 2)));
+    }
+  }
+
+  public virtual string MinString
+  {
+    get
+    {
+      return this.Min.ToString();
+    }
+    set
+    {
+      this.Min = short.Parse(value.Trim());
+    }
+  }
+
+  public virtual byte[] MinBytes
+  {
+    get
+    {
+      return Hug.Int16ToBytes(this.Min);
+    }
+  }
+
+  public virtual string MaxString
+  {
+    get
+    {
+      return this.Max.ToString();
+    }
+    set
+    {
+      this.Max = short.Parse(value.Trim());
+    }
+  }
+
+  public virtual byte[] MaxBytes
+  {
+    get
+    {
+      return Hug.Int16ToBytes(this.Max);
+    }
+  }
+
+  public virtual string OrderQtyString
+  {
+    get
+    {
+      return this.OrderQty.ToString();
+    }
+    set
+    {
+      this.OrderQty = short.Parse(value.Trim());
+    }
+  }
+
+  public virtual byte[] OrderQtyBytes
+  {
+    get
+    {
+      return Hug.Int16ToBytes(this.OrderQty);
+    }
+  }
+
+  public virtual string ShortPO
+  {
+    set
+    {
+      this.PO = value.PadRight(8);
+    }
+  }
+
+  public virtual string ShortOrderDate
+  {
+    set
+    {
+      this.OrderDate = value.PadRight(8);
+    }
+  }
+
+  internal YAM_Bin_subset()
+  {
+    this.init18("                  ");
+  }
+
+  internal YAM_Bin_subset(YAM_Bin_subset inYAM_Bin_subset)
+  {
+    this.PartNumber = inYAM_Bin_subset.PartNumber;
+    this.Bin = inYAM_Bin_subset.Bin;
+    this.Info = inYAM_Bin_subset.Info;
+    this.AvgCost = inYAM_Bin_subset.AvgCost;
+    this.Qty = inYAM_Bin_subset.Qty;
+    for (int index = 0; index < 10; ++index)
+      this.Year[index] = inYAM_Bin_subset.Year[index];
+    this.LastUpdate = new DateTime(inYAM_Bin_subset.LastUpdate.Ticks);
+    this.Min = inYAM_Bin_subset.Min;
+    this.Max = inYAM_Bin_subset.Max;
+    this.OrderQty = inYAM_Bin_subset.OrderQty;
+    this.PO = inYAM_Bin_subset.PO;
+    this.OrderDate = inYAM_Bin_subset.OrderDate;
+  }
+
+  public static void copy(YAM_Bin_subset inYAM_Bin_subset, YAM_Bin_subset copyYAM_Bin_subset)
+  {
+    copyYAM_Bin_subset.PartNumber = inYAM_Bin_subset.PartNumber;
+    copyYAM_Bin_subset.Bin = inYAM_Bin_subset.Bin;
+    copyYAM_Bin_subset.Info = inYAM_Bin_subset.Info;
+    copyYAM_Bin_subset.AvgCost = inYAM_Bin_subset.AvgCost;
+    copyYAM_Bin_subset.Qty = inYAM_Bin_subset.Qty;
+    for (int index = 0; index < 10; ++index)
+      copyYAM_Bin_subset.Year[index] = inYAM_Bin_subset.Year[index];
+    copyYAM_Bin_subset.LastUpdate = new DateTime(inYAM_Bin_subset.LastUpdate.Ticks);
+    copyYAM_Bin_subset.Min = inYAM_Bin_subset.Min;
+    copyYAM_Bin_subset.Max = inYAM_Bin_subset.Max;
+    copyYAM_Bin_subset.OrderQty = inYAM_Bin_subset.OrderQty;
+    copyYAM_Bin_subset.PO = inYAM_Bin_subset.PO;
+    copyYAM_Bin_subset.OrderDate = inYAM_Bin_subset.OrderDate;
+  }
+
+  public static void setFileName(string inFileName)
+  {
+    YAM_Bin_subset.myFileName = inFileName;
+  }
+
+  public static void openFile()
+  {
+    try
+    {
+      YAM_Bin_subset.myFileStream = new FileStream(YAM_Bin_subset.myFileName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, (int) YAM_Bin_subset.RecordLength);
+    }
+    catch (IOException ex)
+    {
+      Console.Out.WriteLine("YAM_Bin_subset file open error");
+    }
+  }
+
+  public static void createFile()
+  {
+    try
+    {
+      YAM_Bin_subset.myFileStream = new FileStream(YAM_Bin_subset.myFileName, FileMode.Create, FileAccess.ReadWrite, FileShare.ReadWrite, 168);
+    }
+    catch (IOException ex)
+    {
+      Console.Out.WriteLine("YAM_Bin_subset file creation error");
+    }
+  }
+
+  public static void closeFile()
+  {
+    try
+    {
+      YAM_Bin_subset.myFileStream.Close();
+    }
+    catch (IOException ex)
+    {
+      Console.Out.WriteLine("YAM_Bin_subset file close failed, maybe the file was already closed.");
+    }
+  }
+
+  public static bool getPart(YAM_Bin_subset inPartRec, bool inUpdateFilePointer)
+  {
+    string str = inPartRec.getPartNumber();
+    string s = "                  ";
+    long num1 = 0L;
+    long num2 = -1L;
+    long num3 = YAM_Bin_subset.NumRecords();
+    bool flag = false;
+    while (!flag && num3 > 0L)
+    {
+      num1 = num2 + (num3 + 1L) / 2L;
+      YAM_Bin_subset.RecordSeek(num1);
+      s = YAM_Bin_subset.ReadPartNumber();
+      int num4 = Hug.ASCIICompare(s, str);
+      if (num4 == 0)
+      {
+        flag = true;
+        YAM_Bin_subset.RecordSeek(num1);
+        YAM_Bin_subset.ReadPart(inPartRec);
+      }
+      else if (num4 < 0)
+      {
+        num3 -= num1 - num2;
+        num2 = num1;
+      }
+      else
+        num3 = num1 - num2 - 1L;
+    }
+    if (inUpdateFilePointer)
+      YAM_Bin_subset.myFilePointer = num1;
+    return flag;
+  }
+
+  public static bool savePart(YAM_Bin_subset inPartRec)
+  {
+    inPartRec.timeStamp();
+    return YAM_Bin_subset.savePartWithoutTimestamp(inPartRec);
+  }
+
+  public static bool savePartWithoutTimestamp(YAM_Bin_subset inPartRec)
+  {
+    string str = inPartRec.getPartNumber();
+    string s = "             ";
+    long num1 = 0L;
+    long num2 = -1L;
+    long num3 = YAM_Bin_subset.NumRecords();
+    bool flag = false;
+    int num4 = -1;
+    while (!flag && num3 > 0L)
+    {
+      num1 = num2 + (num3 + 1L) / 2L;
+      YAM_Bin_subset.RecordSeek(num1);
+      s = YAM_Bin_subset.ReadPartNumber();
+      num4 = Hug.ASCIICompare(s, str);
+      if (num4 == 0)
+      {
+        flag = true;
+        YAM_Bin_subset.RecordSeek(num1);
+        YAM_Bin_subset.WritePart(inPartRec);
+      }
+      else if (num4 < 0)
+      {
+        num3 -= num1 - num2;
+        num2 = num1;
+      }
+      else
+        num3 = num1 - num2 - 1L;
+    }
+    if (!flag)
+    {
+      if (num4 < 0)
+        ++num1;
+      YAM_Bin_subset yamBinSubset = new YAM_Bin_subset();
+      for (long index = YAM_Bin_subset.NumRecords() - 1L; index >= num1; --index)
+      {
+        YAM_Bin_subset.RecordSeek(index);
+        YAM_Bin_subset.ReadPart(yamBinSubset);
+        YAM_Bin_subset.WritePart(yamBinSubset);
+      }
+      YAM_Bin_subset.RecordSeek(num1);
+      YAM_Bin_subset.WritePart(inPartRec);
+    }
+    return flag;
+  }
+
+  public static string getFirstPartNumber()
+  {
+    YAM_Bin_subset.myFilePointer = 1L;
+    YAM_Bin_subset.RecordSeek(YAM_Bin_subset.myFilePointer);
+    return YAM_Bin_subset.ReadPartNumber();
+  }
+
+  public static string getPrevPartNumber()
+  {
+    if (YAM_Bin_subset.myFilePointer > 1L)
+      --YAM_Bin_subset.myFilePointer;
+    YAM_Bin_subset.RecordSeek(YAM_Bin_subset.myFilePointer);
+    return YAM_Bin_subset.ReadPartNumber();
+  }
+
+  public static string getLastPartNumber()
+  {
+    YAM_Bin_subset.myFilePointer = YAM_Bin_subset.NumRecords() - 2L;
+    YAM_Bin_subset.RecordSeek(YAM_Bin_subset.myFilePointer);
+    return YAM_Bin_subset.ReadPartNumber();
+  }
+
+  public static string getNextPartNumber()
+  {
+    if (YAM_Bin_subset.myFilePointer < YAM_Bin_subset.NumRecords() - 2L)
+      ++YAM_Bin_subset.myFilePointer;
+    YAM_Bin_subset.RecordSeek(YAM_Bin_subset.myFilePointer);
+    return YAM_Bin_subset.ReadPartNumber();
+  }
+
+  public static void getPart(YAM_Bin_subset inPartRec, int index)
+  {
+    YAM_Bin_subset.RecordSeek((long) index);
+    YAM_Bin_subset.ReadPart(inPartRec);
+  }
+
+  public static string getPartNumberByIndex(int index)
+  {
+    YAM_Bin_subset.RecordSeek((long) index);
+    return YAM_Bin_subset.ReadPartNumber();
+  }
+
+  public static byte[] getBinSort(int index)
+  {
+    YAM_Bin_subset.RecordSeek((long) index);
+    byte[] buffer = new byte[24];
+    try
+    {
+      YAM_Bin_subset.myFileStream.Read(buffer, 0, 24);
+    }
+    catch (IOException ex)
+    {
+      Console.Out.WriteLine("YAM Read error");
+    }
+    return buffer;
+  }
+
+  private static void RecordSeek(long seekPos)
+  {
+    try
+    {
+      YAM_Bin_subset.myFileStream.Seek(seekPos * (long) YAM_Bin_subset.RecordLength, SeekOrigin.Begin);
+    }
+    catch (IOException ex)
+    {
+      Console.Out.WriteLine("YAM_Bin_subset RecordSeek error");
+    }
+  }
+
+  private static void ByteSeek(long seekPos)
+  {
+    try
+    {
+      YAM_Bin_subset.myFileStream.Seek(seekPos, SeekOrigin.Begin);
+    }
+    catch (IOException ex)
+    {
+      Console.Out.WriteLine("YAM_Bin_subset ByteSeek error");
+    }
+  }
+
+  public static long NumRecords()
+  {
+    long num = 0L;
+    try
+    {
+      num = YAM_Bin_subset.myFileStream.Length / (long) YAM_Bin_subset.RecordLength;
+    }
+    catch (IOException ex)
+    {
+      Console.Out.WriteLine("YAM_Bin_subset RecordLength error");
+    }
+    return num;
+  }
+
+  private static long NumBytes()
+  {
+    long num = 0L;
+    try
+    {
+      num = YAM_Bin_subset.myFileStream.Length;
+    }
+    catch (IOException ex)
+    {
+      Console.Out.WriteLine("YAM_Bin_subset ByteLength error");
+    }
+    return num;
+  }
+
+  private static void ReadPart(YAM_Bin_subset inPartBuf)
+  {
+    try
+    {
+      YAM_Bin_subset.myFileStream.Read(YAM_Bin_subset.byteRec, 0, YAM_Bin_subset.RecordLength);
+    }
+    catch (IOException ex)
+    {
+      Console.Out.WriteLine("YAM_Bin_subset ReadLn error");
+    }
+    YAM_Bin_subset.str = YAM_Bin_subset.ascii.GetString(YAM_Bin_subset.byteRec, 0, YAM_Bin_subset.RecordLength);
+    inPartBuf.setPartNumber(YAM_Bin_subset.str.Substring(0, 18));
+    inPartBuf.setBin(YAM_Bin_subset.str.Substring(18, 6));
+    inPartBuf.setInfo(YAM_Bin_subset.str.Substring(24, 75));
+    inPartBuf.setAvgCost(Hug.BytesToFloat(YAM_Bin_subset.byteRec[99], YAM_Bin_subset.byteRec[100], YAM_Bin_subset.byteRec[101], YAM_Bin_subset.byteRec[102], YAM_Bin_subset.byteRec[103], YAM_Bin_subset.byteRec[104]));
+    YAM_Bin_subset.myMemoryStream.Seek(105L, SeekOrigin.Begin);
+    inPartBuf.setQty(YAM_Bin_subset.myBinaryReader.ReadInt16());
+    inPartBuf.setYear(0, YAM_Bin_subset.myBinaryReader.ReadInt16());
+    inPartBuf.setYear(1, YAM_Bin_subset.myBinaryReader.ReadInt16());
+    inPartBuf.setYear(2, YAM_Bin_subset.myBinaryReader.ReadInt16());
+    inPartBuf.setYear(3, YAM_Bin_subset.myBinaryReader.ReadInt16());
+    inPartBuf.setYear(4, YAM_Bin_subset.myBinaryReader.ReadInt16());
+    inPartBuf.setYear(5, YAM_Bin_subset.myBinaryReader.ReadInt16());
+    inPartBuf.setYear(6, YAM_Bin_subset.myBinaryReader.ReadInt16());
+    inPartBuf.setYear(7, YAM_Bin_subset.myBinaryReader.ReadInt16());
+    inPartBuf.setYear(8, YAM_Bin_subset.myBinaryReader.ReadInt16());
+    inPartBuf.setYear(9, YAM_Bin_subset.myBinaryReader.ReadInt16());
+    inPartBuf.setLastUpdateFromBytes(YAM_Bin_subset.byteRec[127], YAM_Bin_subset.byteRec[128], YAM_Bin_subset.byteRec[129], YAM_Bin_subset.byteRec[130]);
+    YAM_Bin_subset.myMemoryStream.Seek(131L, SeekOrigin.Begin);
+    inPartBuf.setMin(YAM_Bin_subset.myBinaryReader.ReadInt16());
+    inPartBuf.setMax(YAM_Bin_subset.myBinaryReader.ReadInt16());
+    inPartBuf.setOrderQty(YAM_Bin_subset.myBinaryReader.ReadInt16());
+    inPartBuf.setPO(YAM_Bin_subset.str.Substring(137, 8));
+    inPartBuf.setOrderDate(YAM_Bin_subset.str.Substring(145, 8));
+  }
+
+  public static void WritePart(YAM_Bin_subset inPartBuf)
+  {
+    try
+    {
+      YAM_Bin_subset.myFileStream.Write(YAM_Bin_subset.ascii.GetBytes(inPartBuf.getPartNumber()), 0, 18);
+      YAM_Bin_subset.myFileStream.Write(YAM_Bin_subset.ascii.GetBytes(inPartBuf.getBin()), 0, 6);
+      YAM_Bin_subset.myFileStream.Write(YAM_Bin_subset.ascii.GetBytes(inPartBuf.getInfo()), 0, 75);
+      YAM_Bin_subset.myFileStream.Write(inPartBuf.AvgCostBytes, 0, 6);
+      YAM_Bin_subset.myFileStream.Write(inPartBuf.QtyBytes, 0, 2);
+      YAM_Bin_subset.myFileStream.Write(inPartBuf.YearBytes, 0, 20);
+      YAM_Bin_subset.myFileStream.Write(inPartBuf.LastUpdateBytes, 0, 4);
+      YAM_Bin_subset.myFileStream.Write(inPartBuf.MinBytes, 0, 2);
+      YAM_Bin_subset.myFileStream.Write(inPartBuf.MaxBytes, 0, 2);
+      YAM_Bin_subset.myFileStream.Write(inPartBuf.OrderQtyBytes, 0, 2);
+      YAM_Bin_subset.myFileStream.Write(YAM_Bin_subset.ascii.GetBytes(inPartBuf.getPO()), 0, 8);
+      YAM_Bin_subset.myFileStream.Write(YAM_Bin_subset.ascii.GetBytes(inPartBuf.getOrderDate()), 0, 8);
+    }
+    catch (IOException ex)
+    {
+      Console.Out.WriteLine("YAM_Bin_subset Write error");
+    }
+  }
+
+  public static void Flush()
+  {
+    YAM_Bin_subset.myFileStream.Flush();
+  }
+
+  private static string ReadPartNumber()
+  {
+    try
+    {
+      YAM_Bin_subset.myFileStream.Read(YAM_Bin_subset.byteRec, 0, 18);
+    }
+    catch (IOException ex)
+    {
+      Console.Out.WriteLine("YAM_Bin_subset ReadLn error");
+    }
+    YAM_Bin_subset.str = YAM_Bin_subset.ascii.GetString(YAM_Bin_subset.byteRec, 0, 18);
+    return YAM_Bin_subset.str;
+  }
+
+  public virtual void init18(string inPartNumber)
+  {
+    this.PartNumber = inPartNumber;
+    this.Bin = "      ";
+    this.Info = "                                                                           ";
+    this.AvgCost = 0.0f;
+    this.Qty = (short) 0;
+    this.Year[0] = (short) 0;
+    this.Year[1] = (short) 0;
+    this.Year[2] = (short) 0;
+    this.Year[3] = (short) 0;
+    this.Year[4] = (short) 0;
+    this.Year[5] = (short) 0;
+    this.Year[6] = (short) 0;
+    this.Year[7] = (short) 0;
+    this.Year[8] = (short) 0;
+    this.Year[9] = (short) 0;
+    this.LastUpdate = new DateTime(1980, 1, 1, 1, 1, 1);
+    this.Min = (short) 0;
+    this.Max = (short) 0;
+    this.OrderQty = (short) 0;
+    this.PO = "        ";
+    this.OrderDate = "        ";
+  }
+
+  public virtual string getPartNumber()
+  {
+    return this.PartNumber;
+  }
+
+  public virtual string get15PartNumber()
+  {
+    return this.PartNumber.Substring(0, 15);
+  }
+
+  public virtual void setPartNumber(string inPartNumber)
+  {
+    this.PartNumber = inPartNumber.PadRight(18);
+  }
+
+  public virtual string getBin()
+  {
+    return this.Bin;
+  }
+
+  public virtual void setBin(string inBin)
+  {
+    this.Bin = inBin;
+  }
+
+  public virtual string getInfo()
+  {
+    return this.Info;
+  }
+
+  public virtual void setInfo(string inInfo)
+  {
+    this.Info = inInfo;
+  }
+
+  public virtual float getAvgCost()
+  {
+    return this.AvgCost;
+  }
+
+  public virtual string get8AvgCostString()
+  {
+    return string.Format("{0,8:F2}", (object) this.getAvgCost());
+  }
+
+  public virtual void setAvgCost(float inAvgCost)
+  {
+    this.AvgCost = inAvgCost;
+  }
+
+  public virtual void recalculateAverageCost(short inQty, float inCost)
+  {
+    if ((int) this.Qty <= 0)
+    {
+      this.AvgCost = inCost;
+    }
+    else
+    {
+      this.AvgCost = (this.AvgCost * (float) this.Qty + inCost * (float) inQty) / (float) ((int) this.Qty + (int) inQty);
+    }
+  }
+
+  public virtual string getQtyString()
+  {
+    return string.Format("{0}", (object) this.Qty).PadRight(5);
+  }
+
+  public virtual string get4QtyString()
+  {
+    return string.Format("{0,4}", (object) this.Qty);
+  }
+
+  public virtual string get5QtyString()
+  {
+    return string.Format("{0,5}", (object) this.Qty);
+  }
+
+  public virtual short getQty()
+  {
+    return this.Qty;
+  }
+
+  public virtual void setQty(short inQty)
+  {
+    this.Qty = inQty;
+  }
+
+  public virtual string getYearString(int inYear)
+  {
+    return this.Year[inYear].ToString();
+  }
+
+  public virtual string getYTDString()
+  {
+    return string.Format("{0}", (object) this.Year[0]);
+  }
+
+  public virtual string get4YTDString()
+  {
+    return string.Format("{0,4}", (object) this.Year[0]);
+  }
+
+  public virtual string get5YTDString()
+  {
+    return string.Format("{0,5}", (object) this.Year[0]);
+  }
+
+  public virtual string get4YearString(int inYear)
+  {
+    return string.Format("{0,4}", (object) this.Year[inYear]);
+  }
+
+  public virtual string get5YearString(int inYear)
+  {
+    return string.Format("{0,5}", (object) this.Year[inYear]);
+  }
+
+  public virtual short getYear(int inYear)
+  {
+    return this.Year[inYear];
+  }
+
+  public virtual short[] getYear()
+  {
+    return this.Year;
+  }
+
+  public virtual void setYear(short[] inYear)
+  {
+    this.Year = inYear;
+  }
+
+  public virtual void setYear(int inSlot, short inYTD)
+  {
+    this.Year[inSlot] = inYTD;
+  }
+
+  public virtual void setYearString(int inSlot, string inYTD)
+  {
+    this.Year[inSlot] = short.Parse(inYTD.Trim());
+  }
+
+  public virtual DateTime getLastUpdate()
+  {
+    return this.LastUpdate;
+  }
+
+  public virtual void setLastUpdate(DateTime inLastUpdate)
+  {
+    this.LastUpdate = inLastUpdate;
+  }
+
+  public virtual void timeStamp()
+  {
+    this.LastUpdate = DateTime.Now;
+  }
+
+  public virtual string getPODateString(string myDateString)
+  {
+    DateTime now = DateTime.Now;
+    myDateString = now.ToString("yyMMdd");
+    myDateString = myDateString + DateTime.Now.TimeOfDay.ToString();
+    myDateString = myDateString.Remove(myDateString.IndexOf(":", 5), 1);
+    myDateString = myDateString.Remove(myDateString.IndexOf(":", 5), 1);
+    myDateString = myDateString.Substring(0, 12) + DateTime.Now.TimeOfDay.Milliseconds.ToString().Substring(0, 2);
+    return myDateString;
+  }
+
+  public virtual void setLastUpdateFromBytes(byte byte0, byte byte1, byte byte2, byte byte3)
+  {
+    int num1 = (int) byte3 >> 1;
+    int num2 = ((int) byte3 & 1) << 3 | (int) byte2 >> 5;
+    int num3 = (int) byte2 & 31;
+    int num4 = (int) byte1 >> 3;
+    int num5 = ((int) byte1 & 7) << 3 | (int) byte0 >> 5;
+    int num6 = ((int) byte0 & 31) << 1;
+    try
+    {
+      this.LastUpdate = new DateTime(num1 + 1980, num2, num3, num4, num5, num6);
+    }
+    catch (ArgumentOutOfRangeException ex)
+    {
+      this.LastUpdate = DateTime.Now;
+    }
+  }
+
+  public virtual string getMinString()
+  {
+    return string.Format("{0}", (object) this.Min);
+  }
+
+  public virtual string get4MinString()
+  {
+    return string.Format("{0,4}", (object) this.Min);
+  }
+
+  public virtual string get5MinString()
+  {
+    return string.Format("{0,5}", (object) this.Min);
+  }
+
+  public virtual short getMin()
+  {
+    return this.Min;
+  }
+
+  public virtual void setMin(short inMin)
+  {
+    this.Min = inMin;
+  }
+
+  public virtual string getMaxString()
+  {
+    return string.Format("{0}", (object) this.Max);
+  }
+
+  public virtual string get4MaxString()
+  {
+    return string.Format("{0,4}", (object) this.Max);
+  }
+
+  public virtual string get5MaxString()
+  {
+    return string.Format("{0,5}", (object) this.Max);
+  }
+
+  public virtual short getMax()
+  {
+    return this.Max;
+  }
+
+  public virtual void setMax(short inMax)
+  {
+    this.Max = inMax;
+  }
+
+  public virtual string getOrderQtyString()
+  {
+    return string.Format("{0}", (object) this.OrderQty);
+  }
+
+  public virtual string get4OrderQtyString()
+  {
+    return string.Format("{0,4}", (object) this.OrderQty);
+  }
+
+  public virtual string get5OrderQtyString()
+  {
+    return string.Format("{0,5}", (object) this.OrderQty);
+  }
+
+  public virtual short getOrderQty()
+  {
+    return this.OrderQty;
+  }
+
+  public virtual void setOrderQty(short inOrderQty)
+  {
+    this.OrderQty = inOrderQty;
+  }
+
+  public virtual string getPO()
+  {
+    return this.PO;
+  }
+
+  public virtual void setPO(string inPO)
+  {
+    this.PO = inPO;
+  }
+
+  public virtual string getOrderDate()
+  {
+    return this.OrderDate;
+  }
+
+  public virtual void setOrderDate(string inOrderDate)
+  {
+    this.OrderDate = inOrderDate;
+  }
+
+  public override string ToString()
+  {
+    return this.getPartNumber() + " " + this.getBin() + " " + this.getInfo() + " " + this.get8AvgCostString() + " " + this.get5QtyString() + " " + this.get5YearString(0) + " " + this.get5YearString(1) + " " + this.get5YearString(2) + " " + this.get5YearString(3) + " " + this.get5YearString(4) + " " + this.get5YearString(5) + " " + this.get5YearString(6) + " " + this.get5YearString(7) + " " + this.get5YearString(8) + " " + this.get5YearString(9) + " " + this.LastUpdateString + " " + this.get5MinString() + " " + this.get5MaxString() + " " + this.get5OrderQtyString() + " " + this.getPO() + " " + this.getOrderDate();
+  }
+
+  public bool Equals(YAM_Bin_subset inYAM_Bin_subset)
+  {
+    bool flag = true;
+    if (this.PartNumber != inYAM_Bin_subset.PartNumber)
+      flag = false;
+    else if (this.Bin != inYAM_Bin_subset.Bin)
+      flag = false;
+    else if (this.Info != inYAM_Bin_subset.Info)
+      flag = false;
+    else if ((double) this.AvgCost != (double) inYAM_Bin_subset.AvgCost)
+      flag = false;
+    else if ((int) this.Qty != (int) inYAM_Bin_subset.Qty)
+      flag = false;
+    else if (this.LastUpdate.Ticks != inYAM_Bin_subset.LastUpdate.Ticks)
+      flag = false;
+    else if ((int) this.Min != (int) inYAM_Bin_subset.Min)
+      flag = false;
+    else if ((int) this.Max != (int) inYAM_Bin_subset.Max)
+      flag = false;
+    else if ((int) this.OrderQty != (int) inYAM_Bin_subset.OrderQty)
+      flag = false;
+    else if (this.PO != inYAM_Bin_subset.PO)
+      flag = false;
+    else if (this.OrderDate != inYAM_Bin_subset.OrderDate)
+    {
+      flag = false;
+    }
+    else
+    {
+      for (int index = 0; index < 10; ++index)
+      {
+        if ((int) this.Year[index] != (int) inYAM_Bin_subset.Year[index])
+          flag = false;
+      }
+    }
+    return flag;
+  }
+}
