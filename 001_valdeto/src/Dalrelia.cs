@@ -549,7 +549,7 @@ internal class Dalrelia
 				}
 				if (myM17_Part.Superseded && x < 100)
 				{
-					currentPN = parseMER(myM17_Part.get9Supersede());
+					currentPN = parseMER(myM17_Part.get9Supersede()).Substring(4);
 					showSS = showSSStr;
 				}
 				else
@@ -723,12 +723,6 @@ internal class Dalrelia
 						useBin = myHON_Bin.getBin();
 						useQuantity = myHON_Bin.getQty();
 					}
-					found = true;
-					multiList1.Add("sC " + getCostPriceString);
-					multiList1.Add("sS " + getListPriceString);
-					multiList1.Add("sP " + MultiCode);
-					multiList1.Add("sB " + showSS + useBin);
-					multiList1.Add("sO " + useQuantity.ToString());
 				}
 				if (myHON_Part.Superseded && x < 100)
 				{

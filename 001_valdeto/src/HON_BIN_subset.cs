@@ -1,8 +1,6 @@
 using System;
 using System.Text;
 using System.IO;
-using Dalrelia;
-using lbbsnetlib;
 
 public class HON_Bin_subset
 {
