@@ -621,7 +621,7 @@ internal class Dalrelia
 			{
 				found = true;
 				mySEA_Part.init25(currentPN);
-				mySEA_Bin.setPartNumber(currentPN);
+				mySEA_Bin.setPartNumber(currentPN.PadRight(25));
 				if (SEA_Bin_subset.getPart(mySEA_Bin, false))
 				{
 					multiList1.Add("sC 0");
@@ -680,7 +680,7 @@ internal class Dalrelia
 			{
 				found = true;
 				mySUZ_Part.init15(currentPN);
-				mySUZ_Bin.setPartNumber(currentPN);
+				mySUZ_Bin.setPartNumber(currentPN.PadRight(15));
 				if (SUZ_Bin_subset.getPart(mySUZ_Bin, false))
 				{
 					multiList1.Add("sC 0");
@@ -739,7 +739,7 @@ internal class Dalrelia
 			{
 				found = true;
 				myHON_Part.init15(currentPN);
-				myHON_Bin.setPartNumber(currentPN);
+				myHON_Bin.setPartNumber(currentPN.PadRight(15));
 				if (HON_Bin_subset.getPart(myHON_Bin, false))
 				{
 					multiList1.Add("sC 0");
@@ -804,7 +804,7 @@ internal class Dalrelia
 			{
 				found = true;
 				myVO9_Part.init15(currentPN);
-				myVO9_Bin.setPartNumber(currentPN);
+				myVO9_Bin.setPartNumber(currentPN.PadRight(15));
 				if (VO9_Bin_subset.getPart(myVO9_Bin, false))
 				{
 					multiList1.Add("sC 0");
