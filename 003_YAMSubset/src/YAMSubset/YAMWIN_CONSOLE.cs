@@ -45,8 +45,8 @@ namespace YAMWIN_CONSOLE
       YAMWIN_CONSOLE.multiList1.Add((object) ("sD " + YAMWIN_CONSOLE.myYAM_Part.getDescription().Trim()));
       YAMWIN_CONSOLE.multiList1.Add((object) ("sC " + YAMWIN_CONSOLE.myYAM_Part.get8CostPriceString().Remove(5, 1).Trim()));
       YAMWIN_CONSOLE.multiList1.Add((object) ("sS " + YAMWIN_CONSOLE.myYAM_Part.get8ListPriceString().Remove(5, 1).Trim()));
-      YAMWIN_CONSOLE.multiList1.Add((object) ("sP " + PSNet_Files.get8CustomPriceString(YAMWIN_CONSOLE.myYAM_Part.getListPrice()).Remove(5, 1).Trim()));
-      YAMWIN_CONSOLE.multiList1.Add((object) ("sA $ " + PSNet_Files.get8CustomPriceString(YAMWIN_CONSOLE.myYAM_Part.getListPrice()).Trim()));
+      YAMWIN_CONSOLE.multiList1.Add((object) ("sP " + PSNet_Files.get8CustomPriceString(YAMWIN_CONSOLE.myYAM_Part.getListPrice())));
+      YAMWIN_CONSOLE.multiList1.Add((object) ("sA $ " + string.Format("{0,8:F2}", PSNet_Files.getCustomPrice(YAMWIN_CONSOLE.myYAM_Part.getListPrice())).Trim()));
       YAMWIN_CONSOLE.multiList1.Add((object) ("sB " + YAMWIN_CONSOLE.showSS + YAMWIN_CONSOLE.useBin));
       YAMWIN_CONSOLE.multiList1.Add((object) ("sO " + YAMWIN_CONSOLE.useQuantity.ToString()));
     }
