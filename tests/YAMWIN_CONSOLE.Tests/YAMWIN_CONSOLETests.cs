@@ -1,0 +1,66 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Sockets;
+using System.Text;
+using Xunit;
+
+public class YAMWIN_CONSOLETests
+{
+    const string Data = "../../../../../001_valdeto/example/data/";
+
+    // Plays the catalog: one connection, the $V, SE, sI lines with each value padded to the 15 characters the server reads.
+    static string[] lookUp(string part)
+    {
+        using (var client = new TcpClient("127.0.0.1", 13000))
+        {
+            var stream = client.GetStream();
+            var request = Encoding.ASCII.GetBytes(string.Format("$V {0,-15}\r\nSE {1,-15}\r\nsI {2,-15}\r\n", "1.0", "YMA", part));
+            stream.Write(request, 0, request.Length);
+            var answer = "";
+            var buffer = new byte[1024];
+            while (!answer.EndsWith("QUIT\n"))
+            {
+                int n = stream.Read(buffer, 0, buffer.Length);
+                if (n == 0) break;
+                answer += Encoding.ASCII.GetString(buffer, 0, n);
+            }
+            return answer.TrimEnd('\n').Split('\n');
+        }
+    }
+
+    [Fact]
+    public void AnswersYamahaLookupsOverTcp()
+    {
+        var work = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        Directory.CreateDirectory(work);
+        var data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, Data);
+        foreach (var name in new[] { "yamprice.txt", "yamstock.txt" })
+            File.Copy(Path.Combine(data, name), Path.Combine(work, "C:\\Ixvovo\\" + name));
+        File.WriteAllText(Path.Combine(work, "C:\\Ixvovo\\PartSmart_in.txt"), "");
+        var start = new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "YAMWIN_CONSOLE.exe") + "\"")
+        {
+            WorkingDirectory = work, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardInput = true
+        };
+        start.EnvironmentVariables["HOME"] = work;
+        var server = Process.Start(start);
+        try
+        {
+            Assert.Equal("Listening on IP address 127.0.0.1    Port 13000", server.StandardOutput.ReadLine());
+
+            Assert.Equal(new[] { "$V 1.0            ", "SE YMA            ", "sI 90430-08003-00 ", "sD GASKET", "sC 066", "sS 110",
+                "sP 210", "sA $ 2.10", "sB SS-->B2    ", "sO 5", "QUIT" }, lookUp("90430-08003-00"));
+            Assert.Equal("90430-08020-00    ", File.ReadAllText(Path.Combine(work, "c:\\ixvovo\\lookup.txt")));
+
+            Assert.Equal(new[] { "$V 1.0            ", "SE YMA            ", "sI 99999-99999-99 ", "sC 0", "sS 0",
+                "sP 0", "sB No record", "sO 0", "QUIT" }, lookUp("99999-99999-99"));
+            Assert.False(server.HasExited);
+        }
+        finally
+        {
+            if (!server.HasExited) server.Kill();
+            server.WaitForExit();
+            Directory.Delete(work, true);
+        }
+    }
+}
