@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace YAMWIN
-{
     public partial class YAM_GUI : Form
     {
         private void InitializeComponent()
@@ -1204,7 +1202,7 @@ namespace YAMWIN
             // 
             this.menuItemHelpIxvovoWeb.Index = 2;
             this.menuItemHelpIxvovoWeb.Text = "Ixvovo on the web (www.dealer-web.example)";
-            this.menuItemHelpIxvovoWeb.Click += new EventHandler(this.menuItemHelpBranoFen_click);
+            this.menuItemHelpIxvovoWeb.Click += new EventHandler(this.menuItemHelpHugWeb_click);
             // 
             // menuItemHelpSeldelin
             // 
@@ -1462,4 +1460,4 @@ namespace YAMWIN
             this.PerformLayout();
         }
     }
-}
+

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Collections;
 using System.Diagnostics;
 using System.Drawing.Printing;
-using YAMWIN;
 
 public partial class YAM_GUI : Form
 // This class both interprets incoming keystrokes and
@@ -381,7 +380,7 @@ public partial class YAM_GUI : Form
                     }
                     header[2] = center80(title);
                     header[3] = center80(DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss"));
-                    header[4] = "Price Date: " + YAMWIN.YAM.PriceFileDate() +
+                    header[4] = "Price Date: " + YAM.PriceFileDate() +
                                 "                                Price Count:" +
                                 YAM.PriceFileCount() + " Part numbers";
                     header[5] = "Stock Date: " + YAM.StockFileDate() +
@@ -476,7 +475,7 @@ public partial class YAM_GUI : Form
                 }
                 header[2] = center80(title);
                 header[3] = center80(DateTime.Now.ToString("MM/dd/yyyy HH:mm:ss"));
-                header[4] = "Price Date: " + YAMWIN.YAM.PriceFileDate() +
+                header[4] = "Price Date: " + YAM.PriceFileDate() +
                             "                                Price Count:" + YAM.PriceFileCount() +
                             " Part numbers";
                 header[5] = "Stock Date: " + YAM.StockFileDate() +

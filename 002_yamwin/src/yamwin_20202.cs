@@ -368,6 +368,14 @@ public class YAM_SortBinComparer : System.Collections.IComparer
 	}
 }
 
+public class YAM_PartComparer : System.Collections.IComparer
+{
+	public virtual int Compare(System.Object x, System.Object y)
+	{
+		return Hug.ASCIICompare((byte[]) x, (byte[]) y, 4, 18);
+	}
+}
+
 public class YAM_InverComparer: System.Collections.IComparer
 {
 	public virtual int Compare(System.Object x, System.Object y)

@@ -4,7 +4,7 @@ using System.IO;
 public class YAM_Bin_subset
 {
     private static System.Text.ASCIIEncoding ascii = new System.Text.ASCIIEncoding();
-    private static FileStream myFileStream;
+    protected static FileStream myFileStream;
     private static long myFilePointer = 0;
     private static string myFileName;
     private static int RecordLength = 153;

@@ -239,6 +239,13 @@ public partial class YAM_GUI : System.Windows.Forms.Form
       }
    }
 
+   // The main entry point for the application; args[0] is a part number to look up.
+   [STAThread]
+   static void Main(string[] args)
+   {
+      Application.Run(new YAM_GUI(args));
+   }
+
    //Clean up any resources being used.
    protected override void Dispose(bool disposing)
    {
@@ -342,7 +349,7 @@ public partial class YAM_GUI : System.Windows.Forms.Form
    internal System.Windows.Forms.MenuItem UtilitiesPrefixes;
    internal System.Windows.Forms.MenuItem menuItemFileSetup;
    internal System.Windows.Forms.MenuItem menuItemFileEdit;
-   internal System.Windows.Forms.MenuItem menuItemHelpHug911;
+   internal System.Windows.Forms.MenuItem menuItemHelpSeldelin;
    internal System.Windows.Forms.MenuItem menuItemPictures;
    internal System.Windows.Forms.MenuItem menuItemViewPictures;
    internal System.Windows.Forms.MenuItem menuItemViewCropPictureWindows;

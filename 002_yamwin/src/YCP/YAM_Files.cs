@@ -427,8 +427,8 @@ using Microsoft.Win32;
                 if (dirName.Length < 1) {
                     dirName = devString;
                 }
-                if (!dirName.EndsWith("\\")) {
-                    dirName += "\\";
+                if (!dirName.EndsWith(Path.DirectorySeparatorChar.ToString())) {
+                    dirName += Path.DirectorySeparatorChar;
                 }
                 RegKey.SetValue(myRegDataFileRootStr, dirName);
                 writeRegistry(RegKey);

@@ -5,9 +5,6 @@ using Microsoft.Win32;
 
 public partial class YAM_GUI : System.Windows.Forms.Form
 {
-	private System.Windows.Forms.MenuItem menuItemStockSortDesc;
-	private System.Windows.Forms.MenuItem menuItemPriceSortDesc;
-    private System.Windows.Forms.MenuItem menuItemImageValidate;
 
 
 	private void YAM_GUI_move(object source, System.EventArgs e)
