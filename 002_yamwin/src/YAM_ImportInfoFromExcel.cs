@@ -336,6 +336,7 @@ public class YAM_ImportInfoFromExcel : System.Windows.Forms.Form
         // 
         // YAM_ImportInfoFromExcel
         // 
+        this.AcceptButton = this.buttonOK;
         this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
         this.CancelButton = this.buttonCancel;
         this.ClientSize = new System.Drawing.Size(376, 168);
