@@ -274,7 +274,7 @@ public partial class YAM_GUI : Form
             Process windowprocess = Process.GetCurrentProcess();
             try
             {
-                Process.Start("notepad.exe ", YAM_Files.Directory + "YAM_out.txt");
+                Process.Start("notepad.exe", YAM_Files.Directory + "YAM_out.txt");
             }
             catch (IOException)
             {
