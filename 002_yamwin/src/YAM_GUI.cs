@@ -442,6 +442,7 @@ public partial class YAM_GUI : Form
                             m_nCurrentItem = 0;
                             m_nTotalItemLimit = m_nMaximumItemLimit;
                         }
+                        m_pd.PrintController = new PrintControllerWithStatusDialog(new StandardPrintController()); // Mono's preview leaves its own
                         m_pd.Print();
                     }
                 }
@@ -514,6 +515,7 @@ public partial class YAM_GUI : Form
                                                                  (float) m_nPageItemLimit);
 
                 PrintPreviewDialog ppvDialog = new PrintPreviewDialog();
+                m_pd.PrintController = new StandardPrintController(); // else Mono previews through the last Print's controller
                 ppvDialog.Document = m_pd;
                 ppvDialog.ShowDialog();
             }
