@@ -2422,7 +2422,7 @@ public class YAM
 
                     multiList1.Add(deletions.ToString().PadLeft(4) + ' ' + myYAM_Bin.get15PartNumber() + ' ' + myYAM_Bin.getBin() + myYAM_Bin.get5QtyString() + myYAM_Bin.get5MinString() + myYAM_Bin.get5MaxString() + myYAM_Bin.get5OrderQtyString() + ' ' + myYAM_Bin.getPO() + ' ' + myYAM_Bin.getOrderDate() + ' ' + myYAM_Bin.get8AvgCostString() + myYAM_Bin.get5YTDString());
                     YAM_Bin.deletePart(myYAM_Bin, theProgressBar);
-
+                    i--;
                 }
             }
             else
@@ -2431,6 +2431,7 @@ public class YAM
 
                 multiList1.Add(deletions.ToString().PadLeft(4) + ' ' + myYAM_Bin.get15PartNumber() + ' ' + myYAM_Bin.getBin() + myYAM_Bin.get5QtyString() + myYAM_Bin.get5MinString() + myYAM_Bin.get5MaxString() + myYAM_Bin.get5OrderQtyString() + ' ' + myYAM_Bin.getPO() + ' ' + myYAM_Bin.getOrderDate() + ' ' + myYAM_Bin.get8AvgCostString() + myYAM_Bin.get5YTDString());
                 YAM_Bin.deletePart(myYAM_Bin, theProgressBar);
+                i--;
             }
         }
         YAM_Bin.closeFile();
