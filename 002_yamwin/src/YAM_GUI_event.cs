@@ -329,7 +329,7 @@ public partial class YAM_GUI : Form
         HeaderListbox.Items.Clear();
         HeaderListbox.Items.Add("#### PART-NUMBER.... BIN#..  QTY  MIN  MAX  ORD PO#..... ORD_DATE  AVGCOST  YTD");
         HeaderListbox.Items.Add("");
-        HeaderListbox.Items.Add(QTYYTDZeroQTY.Text);
+        HeaderListbox.Items.Add(QTYYTDZeroQTYZeroYTD.Text);
 
         this.Cursor = Cursors.WaitCursor;
         myVector = myYAM.QTYYTDZeroQTYZeroYTD();
@@ -365,7 +365,7 @@ public partial class YAM_GUI : Form
         HeaderListbox.Items.Clear();
         HeaderListbox.Items.Add("#### PART-NUMBER.... BIN#..  QTY  MIN  MAX  ORD PO#..... ORD_DATE  AVGCOST  YTD");
         HeaderListbox.Items.Add("");
-        HeaderListbox.Items.Add(QTYYTDZeroQTYZeroYTD.Text);
+        HeaderListbox.Items.Add(QTYYTDNonZeroQTYZeroYTD.Text);
 
         this.Cursor = Cursors.WaitCursor;
         myVector = myYAM.QTYYTDNonZeroQTYZeroYTD();

@@ -1650,7 +1650,7 @@ public class YAM
 
             if (YAM_Part.getPart(myYAM_Part))
             {
-                multiList1.Add(myYAM_Part.getProductCode() + ' ' + myYAM_Part.getStatus() + ' ' + myYAM_Bin.get15PartNumber() + ' ' + myYAM_Part.getDescription() + ' ' + myYAM_Bin.get8AvgCostString() + ' ' + myYAM_Part.getClassCode() + ' ' + myYAM_Bin.getBin() + ' ' + ' ' + myYAM_Bin.getQtyString().PadLeft(5) + myYAM_Bin.getYTDString().PadLeft(5));
+                multiList1.Add(myYAM_Part.getProductCode() + ' ' + myYAM_Part.getStatus() + ' ' + myYAM_Bin.get15PartNumber() + ' ' + myYAM_Part.getDescription() + ' ' + myYAM_Part.get8CostPriceString() + ' ' + myYAM_Part.getClassCode() + ' ' + myYAM_Bin.getBin() + ' ' + ' ' + myYAM_Bin.getQtyString().PadLeft(5) + myYAM_Bin.getYTDString().PadLeft(5));
             }
             else
             {
