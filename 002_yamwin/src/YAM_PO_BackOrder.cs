@@ -45,7 +45,7 @@ public class YAM_PO_BackOrder : System.Windows.Forms.Form
     protected override void Dispose(bool disposing)
     {
         // Run base code
-        base.Dispose(true);
+        base.Dispose(disposing);
 
         if (disposing)
         {

@@ -47,16 +47,16 @@ public class YAM_PO_Create : System.Windows.Forms.Form
         }
 
         object FreightCodeItem = inFreightCode;
+        if (comboBoxFreightCode.Items.IndexOf(FreightCodeItem) != -1)
         comboBoxFreightCode.SelectedItem = FreightCodeItem;
-        comboBoxFreightCode.Items.IndexOf(FreightCodeItem);
 
         object CrossShipItem = inCrossShip;
+        if (comboBoxCrossShip.Items.IndexOf(CrossShipItem) != -1)
         comboBoxCrossShip.SelectedItem = CrossShipItem;
-        comboBoxCrossShip.Items.IndexOf(CrossShipItem);
 
         object BackOrderItem = inBackOrder;
+        if (comboBoxBackOrder.Items.IndexOf(BackOrderItem) != -1)
         comboBoxBackOrder.SelectedItem = BackOrderItem;
-        comboBoxBackOrder.Items.IndexOf(BackOrderItem);
 
 
     }

@@ -999,7 +999,7 @@ public class YAM
                 bin.ShortPO = poNumber;
                 bin.ShortOrderDate = date;
                 YAM_Bin.savePart(bin);
-                strm.WriteLine(bin.getPartNumber() + rQty.ToString().PadLeft(3));
+                strm.Write(bin.getPartNumber() + rQty.ToString().PadLeft(3) + "\r\n");
                 multiList1.Add(n1.ToString().PadLeft(4) + rQty.ToString().PadLeft(4) + ' ' + bin.getPartNumber().Trim().PadRight(15) + ' ' + bin.getBin() + bin.get4QtyString() + ' ' + bin.get4MinString() + ' ' + bin.get4MaxString() + bin.get4OrderQtyString() + myYAM_Part.getPkgQtyString() + ' ' + bin.getPO() + ' ' + bin.getOrderDate() + error);
 
             }
