@@ -1018,7 +1018,7 @@ public class YAM
                 string file;
                 file = YAM_Files.YcsFile;
                 string dir = Path.GetDirectoryName(YAM_Files.YcsFile);
-                if (!Directory.Exists(dir))
+                if (dir != "" && !Directory.Exists(dir))
                 {
                     Directory.CreateDirectory(dir);
                 }
