@@ -939,7 +939,7 @@ public class YAM_Part
                 ProductCode = "   ";
                 return;
             }
-            ProductCode = value.Substring(0, 3);
+            ProductCode = value.PadRight(3).Substring(0, 3);
             return;
         }
     }
