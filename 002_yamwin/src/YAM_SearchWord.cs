@@ -20,7 +20,7 @@ public class YAM_SearchWord : System.Windows.Forms.Form
     protected override void Dispose(bool disposing)
     {
         // Run base code
-        base.Dispose(true);
+        base.Dispose(disposing);
 
         if (disposing)
         {

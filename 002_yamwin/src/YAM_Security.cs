@@ -23,7 +23,7 @@ public class YAM_Security : System.Windows.Forms.Form
     protected override void Dispose(bool disposing)
     {
         // Run base code
-        base.Dispose(true);
+        base.Dispose(disposing);
 
         if (disposing)
         {

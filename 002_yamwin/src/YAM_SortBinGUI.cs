@@ -27,7 +27,7 @@ public class YAM_SortBinGUI : System.Windows.Forms.Form
     protected override void Dispose(bool disposing)
     {
         // Run base code
-        base.Dispose(true);
+        base.Dispose(disposing);
 
         if (disposing)
         {
