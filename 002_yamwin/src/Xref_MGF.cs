@@ -101,7 +101,7 @@ class Xref_MGF
     // Look for pictures in the cross reference
     public virtual Boolean anyPictures(String inPN)
     {
-        String inP = inPN;
+        String inP = inPN.Trim();
         Int64 mid;
         Int64 lBound = 0;
         Int64 uBound = Xref_MGF.NumRecords();
