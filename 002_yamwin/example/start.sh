@@ -5,6 +5,7 @@
 # Arguments go to the program: a part number to look up at the start.
 set -e
 here=$(cd "$(dirname "$0")" && pwd)
+export PATH="$here/../../stubs:$PATH"
 exe=$here/../bin/Debug/net48/YAMWIN.exe
 work=$(mktemp -d)
 cp "$here"/../data/* "$work"/
