@@ -1429,7 +1429,7 @@ public class YAM_Edit : System.Windows.Forms.Form
             this.buttonSave.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.buttonSave.Location = new System.Drawing.Point(236, 268);
             this.buttonSave.Name = "buttonSave";
-            this.buttonSave.Size = new System.Drawing.Size(72, 20);
+            this.buttonSave.Size = new System.Drawing.Size(72, 24);
             this.buttonSave.TabIndex = 21;
             this.buttonSave.Text = "Save";
             this.buttonSave.Click += new System.EventHandler(this.buttonSave_click);
@@ -1440,7 +1440,7 @@ public class YAM_Edit : System.Windows.Forms.Form
             this.buttonQuit.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.buttonQuit.Location = new System.Drawing.Point(332, 268);
             this.buttonQuit.Name = "buttonQuit";
-            this.buttonQuit.Size = new System.Drawing.Size(72, 20);
+            this.buttonQuit.Size = new System.Drawing.Size(72, 24);
             this.buttonQuit.TabIndex = 22;
             this.buttonQuit.Text = "Quit";
             this.buttonQuit.Click += new System.EventHandler(this.buttonQuit_click);
@@ -1462,7 +1462,7 @@ public class YAM_Edit : System.Windows.Forms.Form
             this.buttonDelete.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.buttonDelete.Location = new System.Drawing.Point(508, 272);
             this.buttonDelete.Name = "buttonDelete";
-            this.buttonDelete.Size = new System.Drawing.Size(108, 20);
+            this.buttonDelete.Size = new System.Drawing.Size(108, 24);
             this.buttonDelete.TabIndex = 23;
             this.buttonDelete.Text = "Delete this part";
             this.buttonDelete.Click += new System.EventHandler(this.buttonDelete_click);

@@ -149,6 +149,7 @@ public class DatabaseUtilitiesTests
             Assert.Equal(new[] { "CARBURETOR ASSY", "GASKET", "GASKET, HEAD", "IMPELLER", "NOT IN YAMAHA BOOK", "OIL FILTER" }, sorted);
 
             string[] found = Search(gui, "menuItemStockSearchDesc", "gask");
+            Assert.Equal("8.  Stock Database - Search Descriptions For A Word", gui.HeaderListbox.Items[2]);
             Assert.Equal(2, found.Length);
             Assert.StartsWith("OB    6E5-11193-00-00    GASKET, HEAD", found[0]);
             Assert.Contains("A1", found[0]);
@@ -227,6 +228,7 @@ public class DatabaseUtilitiesTests
         using (YAM_GUI gui = new YAM_GUI(new string[0]))
         {
             string[] found = Search(gui, "menuItemPriceSearchDesc", "ER");
+            Assert.Equal("8.  Price Database - Search Descriptions For A Word", gui.HeaderListbox.Items[2]);
             Assert.Equal(3, found.Length);
             Assert.StartsWith("OB    69J-13440-04-00    OIL FILTER", found[0]);
             Assert.Contains("A3", found[0]);

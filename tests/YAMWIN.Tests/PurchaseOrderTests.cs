@@ -52,13 +52,14 @@ public class PurchaseOrderTests : IDisposable
         return gui.DataDisplayListbox.Items.Cast<object>().Select(o => o.ToString().TrimEnd()).ToArray();
     }
 
-    // Ctrl+B: YAM_PO_Create takes the number (and the Yamaha-system option) and OK builds the PO
-    YAM_PO_Create BuildPO(string po, bool yamaha)
+    // Ctrl+B: YAM_PO_Create takes the number (and the Yamaha-system option, back order and cross ship) and OK builds the PO
+    YAM_PO_Create BuildPO(string po, bool yamaha, string backOrderAndCrossShip = "Y=YES")
     {
         gui.POBuildYDSPO.PerformClick();
         YAM_PO_Create dialog = Application.OpenForms.OfType<YAM_PO_Create>().Last();
         dialog.editPurchaseOrderNumber.Text = po;
         dialog.radioButtonIxvovo.Checked = !yamaha;
+        dialog.comboBoxBackOrder.SelectedItem = dialog.comboBoxCrossShip.SelectedItem = backOrderAndCrossShip;
         dialog.buttonOK.PerformClick();
         return Application.OpenForms.OfType<YAM_PO_Create>().LastOrDefault();
     }
@@ -126,8 +127,9 @@ public class PurchaseOrderTests : IDisposable
     public void BuildPORefusesAnExistingPONumber()
     {
         File.WriteAllText(folder + "TEST2   .YAM", "");
-        YAM_PO_Create again = BuildPO("TEST2", false);
+        YAM_PO_Create again = BuildPO("TEST2", true, "N=NO");
         Assert.Equal("TEST2    already exists.  Please use a unique number.", again.labelMessage.Text);
+        Assert.Equal(new[] { "N=NO", "N=NO" }, new[] { again.comboBoxBackOrder.Text, again.comboBoxCrossShip.Text });
         again.buttonCancel.PerformClick();
         Assert.Equal("", File.ReadAllText(folder + "TEST2   .YAM"));
         Assert.Equal(0, Stock("69J-13440-04-00").getOrderQty());

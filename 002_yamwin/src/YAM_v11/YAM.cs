@@ -959,7 +959,7 @@ public class YAM
         if (File.Exists(poDir))
         {
             error = poNumber + " already exists.  Please use a unique number.";
-            myYAM_PO_Create = new YAM_PO_Create(this, poNumber, error, inDoYDS, inFreightCode, inCrossShip, inBackOrder, "  ", "   ");
+            myYAM_PO_Create = new YAM_PO_Create(this, poNumber, error, inDoYDS, inFreightCode, "YES", "YES", inCrossShip, inBackOrder);
             myYAM_PO_Create.Visible = true;
             return;
         }

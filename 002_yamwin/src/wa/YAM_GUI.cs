@@ -178,7 +178,7 @@ public partial class YAM_GUI : System.Windows.Forms.Form
 			HeaderListbox.Items.Clear();
 			HeaderListbox.Items.Add("COD S PART-NUMBER....... DESCRIPTION......... C PACK    PRICE BIN...   QTY   YTD");
 			HeaderListbox.Items.Add("");
-			HeaderListbox.Items.Add(menuItemPriceSortDesc.Text);
+			HeaderListbox.Items.Add(menuItemStockSearchDesc.Text);
 			this.Cursor = Cursors.WaitCursor;
 			myVector = myYAM.DatabaseUtilitiesStockDescSearch(w1.getSearchPhrase());
 			this.Cursor = Cursors.Default;
@@ -312,7 +312,7 @@ public partial class YAM_GUI : System.Windows.Forms.Form
 			HeaderListbox.Items.Clear();
 			HeaderListbox.Items.Add("COD S PART-NUMBER....... DESCRIPTION......... C PACK    PRICE BIN...   QTY   YTD");
 			HeaderListbox.Items.Add("");
-			HeaderListbox.Items.Add(menuItemPriceSortDesc.Text);
+			HeaderListbox.Items.Add(menuItemPriceSearchDesc.Text);
 			this.Cursor = Cursors.WaitCursor;
 			myVector = myYAM.DatabaseUtilitiesPriceDescSearch(w1.getSearchPhrase());
 			this.Cursor = Cursors.Default;

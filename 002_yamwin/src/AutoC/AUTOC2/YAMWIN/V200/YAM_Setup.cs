@@ -4051,7 +4051,7 @@ public class YAM_Setup : System.Windows.Forms.Form
 		this.buttonQuit.FlatStyle = System.Windows.Forms.FlatStyle.System;
 		this.buttonQuit.Location = new System.Drawing.Point(280, 428);
 		this.buttonQuit.Name = "buttonQuit";
-		this.buttonQuit.Size = new System.Drawing.Size(176, 20);
+		this.buttonQuit.Size = new System.Drawing.Size(176, 24);
 		this.buttonQuit.TabIndex = 2;
 		this.buttonQuit.Text = "Quit without saving changes";
 		this.buttonQuit.Click += new System.EventHandler(this.buttonQuit_click);
@@ -4062,7 +4062,7 @@ public class YAM_Setup : System.Windows.Forms.Form
 		this.buttonSave.FlatStyle = System.Windows.Forms.FlatStyle.System;
 		this.buttonSave.Location = new System.Drawing.Point(76, 428);
 		this.buttonSave.Name = "buttonSave";
-		this.buttonSave.Size = new System.Drawing.Size(176, 20);
+		this.buttonSave.Size = new System.Drawing.Size(176, 24);
 		this.buttonSave.TabIndex = 1;
 		this.buttonSave.Text = "Save changes";
 		this.buttonSave.Click += new System.EventHandler(this.buttonSave_click);
