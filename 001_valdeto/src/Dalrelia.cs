@@ -63,15 +63,15 @@ internal class Dalrelia
 			}
 			else
 			{
-				if (sb.ToString().Substring(0, 2).Equals("$V"))
+				if (sb.ToString().StartsWith("$V"))
 				{
 					versionString = sb.Remove(0, 3).ToString();
 				}
-				else if (sb.ToString().Substring(0, 2).Equals("TE"))
+				else if (sb.ToString().StartsWith("TE"))
 				{
 					vendorString = sb.Remove(0, 3).ToString();
 				}
-				else if (sb.ToString().Substring(0, 2).Equals("tI"))
+				else if (sb.ToString().StartsWith("tI"))
 				{
 					if (sb.Length > 3)
 					{

@@ -134,14 +134,18 @@ public class PSNet_Files
 		{
 			devString = value;
 			RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(myRegStr, true);
-			registryKey.SetValue(myRegDataFileRootStr, devString);
-			registryKey.Close();
+			if (registryKey != null)
+			{
+				registryKey.SetValue(myRegDataFileRootStr, devString);
+				registryKey.Close();
+			}
 		}
 	}
 
 	internal PSNet_Files(string vendor)
 	{
-		File.Copy("C:\\Ixvovo\\PartSmart_in.txt", "C:\\Ixvovo\\PartSmart_debug_inconstructor.txt", true);
+		if (File.Exists("C:\\Ixvovo\\PartSmart_in.txt"))
+			File.Copy("C:\\Ixvovo\\PartSmart_in.txt", "C:\\Ixvovo\\PartSmart_debug_inconstructor.txt", true);
 		for (int i = 0; i < 10; i++)
 		{
 			PSNet_Files.customR[i] = 0.01f;
@@ -192,16 +196,18 @@ public class PSNet_Files
 			PSNet_Files.priceName = "seaprice.txt";
 			PSNet_Files.stockName = "seastock.txt";
 		}
-		File.Copy("C:\\Ixvovo\\PartSmart_in.txt", "C:\\Ixvovo\\PartSmart_debug_right beforeOpeningKey.txt", true);
+		if (File.Exists("C:\\Ixvovo\\PartSmart_in.txt"))
+			File.Copy("C:\\Ixvovo\\PartSmart_in.txt", "C:\\Ixvovo\\PartSmart_debug_right beforeOpeningKey.txt", true);
 		RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(PSNet_Files.myRegStr);
 		if (registryKey != null)
 		{
-			File.Copy("C:\\Ixvovo\\PartSmart_in.txt", "C:\\Ixvovo\\PartSmart_constructor_myKey_not_null_" + vendor + ".txt", true);
+			if (File.Exists("C:\\Ixvovo\\PartSmart_in.txt"))
+				File.Copy("C:\\Ixvovo\\PartSmart_in.txt", "C:\\Ixvovo\\PartSmart_constructor_myKey_not_null_" + vendor + ".txt", true);
 			try
 			{
-				PSNet_Files.devString = (string)registryKey.GetValue(PSNet_Files.myRegDataFileRootStr);
-				PSNet_Files.priceName = (string)registryKey.GetValue(PSNet_Files.myRegPriceName);
-				PSNet_Files.stockName = (string)registryKey.GetValue(PSNet_Files.myRegStockName);
+				PSNet_Files.devString = (string)registryKey.GetValue(PSNet_Files.myRegDataFileRootStr, PSNet_Files.devString);
+				PSNet_Files.priceName = (string)registryKey.GetValue(PSNet_Files.myRegPriceName, PSNet_Files.priceName);
+				PSNet_Files.stockName = (string)registryKey.GetValue(PSNet_Files.myRegStockName, PSNet_Files.stockName);
 				for (int i = 0; i < 10; i++)
 				{
 					PSNet_Files.customR[i] = float.Parse((string)registryKey.GetValue(PSNet_Files.myRegCustomR + (i + 1), "0.01"));
@@ -212,17 +218,19 @@ public class PSNet_Files
 				PSNet_Files.minimumPrice = float.Parse((string)registryKey.GetValue(PSNet_Files.myRegMinimumPrice, "0.00"));
 				PSNet_Files.roundCents = float.Parse((string)registryKey.GetValue(PSNet_Files.myRegRoundCents, "0.05"));
 				PSNet_Files.inflRate = float.Parse((string)registryKey.GetValue(PSNet_Files.myRegInflRate, "10.0"));
-				PSNet_Files.dealerType = (string)registryKey.GetValue(PSNet_Files.myRegDealerType);
+				PSNet_Files.dealerType = (string)registryKey.GetValue(PSNet_Files.myRegDealerType, PSNet_Files.dealerType);
 			}
 			catch (System.FormatException)
 			{
-				File.Copy("C:\\Ixvovo\\PartSmart_in.txt", "C:\\Ixvovo\\PartSmart_debug_exception_caught.txt", true);
+				if (File.Exists("C:\\Ixvovo\\PartSmart_in.txt"))
+					File.Copy("C:\\Ixvovo\\PartSmart_in.txt", "C:\\Ixvovo\\PartSmart_debug_exception_caught.txt", true);
 			}
 			registryKey.Close();
 		}
 		else
 		{
-			File.Copy("C:\\Ixvovo\\PartSmart_in.txt", "C:\\Ixvovo\\PartSmart_debug_myKey_null.txt", true);
+			if (File.Exists("C:\\Ixvovo\\PartSmart_in.txt"))
+				File.Copy("C:\\Ixvovo\\PartSmart_in.txt", "C:\\Ixvovo\\PartSmart_debug_myKey_null.txt", true);
 			PSNet_Files.customFlat[0] = 10f;
 			PSNet_Files.customFlat[2] = 1f;
 			PSNet_Files.customPercent[1] = 110f;
@@ -264,7 +272,8 @@ public class PSNet_Files
 				PSNet_Files.stockName = "seastock.txt";
 			}
 		}
-		File.Copy("C:\\Ixvovo\\PartSmart_in.txt", "C:\\Ixvovo\\PartSmart_constructor_finished_" + vendor + ".txt", true);
+		if (File.Exists("C:\\Ixvovo\\PartSmart_in.txt"))
+			File.Copy("C:\\Ixvovo\\PartSmart_in.txt", "C:\\Ixvovo\\PartSmart_constructor_finished_" + vendor + ".txt", true);
 	}
 
 	private static byte[] FloatToBytes(float inFloat)

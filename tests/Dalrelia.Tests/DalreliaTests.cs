@@ -142,4 +142,31 @@ public class DalreliaTests : IDisposable
 		PSNet_Files.setRoundCents(0.01f);
 		Assert.Equal("5241", PSNet_Files.get8CustomPriceString(40.33f));
 	}
+
+	[Fact]
+	public void SkipsEmptyAndOneCharacterLinesOfTheRequest()
+	{
+		File.WriteAllText("request.txt", "$V 1.0\r\n\r\nTE YMA\r\nX\r\ntI 6E5-11193-00-00\r\n\r\n");
+		new Dalrelia(new[] { "request.txt", "answer.txt" });
+		Assert.Equal(Expected("YMA", new[] { "6E5-11193-00-00" }, "1500,0002500,2750,A1,3"), File.ReadAllLines("answer.txt").Select(l => l.TrimEnd()).ToArray());
+	}
+
+	[Fact]
+	public void AnswersWithoutTheCatalogsCopyOfTheRequest()
+	{
+		File.Delete("C:\\Ixvovo\\PartSmart_in.txt");
+		File.WriteAllText("request.txt", "$V 1.0\r\nTE HON\r\ntI 15400-PFB-014\r\n\r\n");
+		new Dalrelia(new[] { "request.txt", "answer.txt" });
+		Assert.Equal(Expected("HON", new[] { "15400-PFB-014" }, "558,0000930,1030,H1,12"), File.ReadAllLines("answer.txt").Select(l => l.TrimEnd()).ToArray());
+	}
+
+	// without the program's registry key the data folder is kept for this run and no key is made
+	[Fact]
+	public void SettingTheDataFolderWithoutARegistryKey()
+	{
+		new PSNet_Files("Yamaha");
+		PSNet_Files.Directory = "C:\\Ixvovo\\";
+		Assert.Equal("C:\\Ixvovo\\", PSNet_Files.DevString);
+		Assert.Null(Microsoft.Win32.Registry.CurrentUser.OpenSubKey(PSNet_Files.MyRegStr));
+	}
 }
