@@ -81,7 +81,8 @@ public class HON_Bin_subset
               FileAccess.ReadWrite, FileShare.ReadWrite, RecordLength);
    }
    catch (IOException e)
-   { Console.Out.WriteLine("HON_Bin_subset file open error");
+   { myFileStream = null;
+     Console.Out.WriteLine("HON_Bin_subset file open error");
    }
  }
  
@@ -97,7 +98,8 @@ public class HON_Bin_subset
    
  public static void closeFile()
  { try
-   { myFileStream.Close();
+   { if (myFileStream != null)
+       myFileStream.Close();
    }
    catch(IOException e)
    { Console.Out.WriteLine("HON_Bin_subset file close failed, maybe the file was already closed.");
@@ -725,7 +727,8 @@ public class HON_Bin_subset
  public static long NumRecords()
  { long length = 0;
    try
-   { length = myFileStream.Length/RecordLength;
+   { if (myFileStream != null)
+       length = myFileStream.Length/RecordLength;
    }
    catch (IOException e)
    { Console.Out.WriteLine("HON_Bin_subset RecordLength error");

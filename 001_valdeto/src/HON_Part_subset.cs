@@ -196,6 +196,7 @@ public class HON_Part_subset
 		}
 		catch (System.IO.IOException)
 		{
+			HON_Part_subset.myFileStream = null;
 			System.Console.Out.WriteLine("HON file creation error");
 		}
 	}
@@ -204,7 +205,10 @@ public class HON_Part_subset
 	{
 		try
 		{
-			HON_Part_subset.myFileStream.Close();
+			if (HON_Part_subset.myFileStream != null)
+			{
+				HON_Part_subset.myFileStream.Close();
+			}
 		}
 		catch (System.IO.IOException)
 		{
@@ -421,7 +425,10 @@ public class HON_Part_subset
 		long result = 0L;
 		try
 		{
-			result = HON_Part_subset.myFileStream.Length / 71L;
+			if (HON_Part_subset.myFileStream != null)
+			{
+				result = HON_Part_subset.myFileStream.Length / 71L;
+			}
 		}
 		catch (System.IO.IOException)
 		{

@@ -31,13 +31,15 @@ public class SUZ_Bin_subset
               FileAccess.ReadWrite, FileShare.ReadWrite, RecordLength);
    }
    catch (IOException e)
-   { Console.Out.WriteLine("SUZ_Bin_subset file open error");
+   { myFileStream = null;
+     Console.Out.WriteLine("SUZ_Bin_subset file open error");
    }
  }
    
  public static void closeFile()
  { try
-   { myFileStream.Close();
+   { if (myFileStream != null)
+       myFileStream.Close();
    }
    catch(IOException e)
    { Console.Out.WriteLine("SUZ_Bin_subset file close failed, maybe the file was already closed.");
@@ -48,7 +50,7 @@ public class SUZ_Bin_subset
  { string inPartNumber = inPartRec.getPartNumber();
    long pos            = 0;
    long min            = -1;
-   long max            = myFileStream.Length/RecordLength;
+   long max            = myFileStream == null ? 0 : myFileStream.Length/RecordLength;
    bool found = false;
 
    while( (!found) && (max>0) )

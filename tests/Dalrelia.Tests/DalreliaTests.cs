@@ -143,6 +143,18 @@ public class DalreliaTests : IDisposable
 		Assert.Equal("5241", PSNet_Files.get8CustomPriceString(40.33f));
 	}
 
+	// a price or stock file that cannot be opened answers as a file without the part
+	[Theory]
+	[InlineData("VOL", "vo9stock.txt", "3852456", "2736,0004560,5020,No Record,0")]
+	[InlineData("SUZ", "suzstock.txt", "09280-22004", "405,0000675,775,No Record,0")]
+	[InlineData("HON", "hondagen.txt", "15400-PFB-014", "0,0,0,H1,12")]
+	[InlineData("YMA", "yamprice.txt", "6E5-11193-00-00", "0,0,0,A1,3")]
+	public void AnswersWhenADataFileIsMissing(string make, string missing, string part, string answer)
+	{
+		File.Delete("C:\\Ixvovo\\" + missing);
+		Assert.Equal(Expected(make, new[] { part }, answer), Ask(make, part));
+	}
+
 	[Fact]
 	public void SkipsEmptyAndOneCharacterLinesOfTheRequest()
 	{

@@ -306,6 +306,7 @@ public class YAM_Bin_subset
         }
         catch (IOException)
         {
+            myFileStream = null;
             Console.Out.WriteLine("YAM_Bin_subset file open error");
         }
     }
@@ -327,7 +328,8 @@ public class YAM_Bin_subset
     {
         try
         {
-            myFileStream.Close();
+            if (myFileStream != null)
+                myFileStream.Close();
         }
         catch (IOException)
         {
@@ -528,7 +530,8 @@ public class YAM_Bin_subset
         long outNumRecords = 0;
         try
         {
-            outNumRecords = (myFileStream.Length / RecordLength);
+            if (myFileStream != null)
+                outNumRecords = (myFileStream.Length / RecordLength);
         }
         catch (IOException)
         {

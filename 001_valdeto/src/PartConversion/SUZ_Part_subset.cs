@@ -122,13 +122,15 @@ public static void  openFile() {
 		myFileStream = new FileStream(myFileName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, RecordLength);
 	}
 	catch (IOException  e) {
+		myFileStream = null;
 		Console.Out.WriteLine("SUZ file creation error");
 	}
 }
 
 public static void  closeFile() {
 	try {
-		myFileStream.Close();
+		if (myFileStream != null)
+			myFileStream.Close();
 	}
 	catch (IOException  e) {
 		Console.Out.WriteLine("SUZ_Part_subset file close failed, maybe the file was already closed.");
@@ -305,7 +307,8 @@ public static long NumRecords() {
 	{
 		long tempLength = 0;
 		try {
-			tempLength = myFileStream.Length/RecordLength;
+			if (myFileStream != null)
+				tempLength = myFileStream.Length/RecordLength;
 		}
 		catch (IOException  e) {
 			Console.Out.WriteLine("SUZ RecordLength error");

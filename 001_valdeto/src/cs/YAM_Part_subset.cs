@@ -180,12 +180,12 @@ public class YAM_Part_subset
         try
         { myFileStream = new FileStream(myFileName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, RecordLength); }
         catch (IOException)
-        { Console.Out.WriteLine("YAM file creation error"); }
+        { myFileStream = null; Console.Out.WriteLine("YAM file creation error"); }
     }
 
     public static void closeFile()
     {
-        try { myFileStream.Close(); }
+        try { if (myFileStream != null) myFileStream.Close(); }
         catch (IOException)
         { Console.Out.WriteLine("YAM_Part_subset file close failed, maybe the file was already closed."); }
     }
@@ -376,7 +376,7 @@ public class YAM_Part_subset
     public static long NumRecords()
     {
         long temp = 0;
-        try { temp = myFileStream.Length / 70; }
+        try { if (myFileStream != null) temp = myFileStream.Length / 70; }
         catch (IOException)
         { Console.Out.WriteLine("YAM RecordLength error"); }
         return temp;

@@ -209,6 +209,7 @@ System.Single fBuf = 0;
 		}
 		catch (System.IO.IOException e)
 		{
+			myFileStream = null;
 			System.Console.Out.WriteLine("VO9 file creation error");
 		}
 	}
@@ -218,7 +219,8 @@ System.Single fBuf = 0;
 	{
 		try
 		{
-			myFileStream.Close();
+			if (myFileStream != null)
+				myFileStream.Close();
 		}
 		catch (System.IO.IOException e)
 		{
@@ -365,7 +367,8 @@ System.Single fBuf = 0;
 		long result = 0;
 		try
 		{
-			result = myFileStream.Length / RecordLength;
+			if (myFileStream != null)
+				result = myFileStream.Length / RecordLength;
 		}
 		catch (System.IO.IOException e)
 		{

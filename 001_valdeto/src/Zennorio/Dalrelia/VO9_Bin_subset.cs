@@ -228,6 +228,7 @@ public class VO9_Bin_subset
 	   }
 	   catch (System.IO.IOException)
 	   {
+	   	myFileStream = null;
 	   	System.Console.Out.WriteLine ("VO9_Bin_subset file open error");
 	   }
 	}
@@ -249,7 +250,8 @@ public class VO9_Bin_subset
 	{
 	   try 
 	   {
-	     myFileStream.Close();
+	     if (myFileStream != null)
+	       myFileStream.Close();
 	   }
 	   catch (System.IO.IOException)
 	   {
@@ -448,7 +450,8 @@ public class VO9_Bin_subset
 	{  long numRecord=0;
 	     try 
 	     {
-	       numRecord = myFileStream.Length/RecordLength; 
+	       if (myFileStream != null)
+	         numRecord = myFileStream.Length/RecordLength; 
 	     }
 	     catch (System.IO.IOException)
 	     {
