@@ -257,6 +257,10 @@ public class HON_Part_subset
 				remaining = middle - lower - 1L;
 			}
 		}
+		if (!result)
+		{
+			inPartRec.setPartNumber(part);
+		}
 		return result;
 	}
 

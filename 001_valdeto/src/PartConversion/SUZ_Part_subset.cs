@@ -170,6 +170,8 @@ public static bool  getPart(SUZ_Part_subset inPartRec) {
 			upper = (position - lower - 1);
 		}
 	}
+	if (!foundFlag)
+		inPartRec.setPartNumber(partNumber);
 	return foundFlag;
 }
 

@@ -226,6 +226,8 @@ public class YAM_Part_subset
                 T = L - H - 1;
             }
         }
+        if (!Found)
+            inPartRec.setPartNumber(PartNo);
         return Found;
     }
 

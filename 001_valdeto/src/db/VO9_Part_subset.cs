@@ -273,6 +273,8 @@ System.Single fBuf = 0;
 				numRecs = (offset - lastOffset) - 1;
 			}
 		}
+		if (!foundFlag)
+			inPartRec.setPartNumber(myPartNumber);
 		return foundFlag;
 	}
 
