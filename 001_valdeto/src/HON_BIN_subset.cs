@@ -155,7 +155,7 @@ public class HON_Bin_subset
    long min            = -1;
    long max            = NumRecords();
    bool found = false;
-   int  r2    = -1;
+   int  r2    = 0;
  
    while( (!found) && (max>0) )
    { pos = (min + ((max+1)/2));

@@ -181,6 +181,8 @@ public class HON_Part_subset
 		this.Description = inHON_Part.Description;
 		this.ListPrice = inHON_Part.ListPrice;
 		this.CostPrice = inHON_Part.CostPrice;
+		this.Notes = inHON_Part.Notes;
+		this.PartYear = inHON_Part.PartYear;
 	}
 
 	public static void setFileName(string inFileName)
@@ -322,7 +324,7 @@ public class HON_Part_subset
 		long lower = -1L;
 		long remaining = HON_Part_subset.NumRecords();
 		bool found = false;
-		int comparison = -1;
+		int comparison = 0;
 		HON_Part_subset probe = new HON_Part_subset();
 		while (!found && remaining > 0L)
 		{
@@ -491,7 +493,7 @@ public class HON_Part_subset
 	{
 		try
 		{
-			inFileStream.Write(HON_Part_subset.ascii.GetBytes(inPartBuf.getPartNumber()), 0, 15);
+			inFileStream.Write(HON_Part_subset.ascii.GetBytes(inPartBuf.getPartNumber().PadRight(15)), 0, 15);
 			inFileStream.Write(HON_Part_subset.ascii.GetBytes(" "), 0, 1);
 			inFileStream.Write(HON_Part_subset.ascii.GetBytes(inPartBuf.getDescription()), 0, 30);
 			inFileStream.Write(HON_Part_subset.ascii.GetBytes(" "), 0, 1);
@@ -601,7 +603,7 @@ public class HON_Part_subset
 
 	public virtual string getCostPriceString()
 	{
-		return this.CostPrice;
+		return this.CostPrice.PadLeft(8);
 	}
 
 	public virtual float getCostPrice()

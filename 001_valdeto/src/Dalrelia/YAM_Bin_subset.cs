@@ -390,7 +390,7 @@ public class YAM_Bin_subset
         long low = -1;
         long high = NumRecords();
         bool found = false;
-        int result = -1;
+        int result = 0;
 
         while (!found && high > 0)
         {

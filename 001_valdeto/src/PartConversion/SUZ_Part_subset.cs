@@ -112,6 +112,7 @@ internal SUZ_Part_subset(SUZ_Part_subset inSUZ_Part) {
 	Description = inSUZ_Part.Description;
 	ListPrice = inSUZ_Part.ListPrice;
 	CostPrice = inSUZ_Part.CostPrice;
+	PartYear = inSUZ_Part.PartYear;
 }
 public static void  setFileName(string inFileName) {
 	myFileName = inFileName;
@@ -225,7 +226,7 @@ public static void  savePart(SUZ_Part_subset inPartRec) {
 	long lower = - 1;
 	long upper = NumRecords();
 	bool foundFlag = false;
-	int compareResult = - 1;
+	int compareResult = 0;
 	SUZ_Part_subset tempPartRec = new SUZ_Part_subset();
 	while ((!foundFlag) && (upper > 0)) {
 		position = lower + (upper + 1) / 2;
@@ -363,7 +364,7 @@ private static void  ReadPart(FileStream inFileStream, SUZ_Part_subset inPartBuf
 private static void  WritePart(FileStream inFileStream, SUZ_Part_subset inPartBuf) {
 	//PartNumber PartDescription ListPrice CostPrice PartYear
 	try {
-		inFileStream.Write(ascii.GetBytes(inPartBuf.getPartNumber()), 0, 15);
+		inFileStream.Write(ascii.GetBytes(inPartBuf.getPartNumber().PadRight(15)), 0, 15);
 		inFileStream.Write(ascii.GetBytes(" "), 0, 1);
 		inFileStream.Write(ascii.GetBytes(inPartBuf.get30Description()), 0, 30);
 		inFileStream.Write(ascii.GetBytes(" "), 0, 1);
@@ -450,7 +451,7 @@ virtual public string getShortCostPriceString() {
 }
 
 virtual public string getCostPriceString() {
-	return CostPrice;
+	return CostPrice.PadLeft(8);
 }
 
 virtual public float getCostPrice() {

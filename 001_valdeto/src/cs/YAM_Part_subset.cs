@@ -294,7 +294,7 @@ public class YAM_Part_subset
         long H = -1;
         long T = NumRecords();
         bool Found = false;
-        int tempCmp = -1;
+        int tempCmp = 0;
         var tempPartBuf = new YAM_Part_subset();
         while (!Found && T > 0)
         {
@@ -490,7 +490,7 @@ public class YAM_Part_subset
     }
     public virtual String get7ListPriceString()
     {
-        var sdol = ListPrice.Substring(0, 7) + "." + ListPrice.Substring(8, 2);
+        var sdol = ListPrice.PadLeft(10).Substring(0, 7) + "." + ListPrice.PadLeft(10).Substring(8, 2);
         return (sdol);
     }
     public virtual float getListPrice()
@@ -504,7 +504,7 @@ public class YAM_Part_subset
     }
     public virtual void set8ListPrice(String inListPrice)
     {
-        ListPrice = inListPrice.Substring(0, 5) + inListPrice.Substring(6, 2);
+        ListPrice = inListPrice.PadLeft(10);
     }
 
     public virtual String getSupersede()
@@ -518,7 +518,7 @@ public class YAM_Part_subset
     }
     public virtual String get7CostPriceString()
     {
-        return CostPrice;
+        return CostPrice.PadLeft(10);
     }
     public virtual float getCostPrice()
     {
@@ -537,7 +537,7 @@ public class YAM_Part_subset
     }
     public virtual void set8CostPrice(String inCostPrice)
     {
-        CostPrice = inCostPrice.Substring(0, 5) + inCostPrice.Substring(6, 2);
+        CostPrice = inCostPrice.PadLeft(10);
     }
     public virtual String getProductCode()
     {

@@ -192,6 +192,8 @@ System.Single fBuf = 0;
 		Description = inVO9_Part_subset.Description;
 		ListPrice = inVO9_Part_subset.ListPrice;
 		CostPrice = inVO9_Part_subset.CostPrice;
+		Notes = inVO9_Part_subset.Notes;
+		PartYear = inVO9_Part_subset.PartYear;
 	}
 
 	/// <summary>FILE FUNCTIONS</summary>
@@ -426,7 +428,7 @@ System.Single fBuf = 0;
 
 	private static void WritePart (System.IO.FileStream inFileStream, VO9_Part_subset inPartBuf) {
 		try {
-			inFileStream.Write(ascii.GetBytes(inPartBuf.getPartNumber()), 0, 15);
+			inFileStream.Write(ascii.GetBytes(inPartBuf.getPartNumber().PadRight(15)), 0, 15);
 			inFileStream.Write(ascii.GetBytes(" "), 0, 1);
 			inFileStream.Write(ascii.GetBytes(inPartBuf.getDescription()), 0, 30);
 			inFileStream.Write(ascii.GetBytes(" "), 0, 1);
@@ -526,7 +528,7 @@ System.Single fBuf = 0;
 	}
 	public virtual System.String getCostPriceString()
 	{
-		return (CostPrice);
+		return (CostPrice.PadLeft(8));
 	}
 	public virtual float getCostPrice()
 	{

@@ -315,7 +315,7 @@ public class VO9_Bin_subset
 	     long high = NumRecords();
 	     found = false;
 	
-	     int lastComNum = -1;  // this is used to determine if a put needs to occur after seek stops
+	     int lastComNum = 0;  // this is used to determine if a put needs to occur after seek stops
 	     while (!found && high > 0)
 	     {	
 	  	cur_pos = low + (high + 1) / 2;
