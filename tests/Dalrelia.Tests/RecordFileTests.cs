@@ -181,4 +181,15 @@ public class RecordFileTests : IDisposable
 			new[] { read1.get8ListPriceString(), read1.get8CostPriceString(), read2.get8ListPriceString(), read2.get8CostPriceString() });
 	}
 
+	// the purchase order number ends in two digits of the milliseconds, also below 10 ms (runs for a little over a second)
+	[Fact]
+	public void PODateStringAtEveryMillisecond()
+	{
+		VO9_Bin_subset bin = new VO9_Bin_subset();
+		DateTime end = DateTime.Now.AddSeconds(1.1);
+		while (DateTime.Now < end)
+		{
+			Assert.Equal(14, bin.getPODateString("").Length);
+		}
+	}
 }

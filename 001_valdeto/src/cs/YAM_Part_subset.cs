@@ -88,7 +88,7 @@ public class YAM_Part_subset
         set
         {
             if (value.Equals("")) { ProductCode = "   "; return; }
-            ProductCode = value.Substring(0, 3);
+            ProductCode = value.PadRight(3).Substring(0, 3);
         }
     }
     public virtual string ShortClassCode

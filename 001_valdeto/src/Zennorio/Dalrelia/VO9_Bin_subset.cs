@@ -757,7 +757,7 @@ public class VO9_Bin_subset
 		myDateString = myDateString + DateTime.Now.TimeOfDay;
 		myDateString=myDateString.Remove(myDateString.IndexOf(":",5),1);
 		myDateString=myDateString.Remove(myDateString.IndexOf(":",5),1);
-		myDateString = myDateString.Substring(0,12) + DateTime.Now.TimeOfDay.Milliseconds.ToString().Substring(0,2);
+		myDateString = myDateString.Substring(0,12) + DateTime.Now.TimeOfDay.Milliseconds.ToString().PadLeft(2, '0').Substring(0,2);
 		return (myDateString);
 	}
 
