@@ -181,6 +181,8 @@ public class HON_Part_subset
 		this.Description = inHON_Part.Description;
 		this.ListPrice = inHON_Part.ListPrice;
 		this.CostPrice = inHON_Part.CostPrice;
+		this.Notes = inHON_Part.Notes;
+		this.PartYear = inHON_Part.PartYear;
 	}
 
 	public static void setFileName(string inFileName)
@@ -196,6 +198,7 @@ public class HON_Part_subset
 		}
 		catch (System.IO.IOException)
 		{
+			HON_Part_subset.myFileStream = null;
 			System.Console.Out.WriteLine("HON file creation error");
 		}
 	}
@@ -204,7 +207,10 @@ public class HON_Part_subset
 	{
 		try
 		{
-			HON_Part_subset.myFileStream.Close();
+			if (HON_Part_subset.myFileStream != null)
+			{
+				HON_Part_subset.myFileStream.Close();
+			}
 		}
 		catch (System.IO.IOException)
 		{
@@ -252,6 +258,10 @@ public class HON_Part_subset
 			{
 				remaining = middle - lower - 1L;
 			}
+		}
+		if (!result)
+		{
+			inPartRec.setPartNumber(part);
 		}
 		return result;
 	}
@@ -314,7 +324,7 @@ public class HON_Part_subset
 		long lower = -1L;
 		long remaining = HON_Part_subset.NumRecords();
 		bool found = false;
-		int comparison = -1;
+		int comparison = 0;
 		HON_Part_subset probe = new HON_Part_subset();
 		while (!found && remaining > 0L)
 		{
@@ -421,7 +431,10 @@ public class HON_Part_subset
 		long result = 0L;
 		try
 		{
-			result = HON_Part_subset.myFileStream.Length / 71L;
+			if (HON_Part_subset.myFileStream != null)
+			{
+				result = HON_Part_subset.myFileStream.Length / 71L;
+			}
 		}
 		catch (System.IO.IOException)
 		{
@@ -480,7 +493,7 @@ public class HON_Part_subset
 	{
 		try
 		{
-			inFileStream.Write(HON_Part_subset.ascii.GetBytes(inPartBuf.getPartNumber()), 0, 15);
+			inFileStream.Write(HON_Part_subset.ascii.GetBytes(inPartBuf.getPartNumber().PadRight(15)), 0, 15);
 			inFileStream.Write(HON_Part_subset.ascii.GetBytes(" "), 0, 1);
 			inFileStream.Write(HON_Part_subset.ascii.GetBytes(inPartBuf.getDescription()), 0, 30);
 			inFileStream.Write(HON_Part_subset.ascii.GetBytes(" "), 0, 1);
@@ -590,7 +603,7 @@ public class HON_Part_subset
 
 	public virtual string getCostPriceString()
 	{
-		return this.CostPrice;
+		return this.CostPrice.PadLeft(8);
 	}
 
 	public virtual float getCostPrice()

@@ -112,6 +112,7 @@ internal SUZ_Part_subset(SUZ_Part_subset inSUZ_Part) {
 	Description = inSUZ_Part.Description;
 	ListPrice = inSUZ_Part.ListPrice;
 	CostPrice = inSUZ_Part.CostPrice;
+	PartYear = inSUZ_Part.PartYear;
 }
 public static void  setFileName(string inFileName) {
 	myFileName = inFileName;
@@ -122,13 +123,15 @@ public static void  openFile() {
 		myFileStream = new FileStream(myFileName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, RecordLength);
 	}
 	catch (IOException  e) {
+		myFileStream = null;
 		Console.Out.WriteLine("SUZ file creation error");
 	}
 }
 
 public static void  closeFile() {
 	try {
-		myFileStream.Close();
+		if (myFileStream != null)
+			myFileStream.Close();
 	}
 	catch (IOException  e) {
 		Console.Out.WriteLine("SUZ_Part_subset file close failed, maybe the file was already closed.");
@@ -168,6 +171,8 @@ public static bool  getPart(SUZ_Part_subset inPartRec) {
 			upper = (position - lower - 1);
 		}
 	}
+	if (!foundFlag)
+		inPartRec.setPartNumber(partNumber);
 	return foundFlag;
 }
 
@@ -221,7 +226,7 @@ public static void  savePart(SUZ_Part_subset inPartRec) {
 	long lower = - 1;
 	long upper = NumRecords();
 	bool foundFlag = false;
-	int compareResult = - 1;
+	int compareResult = 0;
 	SUZ_Part_subset tempPartRec = new SUZ_Part_subset();
 	while ((!foundFlag) && (upper > 0)) {
 		position = lower + (upper + 1) / 2;
@@ -305,7 +310,8 @@ public static long NumRecords() {
 	{
 		long tempLength = 0;
 		try {
-			tempLength = myFileStream.Length/RecordLength;
+			if (myFileStream != null)
+				tempLength = myFileStream.Length/RecordLength;
 		}
 		catch (IOException  e) {
 			Console.Out.WriteLine("SUZ RecordLength error");
@@ -358,7 +364,7 @@ private static void  ReadPart(FileStream inFileStream, SUZ_Part_subset inPartBuf
 private static void  WritePart(FileStream inFileStream, SUZ_Part_subset inPartBuf) {
 	//PartNumber PartDescription ListPrice CostPrice PartYear
 	try {
-		inFileStream.Write(ascii.GetBytes(inPartBuf.getPartNumber()), 0, 15);
+		inFileStream.Write(ascii.GetBytes(inPartBuf.getPartNumber().PadRight(15)), 0, 15);
 		inFileStream.Write(ascii.GetBytes(" "), 0, 1);
 		inFileStream.Write(ascii.GetBytes(inPartBuf.get30Description()), 0, 30);
 		inFileStream.Write(ascii.GetBytes(" "), 0, 1);
@@ -445,7 +451,7 @@ virtual public string getShortCostPriceString() {
 }
 
 virtual public string getCostPriceString() {
-	return CostPrice;
+	return CostPrice.PadLeft(8);
 }
 
 virtual public float getCostPrice() {

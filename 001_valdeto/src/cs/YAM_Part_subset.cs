@@ -88,7 +88,7 @@ public class YAM_Part_subset
         set
         {
             if (value.Equals("")) { ProductCode = "   "; return; }
-            ProductCode = value.Substring(0, 3);
+            ProductCode = value.PadRight(3).Substring(0, 3);
         }
     }
     public virtual string ShortClassCode
@@ -180,12 +180,12 @@ public class YAM_Part_subset
         try
         { myFileStream = new FileStream(myFileName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, RecordLength); }
         catch (IOException)
-        { Console.Out.WriteLine("YAM file creation error"); }
+        { myFileStream = null; Console.Out.WriteLine("YAM file creation error"); }
     }
 
     public static void closeFile()
     {
-        try { myFileStream.Close(); }
+        try { if (myFileStream != null) myFileStream.Close(); }
         catch (IOException)
         { Console.Out.WriteLine("YAM_Part_subset file close failed, maybe the file was already closed."); }
     }
@@ -226,6 +226,8 @@ public class YAM_Part_subset
                 T = L - H - 1;
             }
         }
+        if (!Found)
+            inPartRec.setPartNumber(PartNo);
         return Found;
     }
 
@@ -292,7 +294,7 @@ public class YAM_Part_subset
         long H = -1;
         long T = NumRecords();
         bool Found = false;
-        int tempCmp = -1;
+        int tempCmp = 0;
         var tempPartBuf = new YAM_Part_subset();
         while (!Found && T > 0)
         {
@@ -376,7 +378,7 @@ public class YAM_Part_subset
     public static long NumRecords()
     {
         long temp = 0;
-        try { temp = myFileStream.Length / 70; }
+        try { if (myFileStream != null) temp = myFileStream.Length / 70; }
         catch (IOException)
         { Console.Out.WriteLine("YAM RecordLength error"); }
         return temp;
@@ -488,7 +490,7 @@ public class YAM_Part_subset
     }
     public virtual String get7ListPriceString()
     {
-        var sdol = ListPrice.Substring(0, 7) + "." + ListPrice.Substring(8, 2);
+        var sdol = ListPrice.PadLeft(10).Substring(0, 7) + "." + ListPrice.PadLeft(10).Substring(8, 2);
         return (sdol);
     }
     public virtual float getListPrice()
@@ -502,7 +504,7 @@ public class YAM_Part_subset
     }
     public virtual void set8ListPrice(String inListPrice)
     {
-        ListPrice = inListPrice.Substring(0, 5) + inListPrice.Substring(6, 2);
+        ListPrice = inListPrice.PadLeft(10);
     }
 
     public virtual String getSupersede()
@@ -516,7 +518,7 @@ public class YAM_Part_subset
     }
     public virtual String get7CostPriceString()
     {
-        return CostPrice;
+        return CostPrice.PadLeft(10);
     }
     public virtual float getCostPrice()
     {
@@ -535,7 +537,7 @@ public class YAM_Part_subset
     }
     public virtual void set8CostPrice(String inCostPrice)
     {
-        CostPrice = inCostPrice.Substring(0, 5) + inCostPrice.Substring(6, 2);
+        CostPrice = inCostPrice.PadLeft(10);
     }
     public virtual String getProductCode()
     {

@@ -192,6 +192,8 @@ System.Single fBuf = 0;
 		Description = inVO9_Part_subset.Description;
 		ListPrice = inVO9_Part_subset.ListPrice;
 		CostPrice = inVO9_Part_subset.CostPrice;
+		Notes = inVO9_Part_subset.Notes;
+		PartYear = inVO9_Part_subset.PartYear;
 	}
 
 	/// <summary>FILE FUNCTIONS</summary>
@@ -209,6 +211,7 @@ System.Single fBuf = 0;
 		}
 		catch (System.IO.IOException e)
 		{
+			myFileStream = null;
 			System.Console.Out.WriteLine("VO9 file creation error");
 		}
 	}
@@ -218,7 +221,8 @@ System.Single fBuf = 0;
 	{
 		try
 		{
-			myFileStream.Close();
+			if (myFileStream != null)
+				myFileStream.Close();
 		}
 		catch (System.IO.IOException e)
 		{
@@ -271,6 +275,8 @@ System.Single fBuf = 0;
 				numRecs = (offset - lastOffset) - 1;
 			}
 		}
+		if (!foundFlag)
+			inPartRec.setPartNumber(myPartNumber);
 		return foundFlag;
 	}
 
@@ -365,7 +371,8 @@ System.Single fBuf = 0;
 		long result = 0;
 		try
 		{
-			result = myFileStream.Length / RecordLength;
+			if (myFileStream != null)
+				result = myFileStream.Length / RecordLength;
 		}
 		catch (System.IO.IOException e)
 		{
@@ -421,7 +428,7 @@ System.Single fBuf = 0;
 
 	private static void WritePart (System.IO.FileStream inFileStream, VO9_Part_subset inPartBuf) {
 		try {
-			inFileStream.Write(ascii.GetBytes(inPartBuf.getPartNumber()), 0, 15);
+			inFileStream.Write(ascii.GetBytes(inPartBuf.getPartNumber().PadRight(15)), 0, 15);
 			inFileStream.Write(ascii.GetBytes(" "), 0, 1);
 			inFileStream.Write(ascii.GetBytes(inPartBuf.getDescription()), 0, 30);
 			inFileStream.Write(ascii.GetBytes(" "), 0, 1);
@@ -521,7 +528,7 @@ System.Single fBuf = 0;
 	}
 	public virtual System.String getCostPriceString()
 	{
-		return (CostPrice);
+		return (CostPrice.PadLeft(8));
 	}
 	public virtual float getCostPrice()
 	{

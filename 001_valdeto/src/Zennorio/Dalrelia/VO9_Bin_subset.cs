@@ -228,6 +228,7 @@ public class VO9_Bin_subset
 	   }
 	   catch (System.IO.IOException)
 	   {
+	   	myFileStream = null;
 	   	System.Console.Out.WriteLine ("VO9_Bin_subset file open error");
 	   }
 	}
@@ -249,7 +250,8 @@ public class VO9_Bin_subset
 	{
 	   try 
 	   {
-	     myFileStream.Close();
+	     if (myFileStream != null)
+	       myFileStream.Close();
 	   }
 	   catch (System.IO.IOException)
 	   {
@@ -313,7 +315,7 @@ public class VO9_Bin_subset
 	     long high = NumRecords();
 	     found = false;
 	
-	     int lastComNum = -1;  // this is used to determine if a put needs to occur after seek stops
+	     int lastComNum = 0;  // this is used to determine if a put needs to occur after seek stops
 	     while (!found && high > 0)
 	     {	
 	  	cur_pos = low + (high + 1) / 2;
@@ -448,7 +450,8 @@ public class VO9_Bin_subset
 	{  long numRecord=0;
 	     try 
 	     {
-	       numRecord = myFileStream.Length/RecordLength; 
+	       if (myFileStream != null)
+	         numRecord = myFileStream.Length/RecordLength; 
 	     }
 	     catch (System.IO.IOException)
 	     {
@@ -754,7 +757,7 @@ public class VO9_Bin_subset
 		myDateString = myDateString + DateTime.Now.TimeOfDay;
 		myDateString=myDateString.Remove(myDateString.IndexOf(":",5),1);
 		myDateString=myDateString.Remove(myDateString.IndexOf(":",5),1);
-		myDateString = myDateString.Substring(0,12) + DateTime.Now.TimeOfDay.Milliseconds.ToString().Substring(0,2);
+		myDateString = myDateString.Substring(0,12) + DateTime.Now.TimeOfDay.Milliseconds.ToString().PadLeft(2, '0').Substring(0,2);
 		return (myDateString);
 	}
 
