@@ -310,6 +310,7 @@ public class BRP_Part_subset
 		}
 		catch (IOException)
 		{
+			myFileStream = null;
 			Console.Out.WriteLine("BRP file creation error");
 			return ;
 		}
@@ -320,7 +321,10 @@ public class BRP_Part_subset
 	{
 		try
 		{
-			myFileStream.Close();
+			if (myFileStream != null)
+			{
+				myFileStream.Close();
+			}
 		}
 		catch (IOException)
 		{
@@ -478,7 +482,10 @@ public class BRP_Part_subset
 
     try
     {
-      myLong = myFileStream.Length / RecordLength;
+      if (myFileStream != null)
+      {
+        myLong = myFileStream.Length / RecordLength;
+      }
     }
     catch (IOException)
     {

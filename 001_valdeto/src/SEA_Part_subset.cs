@@ -189,6 +189,7 @@ public class SEA_Part_subset
 		}
 		catch (IOException e)
 		{
+			myFileStream = null;
 			Console.Out.WriteLine("SEA file creation error");
 		}
 	}
@@ -197,7 +198,10 @@ public class SEA_Part_subset
 	{
 		try
 		{
-			myFileStream.Close();
+			if (myFileStream != null)
+			{
+				myFileStream.Close();
+			}
 		}
 		catch (IOException e)
 		{
@@ -491,7 +495,10 @@ public class SEA_Part_subset
 		long tLength = 0L;
 		try
 		{
-			tLength = myFileStream.Length / RecordLength;
+			if (myFileStream != null)
+			{
+				tLength = myFileStream.Length / RecordLength;
+			}
 		}
 		catch (IOException e)
 		{

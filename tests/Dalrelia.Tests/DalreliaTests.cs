@@ -142,4 +142,14 @@ public class DalreliaTests : IDisposable
 		PSNet_Files.setRoundCents(0.01f);
 		Assert.Equal("5241", PSNet_Files.get8CustomPriceString(40.33f));
 	}
+
+	// a price or stock file that cannot be opened is read as an empty file: the lookup answers as for a part not in it
+	[Theory]
+	[InlineData("MRC", "m17stock.txt", "879194T", "1710,0002850,3135,No Record,0")]
+	[InlineData("BRP", "seaprice.txt", "293300135", "0,0,0,S1,4")]
+	public void AnswersWithAMissingPriceOrStockFile(string make, string file, string part, string answers)
+	{
+		File.Delete("C:\\Ixvovo\\" + file);
+		Assert.Equal(Expected(make, new[] { part }, answers), Ask(make, part));
+	}
 }

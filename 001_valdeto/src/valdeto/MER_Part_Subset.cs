@@ -334,6 +334,8 @@ public class MER_Part_subset
         }
         catch (System.IO.IOException)
         {
+            myFileStream = null;
+            Console.Out.WriteLine("MER_Part file open error");
         }
     }
 
@@ -341,7 +343,10 @@ public class MER_Part_subset
     {
         try
         {
-            myFileStream.Close();
+            if (myFileStream != null)
+            {
+                myFileStream.Close();
+            }
         }
         catch (System.IO.IOException)
         {
@@ -579,7 +584,10 @@ public class MER_Part_subset
 		long numRecords = 0;
 		try
 		{
-			numRecords = myFileStream.Length / RecordLength;
+			if (myFileStream != null)
+			{
+				numRecords = myFileStream.Length / RecordLength;
+			}
 		}
 		catch (System.IO.IOException)
 		{

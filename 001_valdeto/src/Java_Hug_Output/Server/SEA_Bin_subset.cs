@@ -89,6 +89,7 @@ public class SEA_Bin_subset
 			}
 			catch (System.IO.IOException)
 			{
+				myFileStream = null;
                 Console.Out.WriteLine("SEA_Bin_subset file open error");
             }	
 	}
@@ -113,7 +114,8 @@ public class SEA_Bin_subset
 	{
 			try
 			{
-				myFileStream.Close();
+				if (myFileStream != null)
+					myFileStream.Close();
 			}
 			catch (System.IO.IOException)
 			{
@@ -341,7 +343,8 @@ public class SEA_Bin_subset
 		long outPos = 0;
 		try
 		{
-			outPos = myFileStream.Length / (RecordLength);
+			if (myFileStream != null)
+				outPos = myFileStream.Length / (RecordLength);
 		}
 		catch (System.IO.IOException)
 		{

@@ -76,6 +76,7 @@ public class BRP_Bin_subset
            }
            catch (System.IO.IOException ioe)
            {
+               myFileStream = null;
                Console.Out.WriteLine("BRP_Bin file open error");
            }
        }
@@ -96,7 +97,8 @@ public class BRP_Bin_subset
        {
            try
            {
-               myFileStream.Close();
+               if (myFileStream != null)
+                   myFileStream.Close();
            }
            catch (System.IO.IOException ioe)
            {
@@ -211,7 +213,8 @@ public class BRP_Bin_subset
            long numRecs = 0;
            try
            {
-               numRecs = myFileStream.Length / RecordLength;
+               if (myFileStream != null)
+                   numRecs = myFileStream.Length / RecordLength;
            }
            catch (System.IO.IOException ioe)
            {

@@ -444,6 +444,7 @@ public class MER_Bin_subset
         }
         catch (IOException)
         {
+            myFileStream = null;
             Console.Out.WriteLine("MER_Bin file open error");
         }
     }
@@ -472,7 +473,10 @@ public class MER_Bin_subset
     {
         try
         {
-            myFileStream.Close();
+            if (myFileStream != null)
+            {
+                myFileStream.Close();
+            }
         }
         catch (IOException)
         {
@@ -649,7 +653,10 @@ public class MER_Bin_subset
         long returnValue = 0;
         try
         {
-            returnValue =  myFileStream.Length / RecordLength;
+            if (myFileStream != null)
+            {
+                returnValue =  myFileStream.Length / RecordLength;
+            }
         }
         catch (IOException)
         {
