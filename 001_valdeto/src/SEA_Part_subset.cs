@@ -276,6 +276,8 @@ public class SEA_Part_subset
 			if (comp == 0)
 			{
 				found = true;
+				RecordSeek(high);
+				ReadPart(myFileStream, inPartRec);
 				if (inPartRec.getActivity().Equals("UCP") || inPartRec.getActivity().Equals("SFF"))
 				{
 					do
@@ -288,7 +290,7 @@ public class SEA_Part_subset
 					RecordSeek(high);
 					ReadPart(myFileStream, inPartRec);
 
-					while (Hug.ASCIICompare(inPartRec.getPartNumber(), inPart) == 0)
+					while (high < NumRecords() && Hug.ASCIICompare(inPartRec.getPartNumber(), inPart) == 0)
 					{
 						inVector.Add(inPartRec.getSupersede() + inPartRec.getQtyByAssem());
 						high++;

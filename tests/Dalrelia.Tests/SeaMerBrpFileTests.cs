@@ -1,0 +1,66 @@
+using System;
+using System.Collections;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Xunit;
+
+// Drives the Sea-Doo (SEA_*), Mercury (MER_*) and Evinrude/Johnson (BRP_*) record classes through their own static
+// file methods on copies of the example data in a temp folder. The classes keep their file in static fields that
+// Dalrelia shares: each test closes what it opened.
+public class SeaMerBrpFileTests : IDisposable
+{
+	static readonly string exampleData = FindExampleData();
+	readonly string oldDir = Environment.CurrentDirectory;
+	readonly CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
+	readonly string work = Path.Combine(Path.GetTempPath(), "seamerbrp-" + Guid.NewGuid().ToString("N"));
+
+	public SeaMerBrpFileTests()
+	{
+		Directory.CreateDirectory(work);
+		foreach (string f in Directory.GetFiles(exampleData))
+		{
+			File.Copy(f, Path.Combine(work, Path.GetFileName(f)));
+		}
+		Environment.CurrentDirectory = work;
+	}
+
+	public void Dispose()
+	{
+		Thread.CurrentThread.CurrentCulture = oldCulture;
+		Environment.CurrentDirectory = oldDir;
+		Directory.Delete(work, true);
+	}
+
+	static string FindExampleData([System.Runtime.CompilerServices.CallerFilePath] string source = "")
+	{
+		return Path.Combine(Path.GetDirectoryName(source), "..", "..", "001_valdeto", "example", "data");
+	}
+
+	static string SeaPrice(string part, string activity, string supersede, string qty)
+	{
+		return part.PadRight(25) + "PUMP KIT".PadRight(30) + "24    1" + activity + "   10.00    6.00    0.00E" + supersede.PadRight(25) + qty.PadLeft(8) + "\r\n";
+	}
+
+	// a grouped part (activity UCP or SFF) lists each of its records' supersede and quantity, also at the end of the file
+	[Theory]
+	[InlineData("200000002", "200000010       1|200000011       2")]
+	[InlineData("400000004", "400000010       3|400000011       4")]
+	public void SeaPartListsTheRecordsOfAGroupedPart(string part, string list)
+	{
+		File.WriteAllText("group.txt", SeaPrice("100000001", "   ", "", "") + SeaPrice("200000002", "UCP", "200000010", "1") + SeaPrice("200000002", "UCP", "200000011", "2")
+			+ SeaPrice("300000003", "   ", "", "") + SeaPrice("400000004", "SFF", "400000010", "3") + SeaPrice("400000004", "SFF", "400000011", "4"));
+		SEA_Part_subset.setFileName("group.txt");
+		SEA_Part_subset.openFile();
+		SEA_Part_subset rec = new SEA_Part_subset();
+		rec.setPartNumber(part);
+		ArrayList found = new ArrayList();
+		bool ended = Task.Run(() => SEA_Part_subset.getPart(rec, found)).Wait(10000);
+		SEA_Part_subset.closeFile();
+		Assert.True(ended);
+		Assert.Equal(list.Split('|').Select(s => s.Substring(0, 9).PadRight(25) + s.Substring(9)), found.Cast<string>());
+	}
+
+}
