@@ -383,7 +383,7 @@ public class SEA_Part_subset
 		long range = NumRecords();
 		bool found = false;
 
-		int comp = -1;
+		int comp = 0;
 		SEA_Part_subset testPartRec = new SEA_Part_subset();
 
 		while (!found && range > 0)

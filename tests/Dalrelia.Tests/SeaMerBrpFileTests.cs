@@ -63,4 +63,44 @@ public class SeaMerBrpFileTests : IDisposable
 		Assert.Equal(list.Split('|').Select(s => s.Substring(0, 9).PadRight(25) + s.Substring(9)), found.Cast<string>());
 	}
 
+	[Fact]
+	public void SavingTheFirstRecordIntoAnEmptyFileWritesItAtTheStart()
+	{
+		File.WriteAllText("sea1.txt", "");
+		SEA_Part_subset.setFileName("sea1.txt");
+		SEA_Part_subset.openFile();
+		SEA_Part_subset seaPart = new SEA_Part_subset();
+		seaPart.setPartNumber("293300135");
+		SEA_Part_subset.savePart(seaPart);
+		SEA_Part_subset.closeFile();
+		Assert.Equal(125, File.ReadAllBytes("sea1.txt").Length);
+
+		File.WriteAllText("sea2.txt", "");
+		SEA_Bin_subset.setFileName("sea2.txt");
+		SEA_Bin_subset.openFile();
+		SEA_Bin_subset seaBin = new SEA_Bin_subset();
+		seaBin.setPartNumber("293300135".PadRight(25));
+		SEA_Bin_subset.savePart(seaBin);
+		SEA_Bin_subset.closeFile();
+		Assert.Equal(180, File.ReadAllBytes("sea2.txt").Length);
+
+		File.WriteAllText("m171.txt", "");
+		MER_Part_subset.setFileName("m171.txt");
+		MER_Part_subset.openFile();
+		MER_Part_subset merPart = new MER_Part_subset();
+		merPart.init9("879194T");
+		MER_Part_subset.savePart(merPart);
+		MER_Part_subset.closeFile();
+		Assert.Equal(82, File.ReadAllBytes("m171.txt").Length);
+
+		File.WriteAllText("m172.txt", "");
+		MER_Bin_subset.setFileName("m172.txt");
+		MER_Bin_subset.openFile();
+		MER_Bin_subset merBin = new MER_Bin_subset();
+		merBin.set9PartNumber("879194T");
+		MER_Bin_subset.savePart(merBin);
+		MER_Bin_subset.closeFile();
+		Assert.Equal(164, File.ReadAllBytes("m172.txt").Length);
+	}
+
 }

@@ -422,7 +422,7 @@ public class MER_Part_subset
 		long lastRec = -1;
 		long numRec = NumRecords();
 		bool match = false;
-		int compareWork = -1;
+		int compareWork = 0;
 		MER_Part_subset comparePartRec = new MER_Part_subset();
 
 		while ((!match) && (numRec > 0))

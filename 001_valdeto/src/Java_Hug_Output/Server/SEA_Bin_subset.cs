@@ -191,7 +191,7 @@ public class SEA_Bin_subset
 		long upperPos = -1; // top Monkey
 		long lowerNumCount = NumRecords();
 		bool Found = false;
-		int compareResult = -1;
+		int compareResult = 0;
 
 		while ((!Found) && lowerNumCount > 0)
 		{

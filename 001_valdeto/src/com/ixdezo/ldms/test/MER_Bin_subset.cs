@@ -558,7 +558,7 @@ public class MER_Bin_subset
         long numPositions = NumRecords();
 
         bool partFound = false;
-        int compVal = -1;
+        int compVal = 0;
 
         while ((!partFound) && (numPositions > 0))
         {
