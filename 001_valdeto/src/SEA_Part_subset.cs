@@ -702,7 +702,7 @@ public class SEA_Part_subset
 
 	public virtual void setPartNumber(String inPartNumber)
 	{
-		PartNumber = inPartNumber;
+		PartNumber = inPartNumber.PadRight(25);
 	}
 
 	public virtual string getShortListPriceString()
@@ -733,7 +733,7 @@ public class SEA_Part_subset
 
 	public virtual string getCostPriceString()
 	{
-		return CostPrice;
+		return CostPrice.PadLeft(8);
 	}
 
 	public virtual float getCostPrice()

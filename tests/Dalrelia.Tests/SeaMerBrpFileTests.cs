@@ -103,4 +103,44 @@ public class SeaMerBrpFileTests : IDisposable
 		Assert.Equal(164, File.ReadAllBytes("m172.txt").Length);
 	}
 
+	// a part number or cost set shorter than its field is saved in its place
+	[Theory]
+	[InlineData("300000000", "   11.39")]
+	[InlineData("300000000                ", "11.39")]
+	public void SeaPartSavesAShortPartNumberOrCost(string part, string cost)
+	{
+		SEA_Part_subset.setFileName("seaprice.txt");
+		SEA_Part_subset.openFile();
+		SEA_Part_subset rec = new SEA_Part_subset();
+		rec.setPartNumber(part);
+		rec.setCostPrice(cost);
+		SEA_Part_subset.savePart(rec);
+		SEA_Part_subset back = new SEA_Part_subset();
+		back.setPartNumber("300000000");
+		bool found = SEA_Part_subset.getPart(back);
+		SEA_Part_subset.closeFile();
+		Assert.True(found);
+		Assert.Equal("   11.39", back.getCostPriceString());
+		Assert.Equal(5 * 125, new FileInfo("seaprice.txt").Length);
+	}
+
+	[Fact]
+	public void SeaBinCopyKeepsTheNotes()
+	{
+		SEA_Bin_subset.setFileName("seastock.txt");
+		SEA_Bin_subset.openFile();
+		SEA_Bin_subset rec = new SEA_Bin_subset();
+		rec.setPartNumber("293300135".PadRight(25));
+		SEA_Bin_subset.getPart(rec, false);
+		rec.ShortNotes = "KEEP DRY";
+		SEA_Bin_subset copy = new SEA_Bin_subset();
+		SEA_Bin_subset.copy(rec, copy);
+		SEA_Bin_subset.savePart(copy);
+		SEA_Bin_subset back = new SEA_Bin_subset();
+		back.setPartNumber("293300135".PadRight(25));
+		SEA_Bin_subset.getPart(back, false);
+		SEA_Bin_subset.closeFile();
+		Assert.Equal("KEEP DRY".PadRight(20), back.getNotes());
+	}
+
 }

@@ -60,6 +60,7 @@ public class SEA_Bin_subset
 		copySEA_Bin.PartNumber = inSEA_Bin.PartNumber;
 		copySEA_Bin.Bin = inSEA_Bin.Bin;
 		copySEA_Bin.Info = inSEA_Bin.Info;
+		copySEA_Bin.Notes = inSEA_Bin.Notes;
 		copySEA_Bin.AvgCost = inSEA_Bin.AvgCost;
 		copySEA_Bin.Qty = inSEA_Bin.Qty;
 		for (int i = 0; i < 10; i++)

@@ -635,7 +635,7 @@ public class BRP_Bin_subset
 
         internal BRP_Bin_subset()
         {
-            init7("      ");
+            init7("       ");
         }
 
         internal BRP_Bin_subset(BRP_Bin_subset inBRP_Bin)
