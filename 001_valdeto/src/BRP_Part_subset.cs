@@ -396,6 +396,10 @@ public class BRP_Part_subset
 				myhi = Seekpos - mylo - 1;
 			}
 		}
+		if (!previouslyDisplayed)
+		{
+			inPartRec.set7PartNumber(tmpPartNumber);
+		}
 		return previouslyDisplayed;
 	}
 

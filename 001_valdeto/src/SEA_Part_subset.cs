@@ -254,6 +254,10 @@ public class SEA_Part_subset
 				range = high - low - 1;
 			}
 		}
+		if (!found)
+		{
+			inPartRec.setPartNumber(inPart);
+		}
 		return found;
 	}
 
@@ -316,6 +320,10 @@ public class SEA_Part_subset
 			{
 				range = high - low - 1;
 			}
+		}
+		if (!found)
+		{
+			inPartRec.setPartNumber(inPart);
 		}
 		return found;
 	}

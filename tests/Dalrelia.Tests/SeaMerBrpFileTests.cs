@@ -143,4 +143,33 @@ public class SeaMerBrpFileTests : IDisposable
 		Assert.Equal("KEEP DRY".PadRight(20), back.getNotes());
 	}
 
+	// a part not in the file leaves the searched number in the caller's record
+	[Fact]
+	public void PartNotFoundKeepsTheSearchedNumber()
+	{
+		MER_Part_subset.setFileName("m17price.txt");
+		MER_Part_subset.openFile();
+		MER_Part_subset mer = new MER_Part_subset();
+		mer.set9PartNumber("999999   ");
+		Assert.False(MER_Part_subset.getPart(mer));
+		MER_Part_subset.closeFile();
+		Assert.Equal("999999   ", mer.get9PartNumber());
+
+		BRP_Part_subset.setFileName("omcprice.txt");
+		BRP_Part_subset.openFile();
+		BRP_Part_subset brp = new BRP_Part_subset();
+		brp.set7PartNumber("0400000");
+		Assert.False(BRP_Part_subset.getPart(brp));
+		BRP_Part_subset.closeFile();
+		Assert.Equal("0400000", brp.get7PartNumber());
+
+		SEA_Part_subset.setFileName("seaprice.txt");
+		SEA_Part_subset.openFile();
+		SEA_Part_subset sea = new SEA_Part_subset();
+		sea.setPartNumber("300000000");
+		Assert.False(SEA_Part_subset.getPart(sea));
+		SEA_Part_subset.closeFile();
+		Assert.Equal("300000000".PadRight(25), sea.getPartNumber());
+	}
+
 }

@@ -410,6 +410,10 @@ public class MER_Part_subset
 				numRec = firstRec - lastRec - 1;
 			}
 		}
+		if (!match)
+		{
+			inPartRec.set9PartNumber(inPartNumber);
+		}
 		return match;
 	}
 
