@@ -172,4 +172,39 @@ public class SeaMerBrpFileTests : IDisposable
 		Assert.Equal("300000000".PadRight(25), sea.getPartNumber());
 	}
 
+	[Fact]
+	public void MerPartShowsTheSupersedeOfAPartFromTheFile()
+	{
+		MER_Part_subset.setFileName("m17price.txt");
+		MER_Part_subset.openFile();
+		MER_Part_subset rec = new MER_Part_subset();
+		rec.set9PartNumber("806015   ");
+		MER_Part_subset.getPart(rec);
+		MER_Part_subset.closeFile();
+		Assert.Equal("816575", rec.HumanReadableSupersede);
+	}
+
+	[Fact]
+	public void MerBinReadsBackItsOwnText()
+	{
+		MER_Bin_subset.setFileName("m17stock.txt");
+		MER_Bin_subset.openFile();
+		MER_Bin_subset rec = new MER_Bin_subset();
+		rec.set9PartNumber("816575");
+		MER_Bin_subset.getPart(rec, false);
+		MER_Bin_subset.closeFile();
+		MER_Bin_subset back = new MER_Bin_subset();
+		back.fromString(rec.ToString());
+		Assert.Equal(rec.ToString(), back.ToString());
+	}
+
+	[Fact]
+	public void MerBinBacksUpAFileWithoutATextExtension()
+	{
+		File.Copy("m17stock.txt", "m17stock.dat");
+		MER_Bin_subset.setFileName("m17stock.dat");
+		MER_Bin_subset.backup("BAK");
+		Assert.Equal(File.ReadAllBytes("m17stock.dat"), File.ReadAllBytes("BAK.TXT"));
+	}
+
 }

@@ -79,13 +79,13 @@ public class MER_Part_subset
 		get
 		{
 			string temporary_string;
-			if (Supersede.Substring(0, 4).Equals("    "))
+			if (Supersede.PadLeft(13).Substring(0, 4).Equals("    "))
 			{
-				temporary_string = Supersede.Substring(4, 9).Trim();
+				temporary_string = Supersede.PadLeft(13).Substring(4, 9).Trim();
 			}
 			else
 			{
-				temporary_string = Supersede.Substring(0, 4).Trim() + '-' + Supersede.Substring(4, 9).Trim();
+				temporary_string = Supersede.PadLeft(13).Substring(0, 4).Trim() + '-' + Supersede.PadLeft(13).Substring(4, 9).Trim();
 			}
 			return temporary_string;
 		}

@@ -412,7 +412,7 @@ public class MER_Bin_subset
     public static void backup(String inFileNamePart)
     {
        string newFileName = myFileName.ToUpper().Replace(".TXT", "." + inFileNamePart.ToUpper() + ".TXT");
-       if (myFileName.Equals(newFileName))
+       if (myFileName.ToUpper().Equals(newFileName))
        {
             File.Copy(myFileName, inFileNamePart + ".TXT", true);
        }
@@ -1256,26 +1256,26 @@ public class MER_Bin_subset
     public virtual void fromString(string inStr)
     {
         this.set9PartNumber(inStr.Substring(0,9));
-        this.setBin(inStr.Substring(11, 6));
-        this.setNotes(inStr.Substring(18, 20));
-        this.setInfo(inStr.Substring(39, 75));
-        this.AvgCostString = inStr.Substring(115, 8);
-        this.QtyString = inStr.Substring(124, 5);
-        this.setYearString(0, inStr.Substring(130,5));
-        this.setYearString(1, inStr.Substring(136,5));
-        this.setYearString(2, inStr.Substring(142,5));
-        this.setYearString(3, inStr.Substring(148,5));
-        this.setYearString(4, inStr.Substring(154,5));
-        this.setYearString(5, inStr.Substring(160,5));
-        this.setYearString(6, inStr.Substring(166,5));
-        this.setYearString(7, inStr.Substring(172,5));
-        this.setYearString(8, inStr.Substring(178,5));
-        this.setYearString(9, inStr.Substring(184,5));
-        this.LastUpdateString = inStr.Substring(190,19);
-        this.MinString = inStr.Substring(210, 5);
-        this.MaxString = inStr.Substring(216, 5);
-        this.OrderQtyString = inStr.Substring(222, 5);
-        this.setPO(inStr.Substring(228, 8));
-        this.setOrderDate(inStr.Substring(237, 8));
+        this.setBin(inStr.Substring(10, 6));
+        this.setNotes(inStr.Substring(17, 20));
+        this.setInfo(inStr.Substring(38, 75));
+        this.AvgCostString = inStr.Substring(114, 8);
+        this.QtyString = inStr.Substring(123, 5);
+        this.setYearString(0, inStr.Substring(129,5));
+        this.setYearString(1, inStr.Substring(135,5));
+        this.setYearString(2, inStr.Substring(141,5));
+        this.setYearString(3, inStr.Substring(147,5));
+        this.setYearString(4, inStr.Substring(153,5));
+        this.setYearString(5, inStr.Substring(159,5));
+        this.setYearString(6, inStr.Substring(165,5));
+        this.setYearString(7, inStr.Substring(171,5));
+        this.setYearString(8, inStr.Substring(177,5));
+        this.setYearString(9, inStr.Substring(183,5));
+        this.LastUpdateString = inStr.Substring(189,19);
+        this.MinString = inStr.Substring(209, 5);
+        this.MaxString = inStr.Substring(215, 5);
+        this.OrderQtyString = inStr.Substring(221, 5);
+        this.setPO(inStr.Substring(227, 8));
+        this.setOrderDate(inStr.Substring(236, 8));
     }
 }
