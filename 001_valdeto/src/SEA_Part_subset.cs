@@ -46,7 +46,7 @@ public class SEA_Part_subset
 		    
 		    try
 		    {
-				inFloat = float.Parse(inStr);
+				inFloat = float.Parse(inStr, System.Globalization.CultureInfo.InvariantCulture);
 		    }
 		    catch (FormatException e)
 		    {
@@ -83,7 +83,7 @@ public class SEA_Part_subset
 		    
 		    try
 		    {
-				inFloat = float.Parse(inStr);
+				inFloat = float.Parse(inStr, System.Globalization.CultureInfo.InvariantCulture);
 		    }
 		    catch (FormatException e)
 		    {

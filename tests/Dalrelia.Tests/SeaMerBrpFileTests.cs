@@ -207,4 +207,34 @@ public class SeaMerBrpFileTests : IDisposable
 		Assert.Equal(File.ReadAllBytes("m17stock.dat"), File.ReadAllBytes("BAK.TXT"));
 	}
 
+	// prices are stored with a decimal point whatever the culture the program runs in
+	[Fact]
+	public void PricesReadTheSameUnderACommaCulture()
+	{
+		Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+
+		BRP_Part_subset.setFileName("omcprice.txt");
+		BRP_Part_subset.openFile();
+		BRP_Part_subset brp = new BRP_Part_subset();
+		brp.set7PartNumber("0388542");
+		BRP_Part_subset.getPart(brp);
+		BRP_Part_subset.closeFile();
+		Assert.Equal(24.95f, brp.getListPrice());
+
+		SEA_Part_subset.setFileName("seaprice.txt");
+		SEA_Part_subset.openFile();
+		SEA_Part_subset sea = new SEA_Part_subset();
+		sea.setPartNumber("293300135");
+		SEA_Part_subset.getPart(sea);
+		SEA_Part_subset.closeFile();
+		Assert.Equal(18.99f, sea.getListPrice());
+
+		MER_Part_subset.setFileName("m17price.txt");
+		MER_Part_subset.openFile();
+		MER_Part_subset mer = new MER_Part_subset();
+		mer.set9PartNumber("879194T  ");
+		MER_Part_subset.getPart(mer);
+		MER_Part_subset.closeFile();
+		Assert.Equal(28.50, mer.getListPrice());
+	}
 }

@@ -102,7 +102,7 @@ public class MER_Part_subset
 			double ListPriceAsNumeric = 0;
 			try
 			{
-				ListPriceAsNumeric = Double.Parse(s);
+				ListPriceAsNumeric = Double.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch (System.FormatException)
 			{}
@@ -139,7 +139,7 @@ public class MER_Part_subset
 			double CostPriceAsNumeric = 0;
 			try
 			{
-				CostPriceAsNumeric = Double.Parse(s);
+				CostPriceAsNumeric = Double.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch (System.FormatException)
 			{}
