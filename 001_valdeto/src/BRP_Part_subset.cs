@@ -67,7 +67,7 @@ public class BRP_Part_subset
 				float tmpFloat = 0;
 				try
 				{
-					tmpFloat = (float)float.Parse(tmpStr1);
+					tmpFloat = (float)float.Parse(tmpStr1, System.Globalization.CultureInfo.InvariantCulture);
 				}
 				catch (FormatException)
 				{
@@ -124,7 +124,7 @@ public class BRP_Part_subset
 			float tmpFloat = 0;
 			try
 			{
-				tmpFloat = (float)float.Parse(tmpStr1);
+				tmpFloat = (float)float.Parse(tmpStr1, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch (FormatException)
 			{
@@ -310,6 +310,7 @@ public class BRP_Part_subset
 		}
 		catch (IOException)
 		{
+			myFileStream = null;
 			Console.Out.WriteLine("BRP file creation error");
 			return ;
 		}
@@ -320,7 +321,10 @@ public class BRP_Part_subset
 	{
 		try
 		{
-			myFileStream.Close();
+			if (myFileStream != null)
+			{
+				myFileStream.Close();
+			}
 		}
 		catch (IOException)
 		{
@@ -391,6 +395,10 @@ public class BRP_Part_subset
 			{
 				myhi = Seekpos - mylo - 1;
 			}
+		}
+		if (!previouslyDisplayed)
+		{
+			inPartRec.set7PartNumber(tmpPartNumber);
 		}
 		return previouslyDisplayed;
 	}
@@ -478,7 +486,10 @@ public class BRP_Part_subset
 
     try
     {
-      myLong = myFileStream.Length / RecordLength;
+      if (myFileStream != null)
+      {
+        myLong = myFileStream.Length / RecordLength;
+      }
     }
     catch (IOException)
     {
@@ -662,7 +673,7 @@ public class BRP_Part_subset
 		{
 			try
 			{
-				tmpFloat = (float)float.Parse(ListPrice.Substring(0, 5) + '.' + ListPrice.Substring(5, 2));
+				tmpFloat = (float)float.Parse(ListPrice.Substring(0, 5) + '.' + ListPrice.Substring(5, 2), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch (FormatException)
 			{
@@ -967,7 +978,7 @@ public class BRP_Part_subset
 			float tmpFloat = 0;
 			try
 			{
-				tmpFloat = (float)float.Parse(tmpStr1);
+				tmpFloat = (float)float.Parse(tmpStr1, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch (FormatException)
 			{
@@ -989,7 +1000,7 @@ public class BRP_Part_subset
 			string tmpStr1 = ListPrice.Substring(0, 5) + '.' + ListPrice.Substring(5, 2);
 			try
 			{
-				tmpFloat = (float)float.Parse(tmpStr1);
+				tmpFloat = (float)float.Parse(tmpStr1, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch (FormatException)
 			{

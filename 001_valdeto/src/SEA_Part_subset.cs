@@ -46,7 +46,7 @@ public class SEA_Part_subset
 		    
 		    try
 		    {
-				inFloat = float.Parse(inStr);
+				inFloat = float.Parse(inStr, System.Globalization.CultureInfo.InvariantCulture);
 		    }
 		    catch (FormatException e)
 		    {
@@ -83,7 +83,7 @@ public class SEA_Part_subset
 		    
 		    try
 		    {
-				inFloat = float.Parse(inStr);
+				inFloat = float.Parse(inStr, System.Globalization.CultureInfo.InvariantCulture);
 		    }
 		    catch (FormatException e)
 		    {
@@ -189,6 +189,7 @@ public class SEA_Part_subset
 		}
 		catch (IOException e)
 		{
+			myFileStream = null;
 			Console.Out.WriteLine("SEA file creation error");
 		}
 	}
@@ -197,7 +198,10 @@ public class SEA_Part_subset
 	{
 		try
 		{
-			myFileStream.Close();
+			if (myFileStream != null)
+			{
+				myFileStream.Close();
+			}
 		}
 		catch (IOException e)
 		{
@@ -250,6 +254,10 @@ public class SEA_Part_subset
 				range = high - low - 1;
 			}
 		}
+		if (!found)
+		{
+			inPartRec.setPartNumber(inPart);
+		}
 		return found;
 	}
 
@@ -272,6 +280,8 @@ public class SEA_Part_subset
 			if (comp == 0)
 			{
 				found = true;
+				RecordSeek(high);
+				ReadPart(myFileStream, inPartRec);
 				if (inPartRec.getActivity().Equals("UCP") || inPartRec.getActivity().Equals("SFF"))
 				{
 					do
@@ -284,7 +294,7 @@ public class SEA_Part_subset
 					RecordSeek(high);
 					ReadPart(myFileStream, inPartRec);
 
-					while (Hug.ASCIICompare(inPartRec.getPartNumber(), inPart) == 0)
+					while (high < NumRecords() && Hug.ASCIICompare(inPartRec.getPartNumber(), inPart) == 0)
 					{
 						inVector.Add(inPartRec.getSupersede() + inPartRec.getQtyByAssem());
 						high++;
@@ -310,6 +320,10 @@ public class SEA_Part_subset
 			{
 				range = high - low - 1;
 			}
+		}
+		if (!found)
+		{
+			inPartRec.setPartNumber(inPart);
 		}
 		return found;
 	}
@@ -377,7 +391,7 @@ public class SEA_Part_subset
 		long range = NumRecords();
 		bool found = false;
 
-		int comp = -1;
+		int comp = 0;
 		SEA_Part_subset testPartRec = new SEA_Part_subset();
 
 		while (!found && range > 0)
@@ -491,7 +505,10 @@ public class SEA_Part_subset
 		long tLength = 0L;
 		try
 		{
-			tLength = myFileStream.Length / RecordLength;
+			if (myFileStream != null)
+			{
+				tLength = myFileStream.Length / RecordLength;
+			}
 		}
 		catch (IOException e)
 		{
@@ -693,7 +710,7 @@ public class SEA_Part_subset
 
 	public virtual void setPartNumber(String inPartNumber)
 	{
-		PartNumber = inPartNumber;
+		PartNumber = inPartNumber.PadRight(25);
 	}
 
 	public virtual string getShortListPriceString()
@@ -724,7 +741,7 @@ public class SEA_Part_subset
 
 	public virtual string getCostPriceString()
 	{
-		return CostPrice;
+		return CostPrice.PadLeft(8);
 	}
 
 	public virtual float getCostPrice()

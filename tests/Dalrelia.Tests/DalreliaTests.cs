@@ -149,6 +149,8 @@ public class DalreliaTests : IDisposable
 	[InlineData("SUZ", "suzstock.txt", "09280-22004", "405,0000675,775,No Record,0")]
 	[InlineData("HON", "hondagen.txt", "15400-PFB-014", "0,0,0,H1,12")]
 	[InlineData("YMA", "yamprice.txt", "6E5-11193-00-00", "0,0,0,A1,3")]
+	[InlineData("MRC", "m17stock.txt", "879194T", "1710,0002850,3135,No Record,0")]
+	[InlineData("BRP", "seaprice.txt", "293300135", "0,0,0,S1,4")]
 	public void AnswersWhenADataFileIsMissing(string make, string missing, string part, string answer)
 	{
 		File.Delete("C:\\Ixvovo\\" + missing);

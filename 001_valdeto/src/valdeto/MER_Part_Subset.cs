@@ -79,13 +79,13 @@ public class MER_Part_subset
 		get
 		{
 			string temporary_string;
-			if (Supersede.Substring(0, 4).Equals("    "))
+			if (Supersede.PadLeft(13).Substring(0, 4).Equals("    "))
 			{
-				temporary_string = Supersede.Substring(4, 9).Trim();
+				temporary_string = Supersede.PadLeft(13).Substring(4, 9).Trim();
 			}
 			else
 			{
-				temporary_string = Supersede.Substring(0, 4).Trim() + '-' + Supersede.Substring(4, 9).Trim();
+				temporary_string = Supersede.PadLeft(13).Substring(0, 4).Trim() + '-' + Supersede.PadLeft(13).Substring(4, 9).Trim();
 			}
 			return temporary_string;
 		}
@@ -102,7 +102,7 @@ public class MER_Part_subset
 			double ListPriceAsNumeric = 0;
 			try
 			{
-				ListPriceAsNumeric = Double.Parse(s);
+				ListPriceAsNumeric = Double.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch (System.FormatException)
 			{}
@@ -139,7 +139,7 @@ public class MER_Part_subset
 			double CostPriceAsNumeric = 0;
 			try
 			{
-				CostPriceAsNumeric = Double.Parse(s);
+				CostPriceAsNumeric = Double.Parse(s, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch (System.FormatException)
 			{}
@@ -334,6 +334,8 @@ public class MER_Part_subset
         }
         catch (System.IO.IOException)
         {
+            myFileStream = null;
+            Console.Out.WriteLine("MER_Part file open error");
         }
     }
 
@@ -341,7 +343,10 @@ public class MER_Part_subset
     {
         try
         {
-            myFileStream.Close();
+            if (myFileStream != null)
+            {
+                myFileStream.Close();
+            }
         }
         catch (System.IO.IOException)
         {
@@ -405,6 +410,10 @@ public class MER_Part_subset
 				numRec = firstRec - lastRec - 1;
 			}
 		}
+		if (!match)
+		{
+			inPartRec.set9PartNumber(inPartNumber);
+		}
 		return match;
 	}
 
@@ -417,7 +426,7 @@ public class MER_Part_subset
 		long lastRec = -1;
 		long numRec = NumRecords();
 		bool match = false;
-		int compareWork = -1;
+		int compareWork = 0;
 		MER_Part_subset comparePartRec = new MER_Part_subset();
 
 		while ((!match) && (numRec > 0))
@@ -579,7 +588,10 @@ public class MER_Part_subset
 		long numRecords = 0;
 		try
 		{
-			numRecords = myFileStream.Length / RecordLength;
+			if (myFileStream != null)
+			{
+				numRecords = myFileStream.Length / RecordLength;
+			}
 		}
 		catch (System.IO.IOException)
 		{

@@ -60,6 +60,7 @@ public class SEA_Bin_subset
 		copySEA_Bin.PartNumber = inSEA_Bin.PartNumber;
 		copySEA_Bin.Bin = inSEA_Bin.Bin;
 		copySEA_Bin.Info = inSEA_Bin.Info;
+		copySEA_Bin.Notes = inSEA_Bin.Notes;
 		copySEA_Bin.AvgCost = inSEA_Bin.AvgCost;
 		copySEA_Bin.Qty = inSEA_Bin.Qty;
 		for (int i = 0; i < 10; i++)
@@ -89,6 +90,7 @@ public class SEA_Bin_subset
 			}
 			catch (System.IO.IOException)
 			{
+				myFileStream = null;
                 Console.Out.WriteLine("SEA_Bin_subset file open error");
             }	
 	}
@@ -113,7 +115,8 @@ public class SEA_Bin_subset
 	{
 			try
 			{
-				myFileStream.Close();
+				if (myFileStream != null)
+					myFileStream.Close();
 			}
 			catch (System.IO.IOException)
 			{
@@ -189,7 +192,7 @@ public class SEA_Bin_subset
 		long upperPos = -1; // top Monkey
 		long lowerNumCount = NumRecords();
 		bool Found = false;
-		int compareResult = -1;
+		int compareResult = 0;
 
 		while ((!Found) && lowerNumCount > 0)
 		{
@@ -341,7 +344,8 @@ public class SEA_Bin_subset
 		long outPos = 0;
 		try
 		{
-			outPos = myFileStream.Length / (RecordLength);
+			if (myFileStream != null)
+				outPos = myFileStream.Length / (RecordLength);
 		}
 		catch (System.IO.IOException)
 		{
