@@ -208,4 +208,23 @@ public class PurchaseOrderTests : IDisposable
         gui.POPartsOnOrder.PerformClick();
         Assert.Equal(new[] { "   1 63V-14301-00-00 B2        1    2    4    2 PO011524 01/15/24" }, Shown());
     }
+
+    // Delete looks through the YDS batch order files ORDERS.001, .002, ... and keeps one that is for another order
+    [Fact]
+    public void DeletePOKeepsTheYdsBatchOrderFileOfAnotherOrder()
+    {
+        BuildPO("TEST7", false);
+        Directory.CreateDirectory(folder + "ycs");
+        string other = YAM_Files.YcsFile + "ORDERS.001";
+        File.WriteAllText(other, "H , 20240115093000 , Y , Y , 0  , \"PO011524\"\r\n\"PO011524\",63V143010000,2\r\n");
+        System.Threading.Thread delete = new System.Threading.Thread(() => gui.myYAM.POBatchDelete(folder + "TEST7   .YAM", true));
+        delete.IsBackground = true;
+        delete.Start();
+        bool ended = delete.Join(20000);
+        if (!ended) delete.Abort();
+        Assert.True(ended);
+        Assert.True(File.Exists(other));
+        Assert.False(File.Exists(folder + "TEST7   .YAM"));
+        Assert.Equal(0, Stock("69J-13440-04-00").getOrderQty());
+    }
 }

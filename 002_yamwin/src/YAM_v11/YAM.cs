@@ -1343,6 +1343,7 @@ public class YAM
                     MessageBox.Show("The YDS batch order file " + theName + " was deleted since it indicated it was for order " + line.Substring(1, 8) + ".", "YDS Batch Order file deleted also!");
                 }
                 n++;
+                theName = YAM_Files.YcsFile + "ORDERS." + n.ToString().PadLeft(3, '0');
             }
         }
         catch (DirectoryNotFoundException)
