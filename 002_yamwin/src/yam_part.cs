@@ -82,6 +82,7 @@ public class YAM_Part
         }
         catch (System.IO.IOException)
         {
+            myFileStream = null;
             System.Console.Out.WriteLine("YAM file creation error");
             MessageBox.Show("The price database could not be found.\r\nThis probably means that your data files are in the wrong folder.",
                 "Price Database Error",
@@ -93,7 +94,8 @@ public class YAM_Part
     {
         try
         {
-            myFileStream.Close();
+            if (myFileStream != null)
+                myFileStream.Close();
         }
         catch (IOException)
         {
@@ -600,7 +602,8 @@ public class YAM_Part
         long lengthOfRecords = 0;
         try
         {
-            lengthOfRecords = myFileStream.Length / RecordLength;
+            if (myFileStream != null)
+                lengthOfRecords = myFileStream.Length / RecordLength;
         }
         catch (IOException)
         {

@@ -46,6 +46,7 @@ class YAM_After
     	}
     	catch (System.IO.IOException)
     	{
+        	myFileStream = null;
         	Console.Out.WriteLine("YAM_After file creation error");
 			MessageBox.Show("The aftermarket database could not be found.\r\n" + 
 					"This probably means that your data files are in the wrong folder.", "Aftermarket Database Error",
@@ -156,7 +157,8 @@ class YAM_After
 
 		try
 		{
-        	value = myFileStream.Length / RecordLength;
+        	if (myFileStream != null)
+        		value = myFileStream.Length / RecordLength;
 		}
 		catch (System.IO.IOException)
 		{
@@ -410,6 +412,7 @@ class YAM_Inver
     	}
     	catch (IOException)
     	{
+        	myFileStream = null;
         	Console.Out.WriteLine("YAM_Inver file open error");
 			MessageBox.Show("The reverse aftermarket database could not be found.\r\n" + 
 					"This probably means that your data files are in the wrong folder.", "Aftermarket Database Error",
@@ -504,7 +507,8 @@ class YAM_Inver
 
 		try
 		{
-        	value = myFileStream.Length / RecordLength;
+        	if (myFileStream != null)
+        		value = myFileStream.Length / RecordLength;
 		}
 		catch (System.IO.IOException)
 		{

@@ -138,6 +138,38 @@ public class LookupAndDisplayTests
         Assert.Contains("refused: Program Lookup Limit Exceeded", output);
         Assert.Contains("box: [buyprogram ] list kept: True", output);
     }
+
+    // Without yamsuper.txt, yamafter.txt and yaminver.txt each lookup says so and still shows the part
+    [Fact]
+    public void LookupWithoutTheSupersedeAndAftermarketFilesShowsThePart()
+    {
+        string[] moved = { "yamsuper.txt", "yamafter.txt", "yaminver.txt" };
+        foreach (string f in moved) File.Move(folder + f, folder + f + ".away");
+        Timer ok = new Timer();
+        ok.Interval = 50;
+        ok.Tick += delegate
+        {
+            foreach (Form f in Application.OpenForms)
+                foreach (Control c in f.Controls)
+                    if (f.GetType().Name == "MessageBoxForm" && c is Button && c.Text == "OK") { ((Button)c).PerformClick(); return; }
+        };
+        ok.Start();
+        try
+        {
+            using (YAM_GUI gui = new YAM_GUI(new string[0]))
+            {
+                string[] lines = (string[])gui.myYAM.lookup("90430-08020-00", "=").ToArray(typeof(string));
+                Assert.StartsWith("OB    90430-08020-00     GASKET", lines[0]);
+                Assert.DoesNotContain(lines, l => l.StartsWith("Rev:") || l.Contains("+SEE"));
+                Assert.StartsWith("OB    63V-14301-00-00", (string)gui.myYAM.lookup("18-2945", "=")[0]);   // no reverse file: the close-fit list
+            }
+        }
+        finally
+        {
+            ok.Dispose();
+            foreach (string f in moved) File.Move(folder + f + ".away", folder + f);
+        }
+    }
 }
 
 public static class LookupLimitChild

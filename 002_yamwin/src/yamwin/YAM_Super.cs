@@ -34,6 +34,7 @@ class YAM_Super
 		}
 		catch (IOException)
 		{
+			myFileStream = null;
 			Console.Out.WriteLine("YAM_Super file creation error");
 			System.Windows.Forms.MessageBox.Show("The supersede database could not be found.\r\nThis probably means that your data files are in the wrong folder.", "Supersede Database Error", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
@@ -124,7 +125,8 @@ class YAM_Super
 		long retVal = 0;
 		try
 		{
-			retVal = myFileStream.Length / RecordLength;
+			if (myFileStream != null)
+				retVal = myFileStream.Length / RecordLength;
 		}
 		catch (IOException)
 		{
