@@ -440,7 +440,7 @@ public class YAM_Part
         long pHigh = -1;
         long nRecs = NumRecords();
         bool found = false;
-        int compare = -1;
+        int compare = 0;
         YAM_Part tempPart = new YAM_Part();
         while (!found && nRecs > 0)
         {
@@ -710,8 +710,8 @@ public class YAM_Part
         Description = "                    ";
         ClassCode = " ";
         PkgQty = "    1";
-        ListPrice = "00000000";
-        CostPrice = "00000000";
+        ListPrice = "      0.00";
+        CostPrice = "      0.00";
         return;
     }
 

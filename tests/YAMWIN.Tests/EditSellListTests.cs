@@ -245,4 +245,21 @@ public class EditSellListTests
             }
         });
     }
+
+    // a part made with the default constructor (zero prices) saved into an empty price file is its record 0
+    [Fact]
+    public void ANewPartSavedIntoAnEmptyPriceFileIsItsFirstRecord()
+    {
+        Restoring(delegate
+        {
+            File.WriteAllText("yamprice.txt", "");
+            YAM_Part.setFileName(folder + "yamprice.txt");
+            YAM_Part part = new YAM_Part();
+            part.setPartNumber("6H3-44352-00-00");
+            YAM_Part.openFile();
+            YAM_Part.savePart(part);
+            YAM_Part.closeFile();
+            Assert.Equal("    6H3-44352-00-00" + new string(' ', 24) + "    1      0.00      0.00\r\n", File.ReadAllText("yamprice.txt"));
+        });
+    }
 }
