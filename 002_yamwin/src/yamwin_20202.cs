@@ -382,7 +382,7 @@ public class YAM_InverComparer: System.Collections.IComparer
 {
 	public virtual int Compare(System.Object x, System.Object y)
 	{
-		return Hug.ASCIICompare((byte[]) x, (byte[]) y, 27, 18);
+		return Hug.ASCIICompare((byte[]) x, (byte[]) y, 30, 18);
 	}
 }
 
@@ -611,7 +611,7 @@ class YAM_Inver
 				{
 					myFileStream.Write(partRec[i], 0, RecordLength);
 				}
-				else if (Hug.ASCIICompare(partRec[i], partRec[i - 1], 25, 18) != 0)
+				else if (Hug.ASCIICompare(partRec[i], partRec[i - 1], 30, 18) != 0)
 				{
 					myFileStream.Write(partRec[i], 0, RecordLength);
 				}

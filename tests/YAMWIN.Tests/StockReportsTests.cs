@@ -186,4 +186,33 @@ public class StockReportsTests
             Assert.Contains(" 201.83 B B2", (string)gui.myYAM.StockAllRepCost()[0]);
         });
     }
+
+    // The inverted aftermarket file: no Yamaha records, sorted on the maker's number (offset 30) that lookups search,
+    // each number once
+    [Fact]
+    public void InvertedAftermarketFileIsSortedOnTheMakersNumberAndTheLookupFindsEach()
+    {
+        string after = folder + "yamafter.txt", inver = folder + "yaminver.txt";
+        byte[] shippedAfter = File.ReadAllBytes(after), shippedInver = File.ReadAllBytes(inver);
+        File.WriteAllText(after, "69J-13440-04-00    GLM MARINE 10-7915               6.45\r\n"
+            + "6H3-44352-00-00    SIERRA     18-3064              12.95\r\n"
+            + "6H3-44352-00-00    YAMAHA     6H3-44352-00-00      42.60\r\n"
+            + "90430-08020-00     GLM MARINE 18-3064               1.95\r\n");
+        try
+        {
+            using (YAM_GUI gui = new YAM_GUI(new string[0]))
+            {
+                gui.myYAM.AftermarketUtilitiesInvertUPC();
+                string[] keys = Array.ConvertAll(File.ReadAllLines(inver), l => l.Substring(30, 18).Trim());
+                Assert.Equal(new[] { "10-7915", "18-3064", "GLM10-7915", "GLM18-3064", "SIE18-3064" }, keys);
+                Assert.StartsWith("OB    69J-13440-04-00", (string)gui.myYAM.lookup("10-7915", "=")[0]);
+                Assert.StartsWith("OB    6H3-44352-00-00", (string)gui.myYAM.lookup("SIE18-3064", "=")[0]);
+            }
+        }
+        finally
+        {
+            File.WriteAllBytes(after, shippedAfter);
+            File.WriteAllBytes(inver, shippedInver);
+        }
+    }
 }

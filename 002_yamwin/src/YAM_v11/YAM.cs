@@ -2909,7 +2909,7 @@ public class YAM
             theProgressBar.Value = (i * 100) / (int)YAM_After.NumRecords();
 
             YAM_After.getAfter(myAfter, i);
-            if (myAfter.getCompany().Substring(0, 7) != "YAMAHA")
+            if (myAfter.getCompany().Substring(0, 6) != "YAMAHA")
             {
                 YAM_Inver.addPart(myAfter);
 
