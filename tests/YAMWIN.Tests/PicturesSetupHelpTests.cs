@@ -167,4 +167,32 @@ public class PicturesSetupHelpTests
     {
         return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x))).ToArray();
     }
+
+    // The colours Setup saves are the ones the next start reads (a fresh AppDomain: YAMWIN's settings start anew)
+    [Fact]
+    public void SetupColoursAreTheOnesTheNextStartReads()
+    {
+        using (YAM_GUI gui = new YAM_GUI(new string[0]))
+        {
+            try
+            {
+                Setup(gui, s => { s.editTextcolor.Text = "12"; s.editBackground.Text = "3"; s.editAccentcolor.Text = "10"; });
+                AppDomain next = AppDomain.CreateDomain("next start", null, AppDomain.CurrentDomain.SetupInformation);
+                try
+                {
+                    next.DoCallBack(ColoursAtStart);
+                    Assert.Equal("12 3 10", next.GetData("colours"));
+                }
+                finally { AppDomain.Unload(next); }
+                Assert.Equal("12", Reg("Custom Foreground Color"));
+            }
+            finally { Setup(gui, s => { s.editTextcolor.Text = "15"; s.editBackground.Text = "1"; s.editAccentcolor.Text = "14"; }); }
+        }
+    }
+
+    static void ColoursAtStart()
+    {
+        new YAM_Files();
+        AppDomain.CurrentDomain.SetData("colours", YAM_Files.getColor() + " " + YAM_Files.getBackg() + " " + YAM_Files.getAccentColor());
+    }
 }

@@ -493,9 +493,9 @@ using Microsoft.Win32;
                 details = Boolean.Parse((String)RegKey.GetValue(myRegDetails, "true"));
                 listBased = Boolean.Parse((String)RegKey.GetValue(myRegListBased, "true"));
 
-                Color = short.Parse((String)RegKey.GetValue(myRegColor, "07"));
-                Backg = short.Parse((String)RegKey.GetValue(myRegBackg, "01"));
-                AccentColor = short.Parse((String)RegKey.GetValue(myRegAccentColor, "14"));
+                color = byte.Parse((String)RegKey.GetValue(myRegColor, "15"));
+                backg = byte.Parse((String)RegKey.GetValue(myRegBackg, "01"));
+                accentColor = byte.Parse((String)RegKey.GetValue(myRegAccentColor, "14"));
 
                 for (int counter = 0; counter < 10; counter++) {
                     customR[counter] = float.Parse((String)RegKey.GetValue(myRegCustomR + (counter + 1), "0.01"));
