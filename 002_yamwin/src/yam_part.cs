@@ -292,7 +292,8 @@ public class YAM_Part
         }
     }
 
-    // Merges the sorted append file into the parts file, returns the number of superseded parts
+    // Merges the sorted append file into the parts file (an appended part replaces the record of the same number),
+    // returns the number of superseded parts
     public static int MergeAppends(YAM_ProgressBarGUI myYAM_ProgressBarGUI)
     {
         int numSuperseded = 0;
@@ -324,8 +325,10 @@ public class YAM_Part
                     else
                     {
                         myYAM_ProgressBarGUI.Value2 = (r * 100) / ftnRecords;
+                        bool replaced = false;
                         do
                         {
+                            replaced = replaced || compare == 0;
                             WritePart(newFileStream, appYAM_Part);
                             if (appYAM_Part.Superseded)
                             {
@@ -342,10 +345,13 @@ public class YAM_Part
                             compare = Hug.ASCIICompare(ftnYAM_Part.getPartNumber(), appYAM_Part.getPartNumber());
                         }
                         while (compare >= 0);
-                        WritePart(newFileStream, ftnYAM_Part);
-                        if (ftnYAM_Part.Superseded)
+                        if (!replaced)
                         {
-                            numSuperseded++;
+                            WritePart(newFileStream, ftnYAM_Part);
+                            if (ftnYAM_Part.Superseded)
+                            {
+                                numSuperseded++;
+                            }
                         }
                     }
                 }

@@ -740,7 +740,7 @@ public class Hug
 	// From http://advogato.org/article/164.html
 	public static int BytesToInt16(sbyte byte0, sbyte byte1)
 	{
-	        return ((short)(((byte1 << 8) | byte0)));
+	        return ((short)(((byte1 << 8) | (byte0 & 0xFF))));
 	}
 
 	public static byte[] Int16ToBytes(short inShort)

@@ -1011,6 +1011,8 @@ public class YAM
 
         if (inDoYDS)
         {
+            StreamWriter strmZ = null;
+            StreamReader strmZ2 = null;
             try
             {
                 string po5 = "     ";
@@ -1022,9 +1024,9 @@ public class YAM
                 {
                     Directory.CreateDirectory(dir);
                 }
-                StreamWriter strmZ = File.CreateText(file);
+                strmZ = File.CreateText(file);
                 strmZ.WriteLine("H , " + po5 + " , " + inBackOrder[0] + " , " + inCrossShip[0] + " , " + inFreightCode.Substring(0, 2).Trim().PadRight(2) + " , \"" + poNumber + "\"");
-                StreamReader strmZ2 = new StreamReader(poDir);
+                strmZ2 = new StreamReader(poDir);
                 string line;
                 string line2;
                 for (int i = 0; i < n1; i++)
@@ -1046,6 +1048,11 @@ public class YAM
             catch (DirectoryNotFoundException)
             {
                 MessageBox.Show("The YDS folder could not be located.  Perhaps you do not have YDS loaded on this computer. The YDS folder is: " + YAM_Files.YcsFile, "YDS Folder Not Found", MessageBoxButtons.OK);
+            }
+            finally
+            {
+                if (strmZ2 != null) strmZ2.Close();
+                if (strmZ != null) strmZ.Close();
             }
         }
 
