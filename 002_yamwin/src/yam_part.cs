@@ -82,6 +82,7 @@ public class YAM_Part
         }
         catch (System.IO.IOException)
         {
+            myFileStream = null;
             System.Console.Out.WriteLine("YAM file creation error");
             MessageBox.Show("The price database could not be found.\r\nThis probably means that your data files are in the wrong folder.",
                 "Price Database Error",
@@ -93,7 +94,8 @@ public class YAM_Part
     {
         try
         {
-            myFileStream.Close();
+            if (myFileStream != null)
+                myFileStream.Close();
         }
         catch (IOException)
         {
@@ -290,7 +292,8 @@ public class YAM_Part
         }
     }
 
-    // Merges the sorted append file into the parts file, returns the number of superseded parts
+    // Merges the sorted append file into the parts file (an appended part replaces the record of the same number),
+    // returns the number of superseded parts
     public static int MergeAppends(YAM_ProgressBarGUI myYAM_ProgressBarGUI)
     {
         int numSuperseded = 0;
@@ -322,8 +325,10 @@ public class YAM_Part
                     else
                     {
                         myYAM_ProgressBarGUI.Value2 = (r * 100) / ftnRecords;
+                        bool replaced = false;
                         do
                         {
+                            replaced = replaced || compare == 0;
                             WritePart(newFileStream, appYAM_Part);
                             if (appYAM_Part.Superseded)
                             {
@@ -340,10 +345,13 @@ public class YAM_Part
                             compare = Hug.ASCIICompare(ftnYAM_Part.getPartNumber(), appYAM_Part.getPartNumber());
                         }
                         while (compare >= 0);
-                        WritePart(newFileStream, ftnYAM_Part);
-                        if (ftnYAM_Part.Superseded)
+                        if (!replaced)
                         {
-                            numSuperseded++;
+                            WritePart(newFileStream, ftnYAM_Part);
+                            if (ftnYAM_Part.Superseded)
+                            {
+                                numSuperseded++;
+                            }
                         }
                     }
                 }
@@ -438,7 +446,7 @@ public class YAM_Part
         long pHigh = -1;
         long nRecs = NumRecords();
         bool found = false;
-        int compare = -1;
+        int compare = 0;
         YAM_Part tempPart = new YAM_Part();
         while (!found && nRecs > 0)
         {
@@ -600,7 +608,8 @@ public class YAM_Part
         long lengthOfRecords = 0;
         try
         {
-            lengthOfRecords = myFileStream.Length / RecordLength;
+            if (myFileStream != null)
+                lengthOfRecords = myFileStream.Length / RecordLength;
         }
         catch (IOException)
         {
@@ -707,8 +716,8 @@ public class YAM_Part
         Description = "                    ";
         ClassCode = " ";
         PkgQty = "    1";
-        ListPrice = "00000000";
-        CostPrice = "00000000";
+        ListPrice = "      0.00";
+        CostPrice = "      0.00";
         return;
     }
 

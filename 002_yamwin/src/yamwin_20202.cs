@@ -46,6 +46,7 @@ class YAM_After
     	}
     	catch (System.IO.IOException)
     	{
+        	myFileStream = null;
         	Console.Out.WriteLine("YAM_After file creation error");
 			MessageBox.Show("The aftermarket database could not be found.\r\n" + 
 					"This probably means that your data files are in the wrong folder.", "Aftermarket Database Error",
@@ -156,7 +157,8 @@ class YAM_After
 
 		try
 		{
-        	value = myFileStream.Length / RecordLength;
+        	if (myFileStream != null)
+        		value = myFileStream.Length / RecordLength;
 		}
 		catch (System.IO.IOException)
 		{
@@ -380,7 +382,7 @@ public class YAM_InverComparer: System.Collections.IComparer
 {
 	public virtual int Compare(System.Object x, System.Object y)
 	{
-		return Hug.ASCIICompare((byte[]) x, (byte[]) y, 27, 18);
+		return Hug.ASCIICompare((byte[]) x, (byte[]) y, 30, 18);
 	}
 }
 
@@ -410,6 +412,7 @@ class YAM_Inver
     	}
     	catch (IOException)
     	{
+        	myFileStream = null;
         	Console.Out.WriteLine("YAM_Inver file open error");
 			MessageBox.Show("The reverse aftermarket database could not be found.\r\n" + 
 					"This probably means that your data files are in the wrong folder.", "Aftermarket Database Error",
@@ -504,7 +507,8 @@ class YAM_Inver
 
 		try
 		{
-        	value = myFileStream.Length / RecordLength;
+        	if (myFileStream != null)
+        		value = myFileStream.Length / RecordLength;
 		}
 		catch (System.IO.IOException)
 		{
@@ -607,7 +611,7 @@ class YAM_Inver
 				{
 					myFileStream.Write(partRec[i], 0, RecordLength);
 				}
-				else if (Hug.ASCIICompare(partRec[i], partRec[i - 1], 25, 18) != 0)
+				else if (Hug.ASCIICompare(partRec[i], partRec[i - 1], 30, 18) != 0)
 				{
 					myFileStream.Write(partRec[i], 0, RecordLength);
 				}
@@ -736,7 +740,7 @@ public class Hug
 	// From http://advogato.org/article/164.html
 	public static int BytesToInt16(sbyte byte0, sbyte byte1)
 	{
-	        return ((short)(((byte1 << 8) | byte0)));
+	        return ((short)(((byte1 << 8) | (byte0 & 0xFF))));
 	}
 
 	public static byte[] Int16ToBytes(short inShort)
