@@ -12,10 +12,16 @@ public class YAMWIN_CONSOLETests
     // Plays the catalog: one connection, the $V, SE, sI lines with each value padded to the 15 characters the server reads.
     static string[] lookUp(string part)
     {
+        return ask(string.Format("$V {0,-15}\r\nSE {1,-15}\r\nsI {2,-15}\r\n", "1.0", "YMA", part));
+    }
+
+    // Sends one message on one connection and returns the answer's lines up to QUIT.
+    static string[] ask(string message)
+    {
         using (var client = new TcpClient("127.0.0.1", 13000))
         {
             var stream = client.GetStream();
-            var request = Encoding.ASCII.GetBytes(string.Format("$V {0,-15}\r\nSE {1,-15}\r\nsI {2,-15}\r\n", "1.0", "YMA", part));
+            var request = Encoding.ASCII.GetBytes(message);
             stream.Write(request, 0, request.Length);
             var answer = "";
             var buffer = new byte[1024];
@@ -29,8 +35,8 @@ public class YAMWIN_CONSOLETests
         }
     }
 
-    [Fact]
-    public void AnswersYamahaLookupsOverTcp()
+    // Starts the server in a fresh work folder holding the example's Yamaha price and stock files, runs check on it, stops it.
+    static void withServer(Action<string> check)
     {
         var work = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         Directory.CreateDirectory(work);
@@ -47,13 +53,7 @@ public class YAMWIN_CONSOLETests
         try
         {
             Assert.Equal("Listening on IP address 127.0.0.1    Port 13000", server.StandardOutput.ReadLine());
-
-            Assert.Equal(new[] { "$V 1.0            ", "SE YMA            ", "sI 90430-08003-00 ", "sD GASKET", "sC 066", "sS 110",
-                "sP 210", "sA $ 2.10", "sB SS-->B2    ", "sO 5", "QUIT" }, lookUp("90430-08003-00"));
-            Assert.Equal("90430-08020-00    ", File.ReadAllText(Path.Combine(work, "c:\\ixvovo\\lookup.txt")));
-
-            Assert.Equal(new[] { "$V 1.0            ", "SE YMA            ", "sI 99999-99999-99 ", "sC 0", "sS 0",
-                "sP 0", "sB No record", "sO 0", "QUIT" }, lookUp("99999-99999-99"));
+            check(work);
             Assert.False(server.HasExited);
         }
         finally
@@ -62,5 +62,38 @@ public class YAMWIN_CONSOLETests
             server.WaitForExit();
             Directory.Delete(work, true);
         }
+    }
+
+    [Fact]
+    public void AnswersYamahaLookupsOverTcp()
+    {
+        withServer(work =>
+        {
+            Assert.Equal(new[] { "$V 1.0            ", "SE YMA            ", "sI 90430-08003-00 ", "sD GASKET", "sC 066", "sS 110",
+                "sP 210", "sA $ 2.10", "sB SS-->B2    ", "sO 5", "QUIT" }, lookUp("90430-08003-00"));
+            Assert.Equal("90430-08020-00    ", File.ReadAllText(Path.Combine(work, "c:\\ixvovo\\lookup.txt")));
+
+            Assert.Equal(new[] { "$V 1.0            ", "SE YMA            ", "sI 99999-99999-99 ", "sC 0", "sS 0",
+                "sP 0", "sB No record", "sO 0", "QUIT" }, lookUp("99999-99999-99"));
+        });
+    }
+
+    [Fact]
+    public void AnswersUnpaddedMessagesAndGoesOnAfterADroppedClient()
+    {
+        withServer(work =>
+        {
+            // values not padded to 15, then no SE line: the answer echoes what came, an empty vendor when none did
+            Assert.Equal(new[] { "$V 1.0", "SE YMA", "sI 99999", "sC 0", "sS 0", "sP 0", "sB No record", "sO 0", "QUIT" },
+                ask("$V 1.0\r\nSE YMA\r\nsI 99999\r\n"));
+            Assert.Equal(new[] { "$V 1.0            ", "SE ", "sI 99999-99999-99 ", "sC 0", "sS 0", "sP 0", "sB No record", "sO 0", "QUIT" },
+                ask("$V 1.0            \r\nsI 99999-99999-99 \r\n"));
+
+            // a client that resets its connection before it asks
+            var client = new TcpClient("127.0.0.1", 13000);
+            client.LingerState = new LingerOption(true, 0);
+            client.Client.Close();
+            Assert.Equal("QUIT", lookUp("99999-99999-99")[8]);
+        });
     }
 }

@@ -171,52 +171,59 @@ namespace YAMWIN_CONSOLE
           str1 = (string) null;
           NetworkStream stream = tcpClient.GetStream();
           int length;
-          while ((length = stream.Read(buffer, 0, buffer.Length)) != 0)
+          try
           {
-            str1 = Encoding.ASCII.GetString(buffer, 0, length);
-            YAMWIN_CONSOLE.multiList1.Clear();
-            string str2 = "\r";
-            string str3 = "\n";
-            YAMWIN_CONSOLE.versionString = str1.Substring(str1.LastIndexOf("$V ") + 3, 15);
-            if (YAMWIN_CONSOLE.versionString.IndexOf(str2) != -1)
-              YAMWIN_CONSOLE.versionString = YAMWIN_CONSOLE.versionString.Remove(YAMWIN_CONSOLE.versionString.IndexOf(str2));
-            if (YAMWIN_CONSOLE.versionString.IndexOf(str3) != -1)
-              YAMWIN_CONSOLE.versionString = YAMWIN_CONSOLE.versionString.Remove(YAMWIN_CONSOLE.versionString.IndexOf(str3));
-            YAMWIN_CONSOLE.multiList1.Add((object) ("$V " + YAMWIN_CONSOLE.versionString));
-            if (str1.Contains("sI "))
+            while ((length = stream.Read(buffer, 0, buffer.Length)) != 0)
             {
-              YAMWIN_CONSOLE.vendorString = str1.Substring(str1.LastIndexOf("SE ") + 3, 15);
-              if (YAMWIN_CONSOLE.vendorString.IndexOf(str2) != -1)
-                YAMWIN_CONSOLE.vendorString = YAMWIN_CONSOLE.vendorString.Remove(YAMWIN_CONSOLE.vendorString.IndexOf(str2));
-              if (YAMWIN_CONSOLE.vendorString.IndexOf(str3) != -1)
-                YAMWIN_CONSOLE.vendorString = YAMWIN_CONSOLE.vendorString.Remove(YAMWIN_CONSOLE.vendorString.IndexOf(str3));
-              YAMWIN_CONSOLE.multiList1.Add((object) ("SE " + YAMWIN_CONSOLE.vendorString));
-              YAMWIN_CONSOLE.partNumber = str1.Substring(str1.LastIndexOf("sI ") + 3, 15);
-              if (YAMWIN_CONSOLE.partNumber.IndexOf(str2) != -1)
-                YAMWIN_CONSOLE.partNumber = YAMWIN_CONSOLE.partNumber.Remove(YAMWIN_CONSOLE.partNumber.IndexOf(str2));
-              if (YAMWIN_CONSOLE.partNumber.IndexOf(str3) != -1)
-                YAMWIN_CONSOLE.partNumber = YAMWIN_CONSOLE.partNumber.Remove(YAMWIN_CONSOLE.partNumber.IndexOf(str3));
-              YAMWIN_CONSOLE.multiList1.Add((object) ("sI " + YAMWIN_CONSOLE.partNumber));
-              Console.WriteLine("Connected!  " + YAMWIN_CONSOLE.partNumber);
-              YAMWIN_CONSOLE.myPSNet_Files = new PSNet_Files("Yamaha");
-              YAMWIN_CONSOLE.priceFile = PSNet_Files.DevString + PSNet_Files.PriceName;
-              YAMWIN_CONSOLE.stockFile = PSNet_Files.DevString + PSNet_Files.StockName;
-              YAMWIN_CONSOLE.myYAM_Part = new YAM_Part_subset();
-              YAM_Part_subset.setFileName(YAMWIN_CONSOLE.priceFile);
-              YAM_Part_subset.openFile();
-              YAMWIN_CONSOLE.myYAM_Bin = new YAM_Bin_subset();
-              YAM_Bin_subset.setFileName(YAMWIN_CONSOLE.stockFile);
-              YAM_Bin_subset.openFile();
-              YAMWIN_CONSOLE.searchYAM();
-              YAM_Part_subset.closeFile();
-              YAM_Bin_subset.closeFile();
+              str1 = Encoding.ASCII.GetString(buffer, 0, length);
+              YAMWIN_CONSOLE.multiList1.Clear();
+              string str2 = "\r";
+              string str3 = "\n";
+              YAMWIN_CONSOLE.versionString = str1.Contains("$V ") ? str1.Substring(str1.LastIndexOf("$V ") + 3).PadRight(15).Substring(0, 15) : "";
+              if (YAMWIN_CONSOLE.versionString.IndexOf(str2) != -1)
+                YAMWIN_CONSOLE.versionString = YAMWIN_CONSOLE.versionString.Remove(YAMWIN_CONSOLE.versionString.IndexOf(str2));
+              if (YAMWIN_CONSOLE.versionString.IndexOf(str3) != -1)
+                YAMWIN_CONSOLE.versionString = YAMWIN_CONSOLE.versionString.Remove(YAMWIN_CONSOLE.versionString.IndexOf(str3));
+              YAMWIN_CONSOLE.multiList1.Add((object) ("$V " + YAMWIN_CONSOLE.versionString));
+              if (str1.Contains("sI "))
+              {
+                YAMWIN_CONSOLE.vendorString = str1.Contains("SE ") ? str1.Substring(str1.LastIndexOf("SE ") + 3).PadRight(15).Substring(0, 15) : "";
+                if (YAMWIN_CONSOLE.vendorString.IndexOf(str2) != -1)
+                  YAMWIN_CONSOLE.vendorString = YAMWIN_CONSOLE.vendorString.Remove(YAMWIN_CONSOLE.vendorString.IndexOf(str2));
+                if (YAMWIN_CONSOLE.vendorString.IndexOf(str3) != -1)
+                  YAMWIN_CONSOLE.vendorString = YAMWIN_CONSOLE.vendorString.Remove(YAMWIN_CONSOLE.vendorString.IndexOf(str3));
+                YAMWIN_CONSOLE.multiList1.Add((object) ("SE " + YAMWIN_CONSOLE.vendorString));
+                YAMWIN_CONSOLE.partNumber = str1.Substring(str1.LastIndexOf("sI ") + 3).PadRight(15).Substring(0, 15);
+                if (YAMWIN_CONSOLE.partNumber.IndexOf(str2) != -1)
+                  YAMWIN_CONSOLE.partNumber = YAMWIN_CONSOLE.partNumber.Remove(YAMWIN_CONSOLE.partNumber.IndexOf(str2));
+                if (YAMWIN_CONSOLE.partNumber.IndexOf(str3) != -1)
+                  YAMWIN_CONSOLE.partNumber = YAMWIN_CONSOLE.partNumber.Remove(YAMWIN_CONSOLE.partNumber.IndexOf(str3));
+                YAMWIN_CONSOLE.multiList1.Add((object) ("sI " + YAMWIN_CONSOLE.partNumber));
+                Console.WriteLine("Connected!  " + YAMWIN_CONSOLE.partNumber);
+                YAMWIN_CONSOLE.myPSNet_Files = new PSNet_Files("Yamaha");
+                YAMWIN_CONSOLE.priceFile = PSNet_Files.DevString + PSNet_Files.PriceName;
+                YAMWIN_CONSOLE.stockFile = PSNet_Files.DevString + PSNet_Files.StockName;
+                YAMWIN_CONSOLE.myYAM_Part = new YAM_Part_subset();
+                YAM_Part_subset.setFileName(YAMWIN_CONSOLE.priceFile);
+                YAM_Part_subset.openFile();
+                YAMWIN_CONSOLE.myYAM_Bin = new YAM_Bin_subset();
+                YAM_Bin_subset.setFileName(YAMWIN_CONSOLE.stockFile);
+                YAM_Bin_subset.openFile();
+                YAMWIN_CONSOLE.searchYAM();
+                YAM_Part_subset.closeFile();
+                YAM_Bin_subset.closeFile();
+              }
+              YAMWIN_CONSOLE.multiList1.Add((object) "QUIT");
+              for (int index = 0; index < YAMWIN_CONSOLE.multiList1.Count; ++index)
+              {
+                byte[] bytes = Encoding.ASCII.GetBytes(YAMWIN_CONSOLE.multiList1[index].ToString() + "\n");
+                stream.Write(bytes, 0, bytes.Length);
+              }
             }
-            YAMWIN_CONSOLE.multiList1.Add((object) "QUIT");
-            for (int index = 0; index < YAMWIN_CONSOLE.multiList1.Count; ++index)
-            {
-              byte[] bytes = Encoding.ASCII.GetBytes(YAMWIN_CONSOLE.multiList1[index].ToString() + "\n");
-              stream.Write(bytes, 0, bytes.Length);
-            }
+          }
+          catch (IOException ex)
+          {
+            Console.WriteLine("IOException: {0}", (object) ex);
           }
           tcpClient.Close();
         }
