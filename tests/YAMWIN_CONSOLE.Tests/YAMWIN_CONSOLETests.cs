@@ -96,4 +96,16 @@ public class YAMWIN_CONSOLETests
             Assert.Equal("QUIT", lookUp("99999-99999-99")[8]);
         });
     }
+
+    [Fact]
+    public void AnswersNoRecordForTheBinWhenTheStockFileIsGone()
+    {
+        withServer(work =>
+        {
+            Assert.Equal("sB A1    ", lookUp("6E5-11193-00-00")[8]);
+            File.Delete(Path.Combine(work, "C:\\Ixvovo\\yamstock.txt"));
+            Assert.Equal(new[] { "$V 1.0            ", "SE YMA            ", "sI 6E5-11193-00-00", "sD GASKET, HEAD", "sC 1500", "sS 2500",
+                "sP 2750", "sA $ 27.50", "sB No Record", "sO 0", "QUIT" }, lookUp("6E5-11193-00-00"));
+        });
+    }
 }

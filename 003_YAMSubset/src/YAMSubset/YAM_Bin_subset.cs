@@ -278,6 +278,7 @@ public class YAM_Bin_subset
     }
     catch (IOException ex)
     {
+      YAM_Bin_subset.myFileStream = (FileStream) null;
       Console.Out.WriteLine("YAM_Bin_subset file open error");
     }
   }
@@ -298,7 +299,8 @@ public class YAM_Bin_subset
   {
     try
     {
-      YAM_Bin_subset.myFileStream.Close();
+      if (YAM_Bin_subset.myFileStream != null)
+        YAM_Bin_subset.myFileStream.Close();
     }
     catch (IOException ex)
     {
@@ -477,7 +479,8 @@ public class YAM_Bin_subset
     long num = 0L;
     try
     {
-      num = YAM_Bin_subset.myFileStream.Length / (long) YAM_Bin_subset.RecordLength;
+      if (YAM_Bin_subset.myFileStream != null)
+        num = YAM_Bin_subset.myFileStream.Length / (long) YAM_Bin_subset.RecordLength;
     }
     catch (IOException ex)
     {
