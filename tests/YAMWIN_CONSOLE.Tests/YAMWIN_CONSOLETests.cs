@@ -108,4 +108,35 @@ public class YAMWIN_CONSOLETests
                 "sP 2750", "sA $ 27.50", "sB No Record", "sO 0", "QUIT" }, lookUp("6E5-11193-00-00"));
         });
     }
+
+    [Fact]
+    public void SavesTheFirstRecordOfAnEmptyStockFileAtItsStart()
+    {
+        var file = Path.GetTempFileName();
+        try
+        {
+            YAM_Bin_subset.setFileName(file);
+            YAM_Bin_subset.createFile();
+            var bin = new YAM_Bin_subset();
+            bin.setPartNumber("6E5-11193-00-00");
+            YAM_Bin_subset.savePart(bin);
+            YAM_Bin_subset.closeFile();
+            var bytes = File.ReadAllBytes(file);
+            Assert.Equal(153, bytes.Length);
+            Assert.Equal("6E5-11193-00-00   ", Encoding.ASCII.GetString(bytes, 0, 18));
+        }
+        finally
+        {
+            File.Delete(file);
+        }
+    }
+
+    [Fact]
+    public void DatesAPurchaseOrderAtEveryMillisecond()
+    {
+        var bin = new YAM_Bin_subset();
+        // two seconds of calls pass twice through the milliseconds 0 to 9
+        for (var end = DateTime.Now.AddSeconds(2); DateTime.Now < end; )
+            Assert.Equal(14, bin.getPODateString("").Length);
+    }
 }

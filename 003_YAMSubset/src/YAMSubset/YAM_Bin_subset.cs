@@ -355,7 +355,7 @@ public class YAM_Bin_subset
     long num2 = -1L;
     long num3 = YAM_Bin_subset.NumRecords();
     bool flag = false;
-    int num4 = -1;
+    int num4 = 0;
     while (!flag && num3 > 0L)
     {
       num1 = num2 + (num3 + 1L) / 2L;
@@ -770,7 +770,7 @@ public class YAM_Bin_subset
     myDateString = myDateString + DateTime.Now.TimeOfDay.ToString();
     myDateString = myDateString.Remove(myDateString.IndexOf(":", 5), 1);
     myDateString = myDateString.Remove(myDateString.IndexOf(":", 5), 1);
-    myDateString = myDateString.Substring(0, 12) + DateTime.Now.TimeOfDay.Milliseconds.ToString().Substring(0, 2);
+    myDateString = myDateString.Substring(0, 12) + DateTime.Now.TimeOfDay.Milliseconds.ToString().PadLeft(2, '0').Substring(0, 2);
     return myDateString;
   }
 
