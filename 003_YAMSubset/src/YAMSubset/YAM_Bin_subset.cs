@@ -278,6 +278,7 @@ public class YAM_Bin_subset
     }
     catch (IOException ex)
     {
+      YAM_Bin_subset.myFileStream = (FileStream) null;
       Console.Out.WriteLine("YAM_Bin_subset file open error");
     }
   }
@@ -298,7 +299,8 @@ public class YAM_Bin_subset
   {
     try
     {
-      YAM_Bin_subset.myFileStream.Close();
+      if (YAM_Bin_subset.myFileStream != null)
+        YAM_Bin_subset.myFileStream.Close();
     }
     catch (IOException ex)
     {
@@ -353,7 +355,7 @@ public class YAM_Bin_subset
     long num2 = -1L;
     long num3 = YAM_Bin_subset.NumRecords();
     bool flag = false;
-    int num4 = -1;
+    int num4 = 0;
     while (!flag && num3 > 0L)
     {
       num1 = num2 + (num3 + 1L) / 2L;
@@ -477,7 +479,8 @@ public class YAM_Bin_subset
     long num = 0L;
     try
     {
-      num = YAM_Bin_subset.myFileStream.Length / (long) YAM_Bin_subset.RecordLength;
+      if (YAM_Bin_subset.myFileStream != null)
+        num = YAM_Bin_subset.myFileStream.Length / (long) YAM_Bin_subset.RecordLength;
     }
     catch (IOException ex)
     {
@@ -767,7 +770,7 @@ public class YAM_Bin_subset
     myDateString = myDateString + DateTime.Now.TimeOfDay.ToString();
     myDateString = myDateString.Remove(myDateString.IndexOf(":", 5), 1);
     myDateString = myDateString.Remove(myDateString.IndexOf(":", 5), 1);
-    myDateString = myDateString.Substring(0, 12) + DateTime.Now.TimeOfDay.Milliseconds.ToString().Substring(0, 2);
+    myDateString = myDateString.Substring(0, 12) + DateTime.Now.TimeOfDay.Milliseconds.ToString().PadLeft(2, '0').Substring(0, 2);
     return myDateString;
   }
 
