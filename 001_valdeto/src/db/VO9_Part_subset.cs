@@ -147,7 +147,7 @@ System.Single fBuf = 0;
 	{
 		get
 		{
-			if (ListPrice.IndexOf("SS") <= 0 && ListPrice.IndexOf("NLA") <= 0 && CostPrice.IndexOf("SS") <= 0 && CostPrice.IndexOf("NLA") <= 0)
+			if (ListPrice.IndexOf("SS") < 0 && ListPrice.IndexOf("NLA") < 0 && CostPrice.IndexOf("SS") < 0 && CostPrice.IndexOf("NLA") < 0)
 			{
 				return true;
 			}

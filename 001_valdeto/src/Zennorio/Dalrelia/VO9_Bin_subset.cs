@@ -950,7 +950,7 @@ public class Hug
 
         public static int BytesToInt16(sbyte byte0, sbyte byte1)
         {
-           return((Int16)(byte1<<8 | byte0));
+           return((Int16)(byte1<<8 | (byte0 & 0xFF)));
         }
 
         public static Byte[] Int16ToBytes(Int16 inShort)
