@@ -138,6 +138,40 @@ public class LookupAndDisplayTests
         Assert.Contains("refused: Program Lookup Limit Exceeded", output);
         Assert.Contains("box: [buyprogram ] list kept: True", output);
     }
+
+    // 110 older numbers and 150 aftermarket numbers of one part: with the details and the aftermarket lines hidden
+    // the list box shows 111 of the lookup's 265 lines
+    [Fact]
+    public void LookupOfOver100ShownLinesWithDetailsAndAftermarketHiddenSelectsTheMiddleLine()
+    {
+        byte[] super = File.ReadAllBytes(folder + "yamsuper.txt"), after = File.ReadAllBytes(folder + "yamafter.txt");
+        string s = System.Text.Encoding.ASCII.GetString(super), a = System.Text.Encoding.ASCII.GetString(after);
+        string older = "", crosses = "";
+        for (int i = 0; i < 110; i++) older += "6H3-44352-00-00".PadRight(18) + ("6H3-4" + i.ToString("D4") + "-00-00").PadRight(18);
+        for (int i = 0; i < 150; i++) crosses += "6H3-44352-00-00".PadRight(19) + "GLM MARINE " + ("10-" + i.ToString("D4")).PadRight(18) + "12.95".PadLeft(8) + "\r\n";
+        File.WriteAllText(folder + "yamsuper.txt", s.Substring(0, 36) + older + s.Substring(36));
+        File.WriteAllText(folder + "yamafter.txt", a.Replace(a.Split('\n')[1] + "\n", crosses));
+        try
+        {
+            using (YAM_GUI gui = new YAM_GUI(new string[0]))
+            {
+                gui.Show();
+                gui.menuItemViewPictures.Checked = false;
+                gui.menuItemOptionsDetails.Checked = false;
+                gui.menuItemOptionsAftermarket.Checked = false;
+                string[] shown = Type(gui, "6H3-44352-00-00");
+                Assert.Equal(265, gui.myYAM.lookup("6H3-44352-00-00", "=").Count);
+                Assert.Equal(111, shown.Length);
+                Assert.StartsWith("OB    6H3-44352-00-00", shown[0]);
+                Assert.Equal(55, gui.DataDisplayListbox.SelectedIndex);
+            }
+        }
+        finally
+        {
+            File.WriteAllBytes(folder + "yamsuper.txt", super);
+            File.WriteAllBytes(folder + "yamafter.txt", after);
+        }
+    }
 }
 
 public static class LookupLimitChild

@@ -633,11 +633,11 @@ public partial class YAM_GUI : System.Windows.Forms.Form
       // only do picture and indexing hack on lookup
       if (DataDisplayListbox.Items.Count > 100) {hidePictures();
          DataDisplayListbox.BeginUpdate();
-         DataDisplayListbox.SelectedIndex = myVector.Count/2;
+         DataDisplayListbox.SelectedIndex = DataDisplayListbox.Items.Count/2;
          int myOriginalIndex = DataDisplayListbox.TopIndex;
-         int myDifference = (myVector.Count/2) - myOriginalIndex;
-         DataDisplayListbox.SelectedIndex = myVector.Count/2 + myDifference/2;
-         DataDisplayListbox.SelectedIndex = myVector.Count/2;
+         int myDifference = (DataDisplayListbox.Items.Count/2) - myOriginalIndex;
+         DataDisplayListbox.SelectedIndex = DataDisplayListbox.Items.Count/2 + myDifference/2;
+         DataDisplayListbox.SelectedIndex = DataDisplayListbox.Items.Count/2;
          DataDisplayListbox.EndUpdate();
       }
       else displayPictures(myVector);
