@@ -415,6 +415,7 @@ public class YAM_Edit : System.Windows.Forms.Form
 				myYAM_Bin.recalculateAverageCost((short)(val - myYAM_Bin.getQty()), myYAM_Part.getCostPrice());
 				editAvgCost.Text = myYAM_Bin.AvgCostString;
 			}
+			myYAM_Bin.setQty((short)val);
 		}
 		catch (Exception ex)
 		{

@@ -245,4 +245,28 @@ public class EditSellListTests
             }
         });
     }
+
+    // lowering the quantity counts the pieces sold into YTD once, however often the box is left
+    [Fact]
+    public void LoweredQuantityCountsIntoYtdOnceWhenTheBoxIsLeftTwice()
+    {
+        Restoring(delegate
+        {
+            using (YAM_GUI gui = ShowOn("6H3-44352-00-00"))
+            {
+                YAM_Bin before = Stock("6H3-44352-00-00");
+                gui.buttonF1.PerformClick();
+                YAM_Edit edit = EditWindow();
+                edit.editQuantity.Focus();
+                edit.editQuantity.Text = (before.getQty() - 2).ToString();
+                edit.editYtd.Focus();
+                edit.editQuantity.Focus();
+                edit.editYtd.Focus();
+                Assert.Equal((before.YTD + 2).ToString(), edit.editYtd.Text);
+                edit.buttonSave.PerformClick();
+                YAM_Bin after = Stock("6H3-44352-00-00");
+                Assert.Equal(new short[] { (short)(before.getQty() - 2), (short)(before.YTD + 2) }, new short[] { after.getQty(), after.YTD });
+            }
+        });
+    }
 }
