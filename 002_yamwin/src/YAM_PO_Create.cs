@@ -222,6 +222,7 @@ public class YAM_PO_Create : System.Windows.Forms.Form
         // 
         // comboBoxCrossShip
         // 
+        this.comboBoxCrossShip.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this.comboBoxCrossShip.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
         this.comboBoxCrossShip.Items.AddRange(new object[] {
             "Y=YES",
@@ -235,6 +236,7 @@ public class YAM_PO_Create : System.Windows.Forms.Form
         // 
         // comboBoxBackOrder
         // 
+        this.comboBoxBackOrder.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this.comboBoxBackOrder.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
         this.comboBoxBackOrder.Items.AddRange(new object[] {
             "Y=YES",
@@ -303,6 +305,7 @@ public class YAM_PO_Create : System.Windows.Forms.Form
         // 
         // comboBoxFreightCode
         // 
+        this.comboBoxFreightCode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this.comboBoxFreightCode.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
         this.comboBoxFreightCode.Items.AddRange(new object[] {
             " 0=DEFAULT",

@@ -208,4 +208,17 @@ public class PurchaseOrderTests : IDisposable
         gui.POPartsOnOrder.PerformClick();
         Assert.Equal(new[] { "   1 63V-14301-00-00 B2        1    2    4    2 PO011524 01/15/24" }, Shown());
     }
+
+    // the key N typed in the back order box (a WM_CHAR to its window), and OK builds the PO with it
+    [Fact]
+    public void BuildPOTakesTheBackOrderAnswerTypedInItsBox()
+    {
+        gui.POBuildYDSPO.PerformClick();
+        YAM_PO_Create dialog = Application.OpenForms.OfType<YAM_PO_Create>().Last();
+        dialog.editPurchaseOrderNumber.Text = "TEST8";
+        Message typed = Message.Create(dialog.comboBoxBackOrder.Handle, 0x0102, (IntPtr)'N', IntPtr.Zero);
+        typeof(ComboBox).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog.comboBoxBackOrder, new object[] { typed });
+        dialog.buttonOK.PerformClick();
+        Assert.Matches("^H , [0-9]{14} , N , Y , 0  , \"TEST8   \"$", File.ReadAllLines(YAM_Files.YcsFile)[0]);
+    }
 }
