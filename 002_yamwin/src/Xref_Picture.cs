@@ -63,14 +63,18 @@ public class Xref_Picture : System.Windows.Forms.Form
   {
     try
     {
+      System.Drawing.Bitmap newBitmap;
+      try { newBitmap = new System.Drawing.Bitmap (inFileName); }
+      catch (System.Exception) { newBitmap = new System.Drawing.Bitmap (altFileName); }
       if(myBitmap != null){ myBitmap.Dispose();}
-      myBitmap = new System.Drawing.Bitmap (inFileName);
+      myBitmap = newBitmap;
       BitmapWidth = new Point(myBitmap.Size).X;
       BitmapHeight = new Point(myBitmap.Size).Y;
       pictureBox1.Image = myBitmap;
     }
-    catch (System.Exception)
+    catch (System.Exception e)
     {
+      throw new System.IO.IOException(e.Message, e);
     }
   }   //END OF SET IMAGE
 

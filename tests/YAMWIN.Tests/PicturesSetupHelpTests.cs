@@ -167,4 +167,42 @@ public class PicturesSetupHelpTests
     {
         return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x))).ToArray();
     }
+
+    // a lookup whose image file is missing shows the default image instead; with no default image its window goes
+    [Fact]
+    public void MissingImageShowsTheDefaultImageAndWithoutOneItsWindowGoes()
+    {
+        string index = folder + "xref_missing.dat", deflt = folder + "images\\default.jpg";
+        File.Copy(folder + "xref_mgf.dat", index);
+        File.AppendAllText(index, "YAM90430-08020-00".PadRight(19) + "GASKET".PadRight(31) + "LOWER 2".PadRight(16) + "2024-01-15 " + "yampic09.png".PadRight(80) + "\r\n");
+        using (System.Drawing.Bitmap small = new System.Drawing.Bitmap(40, 30)) small.Save(deflt, System.Drawing.Imaging.ImageFormat.Png);
+        try
+        {
+            using (YAM_GUI gui = new YAM_GUI(new string[0]))
+            {
+                Xref_MGF.setMGFName(index);
+                gui.Show();
+                foreach (string part in new[] { "6E5-11193-00-00", "90430-08020-00" })
+                {
+                    gui.EnterPartnumberEdit.Text = part;
+                    gui.button1.PerformClick();
+                }
+                Xref_Picture shown = Application.OpenForms.OfType<Xref_Picture>().Single(p => p.Visible);
+                Assert.Equal("YAM90430-08020-00", shown.Text);
+                Assert.Equal(40, shown.pictureBox1.Image.Width);
+                File.Delete(deflt);
+                gui.EnterPartnumberEdit.Text = "90430-08020-00";
+                gui.button1.PerformClick();
+                Assert.DoesNotContain(Application.OpenForms.OfType<Xref_Picture>(), p => p.Visible);
+            }
+        }
+        finally
+        {
+            Xref_MGF.setMGFName(folder + YAM_Files.MgfName);
+            File.Delete(deflt);
+            File.Delete(index);
+            foreach (Xref_Picture p in Application.OpenForms.OfType<Xref_Picture>().ToArray())
+                typeof(Control).GetMethod("DestroyHandle", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(p, null);
+        }
+    }
 }
