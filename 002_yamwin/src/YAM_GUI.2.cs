@@ -572,7 +572,7 @@ public partial class YAM_GUI : System.Windows.Forms.Form
 		    DataDisplayListbox.SelectedIndex > 0)
 		    DataDisplayListbox.SelectedIndex--;
 		if (e.KeyCode == System.Windows.Forms.Keys.Down &&
-		   DataDisplayListbox.SelectedIndex > 0 &&
+		   DataDisplayListbox.SelectedIndex >= 0 &&
 		   DataDisplayListbox.SelectedIndex < DataDisplayListbox.Items.Count-1)
 		    DataDisplayListbox.SelectedIndex++;
 	}

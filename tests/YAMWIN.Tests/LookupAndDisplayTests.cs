@@ -172,6 +172,22 @@ public class LookupAndDisplayTests
             File.WriteAllBytes(folder + "yamafter.txt", after);
         }
     }
+
+    // Down in the part number box moves the selected line of the list down, from the first line too
+    [Fact]
+    public void DownKeyMovesTheSelectedLineDownFromTheFirstLine()
+    {
+        using (YAM_GUI gui = new YAM_GUI(new string[0]))
+        {
+            gui.Show();
+            gui.menuItemViewPictures.Checked = false;
+            Type(gui, "90430-08020-00");
+            gui.DataDisplayListbox.SelectedIndex = 0;
+            System.Reflection.MethodInfo keyUp = typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            keyUp.Invoke(gui.EnterPartnumberEdit, new object[] { new KeyEventArgs(Keys.Down) });
+            Assert.Equal(1, gui.DataDisplayListbox.SelectedIndex);
+        }
+    }
 }
 
 public static class LookupLimitChild
