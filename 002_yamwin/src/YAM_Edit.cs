@@ -206,7 +206,7 @@ public class YAM_Edit : System.Windows.Forms.Form
 	}
 	protected override void Dispose(bool disposing)
 	{
-		base.Dispose(true);
+		base.Dispose(disposing);
 		if (disposing)
 		{
 			if (components != null)
@@ -729,7 +729,7 @@ public class YAM_Edit : System.Windows.Forms.Form
 		try
 		{
 			int val = Int16.Parse(editPkgQty.Text.Trim());
-			editPkgQty.Text = maxLength(val.ToString(), 3);
+			editPkgQty.Text = maxLength(val.ToString(), 5);
 		}
 		catch (Exception ex)
 		{
@@ -953,7 +953,7 @@ public class YAM_Edit : System.Windows.Forms.Form
             this.editStatus.TabIndex = 25;
             this.editStatus.Text = "S";
             this.editStatus.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.editStatus.TextChanged += new System.EventHandler(this.editStatus_leave);
+            this.editStatus.Leave += new System.EventHandler(this.editStatus_leave);
             // 
             // editSellingPrice
             // 

@@ -276,9 +276,9 @@ public partial class YAM_GUI : Form
             {
                 Process.Start("notepad.exe", YAM_Files.Directory + "YAM_out.txt");
             }
-            catch (IOException)
+            catch (System.ComponentModel.Win32Exception)
             {
-                Console.Out.WriteLine("IOException running notepad.exe");
+                Console.Out.WriteLine("Win32Exception running notepad.exe");
             }
         } // end of menuItemFileExport_click
 
@@ -295,9 +295,9 @@ public partial class YAM_GUI : Form
             {
                 Process.Start("notepad.exe", YAM_Files.Directory + "YAM_PICK.TXT");
             }
-            catch (IOException)
+            catch (System.ComponentModel.Win32Exception)
             {
-                Console.Out.WriteLine("IOException running notepad.exe");
+                Console.Out.WriteLine("Win32Exception running notepad.exe");
             }
         } // end of menuItemFileExportPickList_click
 

@@ -63,7 +63,7 @@ public class YAM_PO_Create : System.Windows.Forms.Form
     protected override void Dispose(bool disposing)
     {
         // Run base code
-        base.Dispose(true);
+        base.Dispose(disposing);
 
         if (disposing)
         {
@@ -214,7 +214,7 @@ public class YAM_PO_Create : System.Windows.Forms.Form
         this.editPurchaseOrderNumber.AcceptsReturn = true;
         this.editPurchaseOrderNumber.Font = new System.Drawing.Font("Courier New", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
         this.editPurchaseOrderNumber.Location = new System.Drawing.Point(144, 40);
-        this.editPurchaseOrderNumber.MaxLength = 0;
+        this.editPurchaseOrderNumber.MaxLength = 8;
         this.editPurchaseOrderNumber.Name = "editPurchaseOrderNumber";
         this.editPurchaseOrderNumber.Size = new System.Drawing.Size(68, 21);
         this.editPurchaseOrderNumber.TabIndex = 0;

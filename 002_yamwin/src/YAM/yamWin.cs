@@ -249,7 +249,7 @@ public partial class YAM_GUI : System.Windows.Forms.Form
    //Clean up any resources being used.
    protected override void Dispose(bool disposing)
    {
-      base.Dispose(true);
+      base.Dispose(disposing);
       if(disposing && components != null)
       {
          components.Dispose();
@@ -443,10 +443,13 @@ public partial class YAM_GUI : System.Windows.Forms.Form
       catch (FormatException) {
          myInt = 1000;
       }
+      catch (OverflowException) {
+         myInt = 1000;
+      }
       if (demoTimer == null) {
          demoTimer = new System.Windows.Forms.Timer();
          demoTimer.Tick += new System.EventHandler(demoCallBack);
-         demoTimer.Interval = myInt;
+         demoTimer.Interval = myInt > 0 ? myInt : 1000;
          demoTimer.Enabled = true;
       }
       else {

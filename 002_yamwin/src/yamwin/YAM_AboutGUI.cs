@@ -101,7 +101,7 @@ public class YAM_AboutGUI : System.Windows.Forms.Form
 
 	protected override void Dispose( bool disposing )
 	{
-		base.Dispose(true);
+		base.Dispose(disposing);
 		if (disposing && components != null)
 		{
 			components.Dispose();

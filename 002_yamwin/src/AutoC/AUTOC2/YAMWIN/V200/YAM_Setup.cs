@@ -268,7 +268,7 @@ public class YAM_Setup : System.Windows.Forms.Form
 
 	protected override void Dispose(bool disposing)
 	{
-	  base.Dispose(true);
+	  base.Dispose(disposing);
 	  if (disposing)
 	  {
 	    if (components != null)
@@ -3797,6 +3797,7 @@ public class YAM_Setup : System.Windows.Forms.Form
 		this.edit10r.TabIndex = 98;
 		this.edit10r.Text = "0.01";
 		this.edit10r.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+		this.edit10r.Leave += new System.EventHandler(this.edit10r_leave);
 		//
 		// edit9r
 		//
