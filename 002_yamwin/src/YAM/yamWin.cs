@@ -249,7 +249,7 @@ public partial class YAM_GUI : System.Windows.Forms.Form
    //Clean up any resources being used.
    protected override void Dispose(bool disposing)
    {
-      base.Dispose(true);
+      base.Dispose(disposing);
       if(disposing && components != null)
       {
          components.Dispose();
@@ -443,10 +443,13 @@ public partial class YAM_GUI : System.Windows.Forms.Form
       catch (FormatException) {
          myInt = 1000;
       }
+      catch (OverflowException) {
+         myInt = 1000;
+      }
       if (demoTimer == null) {
          demoTimer = new System.Windows.Forms.Timer();
          demoTimer.Tick += new System.EventHandler(demoCallBack);
-         demoTimer.Interval = myInt;
+         demoTimer.Interval = myInt > 0 ? myInt : 1000;
          demoTimer.Enabled = true;
       }
       else {
@@ -633,11 +636,11 @@ public partial class YAM_GUI : System.Windows.Forms.Form
       // only do picture and indexing hack on lookup
       if (DataDisplayListbox.Items.Count > 100) {hidePictures();
          DataDisplayListbox.BeginUpdate();
-         DataDisplayListbox.SelectedIndex = myVector.Count/2;
+         DataDisplayListbox.SelectedIndex = DataDisplayListbox.Items.Count/2;
          int myOriginalIndex = DataDisplayListbox.TopIndex;
-         int myDifference = (myVector.Count/2) - myOriginalIndex;
-         DataDisplayListbox.SelectedIndex = myVector.Count/2 + myDifference/2;
-         DataDisplayListbox.SelectedIndex = myVector.Count/2;
+         int myDifference = (DataDisplayListbox.Items.Count/2) - myOriginalIndex;
+         DataDisplayListbox.SelectedIndex = DataDisplayListbox.Items.Count/2 + myDifference/2;
+         DataDisplayListbox.SelectedIndex = DataDisplayListbox.Items.Count/2;
          DataDisplayListbox.EndUpdate();
       }
       else displayPictures(myVector);
