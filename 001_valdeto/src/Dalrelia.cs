@@ -1121,6 +1121,7 @@ internal class Dalrelia
 	[STAThread]
 	static void Main(string[] args)
 	{
+		System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
 		if (args.Length == 2)
 		{
 			new Dalrelia(args);

@@ -183,4 +183,19 @@ public class DalreliaTests : IDisposable
 		Assert.Equal("C:\\Ixvovo\\", PSNet_Files.DevString);
 		Assert.Null(Microsoft.Win32.Registry.CurrentUser.OpenSubKey(PSNet_Files.MyRegStr));
 	}
+
+	// a dealer's Windows set to a comma culture: the program still reads and answers the files' dotted prices
+	[Fact]
+	public void AnswersTheSameUnderACommaCulture()
+	{
+		System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+		System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+		try
+		{
+			File.WriteAllText("request.txt", "$V 1.0\r\nTE HON\r\ntI 15400-PFB-014\r\n\r\n");
+			typeof(Dalrelia).GetMethod("Main", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).Invoke(null, new object[] { new[] { "request.txt", "answer.txt" } });
+		}
+		finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+		Assert.Equal(Expected("HON", new[] { "15400-PFB-014" }, "558,0000930,1030,H1,12"), File.ReadAllLines("answer.txt").Select(l => l.TrimEnd()).ToArray());
+	}
 }

@@ -153,6 +153,7 @@ namespace YAMWIN_CONSOLE
 
     private static void Main(string[] args)
     {
+      System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
       TcpListener tcpListener = (TcpListener) null;
       try
       {
