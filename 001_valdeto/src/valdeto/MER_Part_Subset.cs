@@ -79,13 +79,14 @@ public class MER_Part_subset
 		get
 		{
 			string temporary_string;
-			if (Supersede.PadLeft(13).Substring(0, 4).Equals("    "))
+			string supersede = Supersede.PadLeft(13);
+			if (supersede.Substring(0, 4).Equals("    "))
 			{
-				temporary_string = Supersede.PadLeft(13).Substring(4, 9).Trim();
+				temporary_string = supersede.Substring(4, 9).Trim();
 			}
 			else
 			{
-				temporary_string = Supersede.PadLeft(13).Substring(0, 4).Trim() + '-' + Supersede.PadLeft(13).Substring(4, 9).Trim();
+				temporary_string = supersede.Substring(0, 4).Trim() + '-' + supersede.Substring(4, 9).Trim();
 			}
 			return temporary_string;
 		}
