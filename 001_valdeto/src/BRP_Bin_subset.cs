@@ -350,8 +350,8 @@ public class BRP_Bin_subset
            *  byte 3: Mantissa
            */
            outShortBytes[5] = (byte)((outBytes[3] & 0x80) + (outBytes[2] & 0x7F));
-           outShortBytes[4] = (byte)(outBytes[1]);
-           outShortBytes[3] = (byte)(outBytes[0]);
+           outShortBytes[4] = outBytes[1];
+           outShortBytes[3] = outBytes[0];
            outShortBytes[2] = 0;
            outShortBytes[1] = 0;
            outShortBytes[0] = (byte)(((outBytes[3] & 0x7F) << 1) + ((outBytes[2] & 0x80) >> 7));

@@ -67,7 +67,7 @@ public class BRP_Part_subset
 				float tmpFloat = 0;
 				try
 				{
-					tmpFloat = (float)float.Parse(tmpStr1, System.Globalization.CultureInfo.InvariantCulture);
+					tmpFloat = float.Parse(tmpStr1, System.Globalization.CultureInfo.InvariantCulture);
 				}
 				catch (FormatException)
 				{
@@ -90,7 +90,7 @@ public class BRP_Part_subset
 			float tmpFloat = 0;
 			try
 			{
-				tmpFloat = (float)float.Parse(value);
+				tmpFloat = float.Parse(value);
 			}
 			catch (FormatException)
 			{
@@ -124,7 +124,7 @@ public class BRP_Part_subset
 			float tmpFloat = 0;
 			try
 			{
-				tmpFloat = (float)float.Parse(tmpStr1, System.Globalization.CultureInfo.InvariantCulture);
+				tmpFloat = float.Parse(tmpStr1, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch (FormatException)
 			{
@@ -663,7 +663,7 @@ public class BRP_Part_subset
 
   public virtual float getListPriceRounded()
   {
-		return (float) float.Parse(ShortListPriceString);
+		return float.Parse(ShortListPriceString);
   }
 	//return the stored list price
 	public virtual float getListPrice()
@@ -673,7 +673,7 @@ public class BRP_Part_subset
 		{
 			try
 			{
-				tmpFloat = (float)float.Parse(ListPrice.Substring(0, 5) + '.' + ListPrice.Substring(5, 2), System.Globalization.CultureInfo.InvariantCulture);
+				tmpFloat = float.Parse(ListPrice.Substring(0, 5) + '.' + ListPrice.Substring(5, 2), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch (FormatException)
 			{
@@ -978,7 +978,7 @@ public class BRP_Part_subset
 			float tmpFloat = 0;
 			try
 			{
-				tmpFloat = (float)float.Parse(tmpStr1, System.Globalization.CultureInfo.InvariantCulture);
+				tmpFloat = float.Parse(tmpStr1, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch (FormatException)
 			{
@@ -1000,7 +1000,7 @@ public class BRP_Part_subset
 			string tmpStr1 = ListPrice.Substring(0, 5) + '.' + ListPrice.Substring(5, 2);
 			try
 			{
-				tmpFloat = (float)float.Parse(tmpStr1, System.Globalization.CultureInfo.InvariantCulture);
+				tmpFloat = float.Parse(tmpStr1, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch (FormatException)
 			{

@@ -307,7 +307,7 @@ public class HON_Bin_subset
    { return(Qty.ToString());
    }
    set
-   { Qty = (short) (short.Parse(value.Trim()));
+   { Qty = short.Parse(value.Trim());
    }
  }
  
@@ -461,7 +461,7 @@ public class HON_Bin_subset
    { return(Min.ToString());
    }
    set
-   { Min = (short) (short.Parse(value.Trim()));
+   { Min = short.Parse(value.Trim());
    }
  }
 
@@ -496,7 +496,7 @@ public class HON_Bin_subset
    { return(Max.ToString());
    }
    set
-   { Max = (short) (short.Parse(value.Trim()));
+   { Max = short.Parse(value.Trim());
    }
  }
 
@@ -531,7 +531,7 @@ public class HON_Bin_subset
    { return(OrderQty.ToString());
    }
    set
-   { OrderQty = (short) (short.Parse(value.Trim()));
+   { OrderQty = short.Parse(value.Trim());
    }
  }
  

@@ -657,7 +657,7 @@ public class HON_Part_subset
 
 	public virtual string getExtendedCostPriceString(int inQty)
 	{
-		return string.Format("{0,8:F2}", this.getCostPrice(inQty) * (float)inQty);
+		return string.Format("{0,8:F2}", this.getCostPrice(inQty) * inQty);
 	}
 
 	public bool Equals(HON_Part_subset inHON_Part)

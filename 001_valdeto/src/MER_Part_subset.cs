@@ -393,13 +393,13 @@ public class MER_Part_subset
 		{
 			firstRec = lastRec + ((numRec + 1) / 2);
 			RecordSeek(firstRec);
-			Read9PartNumber((MER_Part_subset) inPartRec);
+			Read9PartNumber(inPartRec);
 			int compare_result = Hug.ASCIICompare(inPartRec.get9PartNumber(), inPartNumber);
 			if (compare_result == 0)
 			{
 				match = true;
 				RecordSeek(firstRec);
-				ReadPart(myFileStream, (MER_Part_subset) inPartRec);
+				ReadPart(myFileStream, inPartRec);
 			}
 			else if (compare_result < 0)
 			{
@@ -440,7 +440,7 @@ public class MER_Part_subset
 			{
 				match = true;
 				RecordSeek(firstRec);
-				WritePart(myFileStream, (MER_Part_subset) inPartRec);
+				WritePart(myFileStream, inPartRec);
 			}
 			else if (compareWork < 0)
 			{
@@ -509,7 +509,7 @@ public class MER_Part_subset
 			}
 
 			RecordSeek(firstRec);
-			WritePart(myFileStream, (MER_Part_subset) inPartRec);
+			WritePart(myFileStream, inPartRec);
 		}
 	}
 
@@ -532,7 +532,7 @@ public class MER_Part_subset
 			{
 				match = true;
 				RecordSeek(firstRec);
-				WritePart(myFileStream, (MER_Part_subset)inPartRec);
+				WritePart(myFileStream, inPartRec);
 				chgCount++;
 				chgCountT++;
 			}
@@ -551,7 +551,7 @@ public class MER_Part_subset
 			if (!match)
 			{
 				RecordSeek(myFileStream2, NumRecords(myFileStream2));
-				WritePart(myFileStream2, (MER_Part_subset)inPartRec);
+				WritePart(myFileStream2, inPartRec);
 				addCount++;
 				addCountT++;
 			}
@@ -819,7 +819,7 @@ public class MER_Part_subset
 	public virtual double getListPrice()
 	{
 		Double ListAsFloat = Double.Parse(ShortListPriceString);
-		return (double) ListAsFloat;
+		return ListAsFloat;
 	}
 
 	public virtual void setListPrice(string inListPrice)

@@ -726,7 +726,7 @@ public class SEA_Part_subset
 	public virtual float getListPrice()
 	{
 		float outFloat = float.Parse(ShortListPriceString);
-		return (float) outFloat;
+		return outFloat;
 	}
 
 	public virtual void setListPrice(String inListPrice)
@@ -747,14 +747,14 @@ public class SEA_Part_subset
 	public virtual float getCostPrice()
 	{
 		float outFloat = float.Parse(ShortCostPriceString);
-		return (float) outFloat;
+		return outFloat;
 	}
 
 	public virtual float getCostPrice(int inQty)
 	{
 		float outFloat = float.Parse(ShortCostPriceString);
 		outFloat = float.Parse(getShortQtyCost());
-		return (float) outFloat;
+		return outFloat;
 	}
 
 	public virtual void setCostPrice(String inCostPrice)

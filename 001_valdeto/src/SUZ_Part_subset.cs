@@ -108,7 +108,7 @@ internal SUZ_Part_subset() {
 }
 
 internal SUZ_Part_subset(SUZ_Part_subset inSUZ_Part) {
-	PartNumber = (string) (inSUZ_Part.PartNumber.PadRight(15));
+	PartNumber = inSUZ_Part.PartNumber.PadRight(15);
 	Description = inSUZ_Part.Description;
 	ListPrice = inSUZ_Part.ListPrice;
 	CostPrice = inSUZ_Part.CostPrice;
@@ -430,7 +430,7 @@ virtual public string getListPriceString() {
 
 virtual public float getListPrice() {
 	float myFloat = float.Parse(ShortListPriceString);
-	return (float) myFloat;
+	return myFloat;
 }
 
 virtual public void setListPrice(string inListPrice) {
@@ -456,14 +456,14 @@ virtual public string getCostPriceString() {
 
 virtual public float getCostPrice() {
 	float myFloat = float.Parse(ShortCostPriceString);
-	return (float) myFloat;
+	return myFloat;
 }
 
 virtual public float getCostPrice(int inQty) {
 	float myFloat;
 	myFloat = float.Parse(ShortCostPriceString);
 	myFloat = float.Parse(getShortQtyCost());
-	return (float) myFloat;
+	return myFloat;
 }
 
 virtual public void setCostPrice(string inCostPrice) {

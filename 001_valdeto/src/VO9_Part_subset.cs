@@ -40,7 +40,7 @@ public class VO9_Part_subset
 			fBuf = 0;
 			try
 			{
-				fBuf = (float) System.Single.Parse(buf);
+				fBuf = System.Single.Parse(buf);
 			}
 			catch (System.FormatException e)
 			{
@@ -78,7 +78,7 @@ public class VO9_Part_subset
 			fBuf = 0;
 			try
 			{
-				fBuf = (float)System.Single.Parse(buf);
+				fBuf = System.Single.Parse(buf);
 			}
 			catch (System.FormatException e)
 			{
@@ -507,7 +507,7 @@ System.Single fBuf = 0;
 	public virtual float getListPrice()
 	{
 		float buf = float.Parse(ShortListPriceString);
-		return (float)buf;
+		return buf;
 	}
 	public virtual void  setListPrice (System.String inListPrice)
 	{
@@ -533,7 +533,7 @@ System.Single fBuf = 0;
 	public virtual float getCostPrice()
 	{
 		float buf = float.Parse(ShortCostPriceString);
-		return (float)buf;
+		return buf;
 	}
 	public virtual float getCostPrice(int inQty)
 	{
