@@ -412,7 +412,7 @@ System.Single fBuf = 0;
 	{
 		try
 		{
-			int result = inFileStream.Read(byteRec, 0, RecordLength);
+			inFileStream.Read(byteRec, 0, RecordLength);
 		}
 		catch (System.IO.IOException e)
 		{
@@ -449,7 +449,7 @@ System.Single fBuf = 0;
 	{
 		try
 		{
-			int result = myFileStream.Read(byteRec, 0, 15);
+			myFileStream.Read(byteRec, 0, 15);
 		}
 		catch (System.IO.IOException e)
 		{
