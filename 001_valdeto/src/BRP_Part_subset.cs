@@ -32,8 +32,8 @@ public class BRP_Part_subset
   private string PkgQty;
   private string UnitOfMeasure;
   private string QtyDiscount;
-  private static byte[] byteRec = new Byte[44];
-  private static byte[] byteRec2 = new Byte[44];
+  private static byte[] byteRec = new Byte[RecordLength];
+  private static byte[] byteRec2 = new Byte[RecordLength];
 
 	//utilities for conversion
 	//Make a 7 byte HRPart number 000000-9999999 in 000 000-999 999 format

@@ -7,9 +7,9 @@ public class HON_Part_subset
 {
 	private static ASCIIEncoding ascii = new ASCIIEncoding();
 
-	private static byte[] byteRec = new byte[71];
+	private static byte[] byteRec = new byte[RecordLength];
 
-	private static byte[] byteRec2 = new byte[71];
+	private static byte[] byteRec2 = new byte[RecordLength];
 
 	private static string myFileName;
 
@@ -194,7 +194,7 @@ public class HON_Part_subset
 	{
 		try
 		{
-			HON_Part_subset.myFileStream = new FileStream(HON_Part_subset.myFileName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 71);
+			HON_Part_subset.myFileStream = new FileStream(HON_Part_subset.myFileName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, RecordLength);
 		}
 		catch (System.IO.IOException)
 		{
@@ -359,7 +359,7 @@ public class HON_Part_subset
 				HON_Part_subset.RecordSeek(middle);
 				try
 				{
-					HON_Part_subset.myFileStream.Read(HON_Part_subset.byteRec2, 0, 71);
+					HON_Part_subset.myFileStream.Read(HON_Part_subset.byteRec2, 0, RecordLength);
 				}
 				catch (System.IO.IOException)
 				{
@@ -370,7 +370,7 @@ public class HON_Part_subset
 					HON_Part_subset.RecordSeek(index);
 					try
 					{
-						HON_Part_subset.myFileStream.Read(HON_Part_subset.byteRec, 0, 71);
+						HON_Part_subset.myFileStream.Read(HON_Part_subset.byteRec, 0, RecordLength);
 					}
 					catch (System.IO.IOException)
 					{
@@ -379,7 +379,7 @@ public class HON_Part_subset
 					HON_Part_subset.RecordSeek(index);
 					try
 					{
-						HON_Part_subset.myFileStream.Write(HON_Part_subset.byteRec2, 0, 71);
+						HON_Part_subset.myFileStream.Write(HON_Part_subset.byteRec2, 0, RecordLength);
 					}
 					catch (System.IO.IOException)
 					{
@@ -390,7 +390,7 @@ public class HON_Part_subset
 				HON_Part_subset.RecordSeek(HON_Part_subset.NumRecords());
 				try
 				{
-					HON_Part_subset.myFileStream.Write(HON_Part_subset.byteRec2, 0, 71);
+					HON_Part_subset.myFileStream.Write(HON_Part_subset.byteRec2, 0, RecordLength);
 				}
 				catch (System.IO.IOException)
 				{
@@ -406,7 +406,7 @@ public class HON_Part_subset
 	{
 		try
 		{
-			HON_Part_subset.myFileStream.Seek(seekPos * 71L, SeekOrigin.Begin);
+			HON_Part_subset.myFileStream.Seek(seekPos * RecordLength, SeekOrigin.Begin);
 		}
 		catch (System.IO.IOException)
 		{
@@ -418,7 +418,7 @@ public class HON_Part_subset
 	{
 		try
 		{
-			inFileStream.Seek(seekPos * 71L, SeekOrigin.Begin);
+			inFileStream.Seek(seekPos * RecordLength, SeekOrigin.Begin);
 		}
 		catch (System.IO.IOException)
 		{
@@ -433,7 +433,7 @@ public class HON_Part_subset
 		{
 			if (HON_Part_subset.myFileStream != null)
 			{
-				result = HON_Part_subset.myFileStream.Length / 71L;
+				result = HON_Part_subset.myFileStream.Length / RecordLength;
 			}
 		}
 		catch (System.IO.IOException)
@@ -448,7 +448,7 @@ public class HON_Part_subset
 		long result = 0L;
 		try
 		{
-			result = inFileStream.Length / 71L;
+			result = inFileStream.Length / RecordLength;
 		}
 		catch (System.IO.IOException)
 		{
@@ -475,13 +475,13 @@ public class HON_Part_subset
 	{
 		try
 		{
-			inFileStream.Read(HON_Part_subset.byteRec, 0, 71);
+			inFileStream.Read(HON_Part_subset.byteRec, 0, RecordLength);
 		}
 		catch (System.IO.IOException)
 		{
 			System.Console.Out.WriteLine("HON Read Part error");
 		}
-		HON_Part_subset.str = HON_Part_subset.ascii.GetString(HON_Part_subset.byteRec, 0, 71);
+		HON_Part_subset.str = HON_Part_subset.ascii.GetString(HON_Part_subset.byteRec, 0, RecordLength);
 		inPartBuf.setPartNumber(HON_Part_subset.str.Substring(0, 15));
 		inPartBuf.setDescription(HON_Part_subset.str.Substring(16, 30));
 		inPartBuf.setListPrice(HON_Part_subset.str.Substring(47, 8));

@@ -24,8 +24,8 @@ public class SEA_Part_subset
 	private String Supersede;
 	private String QtyByAssem;
 
-	private static Byte[] byteRec = new byte[125];
-	private static Byte[] byteRec2 = new byte[125];
+	private static Byte[] byteRec = new byte[RecordLength];
+	private static Byte[] byteRec2 = new byte[RecordLength];
 
 	public virtual string HumanReadablePartNumber
 	{

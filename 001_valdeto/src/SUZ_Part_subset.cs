@@ -519,6 +519,6 @@ public override string ToString() {
 }
 
 private static System.Text.ASCIIEncoding ascii = new System.Text.ASCIIEncoding();
-private static byte[] byteRec = new byte[71];
-private static byte[] byteRec2 = new byte[71];
+private static byte[] byteRec = new byte[RecordLength];
+private static byte[] byteRec2 = new byte[RecordLength];
 }

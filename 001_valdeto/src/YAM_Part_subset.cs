@@ -106,8 +106,8 @@ public class YAM_Part_subset
     private static String myFileName;
     private static FileStream myFileStream;
     private static FileStream myFileStream2;
-    private static byte[] byteRec = new byte[70];
-    private static byte[] byteRec2 = new byte[70];
+    private static byte[] byteRec = new byte[RecordLength];
+    private static byte[] byteRec2 = new byte[RecordLength];
     private static String str;
     //-------------------------------------------------------- Field inventory.
 
@@ -363,14 +363,14 @@ public class YAM_Part_subset
 
     private static void RecordSeek(long seekPos) {
 
-        try { myFileStream.Seek(seekPos * 70, SeekOrigin.Begin); }
+        try { myFileStream.Seek(seekPos * RecordLength, SeekOrigin.Begin); }
         catch (IOException)
         { Console.Out.WriteLine("YAM RecordSeek error"); }
     }
 
     private static void RecordSeek(FileStream inFileStream, long seekPos)
     {
-        try { inFileStream.Seek(seekPos * 70, SeekOrigin.Begin); }
+        try { inFileStream.Seek(seekPos * RecordLength, SeekOrigin.Begin); }
         catch (IOException)
         { Console.Out.WriteLine("YAM RecordSeek error"); }
     }
@@ -378,7 +378,7 @@ public class YAM_Part_subset
     public static long NumRecords()
     {
         long temp = 0;
-        try { if (myFileStream != null) temp = myFileStream.Length / 70; }
+        try { if (myFileStream != null) temp = myFileStream.Length / RecordLength; }
         catch (IOException)
         { Console.Out.WriteLine("YAM RecordLength error"); }
         return temp;
@@ -387,7 +387,7 @@ public class YAM_Part_subset
     public static long NumRecords(FileStream inFileStream)
     {
         long temp = 0;
-        try { temp = inFileStream.Length / 70; }
+        try { temp = inFileStream.Length / RecordLength; }
         catch (IOException)
         { Console.Out.WriteLine("YAM RecordLength error"); }
         return temp;
