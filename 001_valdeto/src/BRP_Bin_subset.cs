@@ -511,12 +511,12 @@ public class BRP_Bin_subset
             get
             {
                 byte[] YearBytes = new byte[20];
-                byte[] tempString = new byte[2];
+                byte[] tempBytes = new byte[2];
                 for (int i = 0; i <= 9; i++)
                 {
-                    tempString = Int16ToBytes(Year[i]);
-                    YearBytes[i * 2] = tempString[0];
-                    YearBytes[i * 2 + 1] = tempString[1];
+                    tempBytes = Int16ToBytes(Year[i]);
+                    YearBytes[i * 2] = tempBytes[0];
+                    YearBytes[i * 2 + 1] = tempBytes[1];
                 }
                 return YearBytes;
             }

@@ -373,20 +373,20 @@ public class BRP_Part_subset
 		long mylo = - 1;
 		long myhi = NumRecords();
 
-		bool previouslyDisplayed = false;
-		while (previouslyDisplayed == false && myhi > 0)
+		bool found = false;
+		while (found == false && myhi > 0)
 		{
 			Seekpos = mylo + (myhi + 1) / 2;
 			RecordSeek(Seekpos);
 			Read7PartNumber(inPartRec);
-			int bbb = Hug.ASCIICompare(inPartRec.get7PartNumber(), tmpPartNumber);
-			if (bbb == 0)
+			int compareResult = Hug.ASCIICompare(inPartRec.get7PartNumber(), tmpPartNumber);
+			if (compareResult == 0)
 			{
-				previouslyDisplayed = true;
+				found = true;
 				RecordSeek(Seekpos);
 				ReadPart(myFileStream, inPartRec);
 			}
-			else if (bbb < 0)
+			else if (compareResult < 0)
 			{
 				myhi = myhi - (Seekpos - mylo);
 				mylo = Seekpos;
@@ -396,11 +396,11 @@ public class BRP_Part_subset
 				myhi = Seekpos - mylo - 1;
 			}
 		}
-		if (!previouslyDisplayed)
+		if (!found)
 		{
 			inPartRec.set7PartNumber(tmpPartNumber);
 		}
-		return previouslyDisplayed;
+		return found;
 	}
 
   public static BRP_Part_subset getPartByIndex(long inIndex)
