@@ -12,7 +12,7 @@ public class YAM_Bin_subset
   private static byte[] byteRec = new byte[YAM_Bin_subset.RecordLength];
   private static byte[] outBytes = new byte[2];
   private static MemoryStream myMemoryStream = new MemoryStream(YAM_Bin_subset.byteRec);
-  private static BinaryReader myBinaryReader = new BinaryReader((Stream) YAM_Bin_subset.myMemoryStream);
+  private static BinaryReader myBinaryReader = new BinaryReader(YAM_Bin_subset.myMemoryStream);
   private static string str;
   private string PartNumber;
   private string Bin;
@@ -55,7 +55,7 @@ public class YAM_Bin_subset
   {
     get
     {
-      return string.Format("{0,3:F2}", (object) this.AvgCost);
+      return string.Format("{0,3:F2}", this.AvgCost);
     }
     set
     {
@@ -274,11 +274,11 @@ public class YAM_Bin_subset
   {
     try
     {
-      YAM_Bin_subset.myFileStream = new FileStream(YAM_Bin_subset.myFileName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, (int) YAM_Bin_subset.RecordLength);
+      YAM_Bin_subset.myFileStream = new FileStream(YAM_Bin_subset.myFileName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, YAM_Bin_subset.RecordLength);
     }
     catch (IOException ex)
     {
-      YAM_Bin_subset.myFileStream = (FileStream) null;
+      YAM_Bin_subset.myFileStream = null;
       Console.Out.WriteLine("YAM_Bin_subset file open error");
     }
   }
@@ -425,19 +425,19 @@ public class YAM_Bin_subset
 
   public static void getPart(YAM_Bin_subset inPartRec, int index)
   {
-    YAM_Bin_subset.RecordSeek((long) index);
+    YAM_Bin_subset.RecordSeek(index);
     YAM_Bin_subset.ReadPart(inPartRec);
   }
 
   public static string getPartNumberByIndex(int index)
   {
-    YAM_Bin_subset.RecordSeek((long) index);
+    YAM_Bin_subset.RecordSeek(index);
     return YAM_Bin_subset.ReadPartNumber();
   }
 
   public static byte[] getBinSort(int index)
   {
-    YAM_Bin_subset.RecordSeek((long) index);
+    YAM_Bin_subset.RecordSeek(index);
     byte[] buffer = new byte[24];
     try
     {
@@ -454,7 +454,7 @@ public class YAM_Bin_subset
   {
     try
     {
-      YAM_Bin_subset.myFileStream.Seek(seekPos * (long) YAM_Bin_subset.RecordLength, SeekOrigin.Begin);
+      YAM_Bin_subset.myFileStream.Seek(seekPos * YAM_Bin_subset.RecordLength, SeekOrigin.Begin);
     }
     catch (IOException ex)
     {
@@ -480,7 +480,7 @@ public class YAM_Bin_subset
     try
     {
       if (YAM_Bin_subset.myFileStream != null)
-        num = YAM_Bin_subset.myFileStream.Length / (long) YAM_Bin_subset.RecordLength;
+        num = YAM_Bin_subset.myFileStream.Length / YAM_Bin_subset.RecordLength;
     }
     catch (IOException ex)
     {
@@ -587,21 +587,21 @@ public class YAM_Bin_subset
     this.Bin = "      ";
     this.Info = "                                                                           ";
     this.AvgCost = 0.0f;
-    this.Qty = (short) 0;
-    this.Year[0] = (short) 0;
-    this.Year[1] = (short) 0;
-    this.Year[2] = (short) 0;
-    this.Year[3] = (short) 0;
-    this.Year[4] = (short) 0;
-    this.Year[5] = (short) 0;
-    this.Year[6] = (short) 0;
-    this.Year[7] = (short) 0;
-    this.Year[8] = (short) 0;
-    this.Year[9] = (short) 0;
+    this.Qty = 0;
+    this.Year[0] = 0;
+    this.Year[1] = 0;
+    this.Year[2] = 0;
+    this.Year[3] = 0;
+    this.Year[4] = 0;
+    this.Year[5] = 0;
+    this.Year[6] = 0;
+    this.Year[7] = 0;
+    this.Year[8] = 0;
+    this.Year[9] = 0;
     this.LastUpdate = new DateTime(1980, 1, 1, 1, 1, 1);
-    this.Min = (short) 0;
-    this.Max = (short) 0;
-    this.OrderQty = (short) 0;
+    this.Min = 0;
+    this.Max = 0;
+    this.OrderQty = 0;
     this.PO = "        ";
     this.OrderDate = "        ";
   }
@@ -648,7 +648,7 @@ public class YAM_Bin_subset
 
   public virtual string get8AvgCostString()
   {
-    return string.Format("{0,8:F2}", (object) this.getAvgCost());
+    return string.Format("{0,8:F2}", this.getAvgCost());
   }
 
   public virtual void setAvgCost(float inAvgCost)
@@ -658,29 +658,29 @@ public class YAM_Bin_subset
 
   public virtual void recalculateAverageCost(short inQty, float inCost)
   {
-    if ((int) this.Qty <= 0)
+    if (this.Qty <= 0)
     {
       this.AvgCost = inCost;
     }
     else
     {
-      this.AvgCost = (this.AvgCost * (float) this.Qty + inCost * (float) inQty) / (float) ((int) this.Qty + (int) inQty);
+      this.AvgCost = (this.AvgCost * this.Qty + inCost * inQty) / (this.Qty + inQty);
     }
   }
 
   public virtual string getQtyString()
   {
-    return string.Format("{0}", (object) this.Qty).PadRight(5);
+    return string.Format("{0}", this.Qty).PadRight(5);
   }
 
   public virtual string get4QtyString()
   {
-    return string.Format("{0,4}", (object) this.Qty);
+    return string.Format("{0,4}", this.Qty);
   }
 
   public virtual string get5QtyString()
   {
-    return string.Format("{0,5}", (object) this.Qty);
+    return string.Format("{0,5}", this.Qty);
   }
 
   public virtual short getQty()
@@ -700,27 +700,27 @@ public class YAM_Bin_subset
 
   public virtual string getYTDString()
   {
-    return string.Format("{0}", (object) this.Year[0]);
+    return string.Format("{0}", this.Year[0]);
   }
 
   public virtual string get4YTDString()
   {
-    return string.Format("{0,4}", (object) this.Year[0]);
+    return string.Format("{0,4}", this.Year[0]);
   }
 
   public virtual string get5YTDString()
   {
-    return string.Format("{0,5}", (object) this.Year[0]);
+    return string.Format("{0,5}", this.Year[0]);
   }
 
   public virtual string get4YearString(int inYear)
   {
-    return string.Format("{0,4}", (object) this.Year[inYear]);
+    return string.Format("{0,4}", this.Year[inYear]);
   }
 
   public virtual string get5YearString(int inYear)
   {
-    return string.Format("{0,5}", (object) this.Year[inYear]);
+    return string.Format("{0,5}", this.Year[inYear]);
   }
 
   public virtual short getYear(int inYear)
@@ -776,12 +776,12 @@ public class YAM_Bin_subset
 
   public virtual void setLastUpdateFromBytes(byte byte0, byte byte1, byte byte2, byte byte3)
   {
-    int num1 = (int) byte3 >> 1;
-    int num2 = ((int) byte3 & 1) << 3 | (int) byte2 >> 5;
-    int num3 = (int) byte2 & 31;
-    int num4 = (int) byte1 >> 3;
-    int num5 = ((int) byte1 & 7) << 3 | (int) byte0 >> 5;
-    int num6 = ((int) byte0 & 31) << 1;
+    int num1 = byte3 >> 1;
+    int num2 = (byte3 & 1) << 3 | byte2 >> 5;
+    int num3 = byte2 & 31;
+    int num4 = byte1 >> 3;
+    int num5 = (byte1 & 7) << 3 | byte0 >> 5;
+    int num6 = (byte0 & 31) << 1;
     try
     {
       this.LastUpdate = new DateTime(num1 + 1980, num2, num3, num4, num5, num6);
@@ -794,17 +794,17 @@ public class YAM_Bin_subset
 
   public virtual string getMinString()
   {
-    return string.Format("{0}", (object) this.Min);
+    return string.Format("{0}", this.Min);
   }
 
   public virtual string get4MinString()
   {
-    return string.Format("{0,4}", (object) this.Min);
+    return string.Format("{0,4}", this.Min);
   }
 
   public virtual string get5MinString()
   {
-    return string.Format("{0,5}", (object) this.Min);
+    return string.Format("{0,5}", this.Min);
   }
 
   public virtual short getMin()
@@ -819,17 +819,17 @@ public class YAM_Bin_subset
 
   public virtual string getMaxString()
   {
-    return string.Format("{0}", (object) this.Max);
+    return string.Format("{0}", this.Max);
   }
 
   public virtual string get4MaxString()
   {
-    return string.Format("{0,4}", (object) this.Max);
+    return string.Format("{0,4}", this.Max);
   }
 
   public virtual string get5MaxString()
   {
-    return string.Format("{0,5}", (object) this.Max);
+    return string.Format("{0,5}", this.Max);
   }
 
   public virtual short getMax()
@@ -844,17 +844,17 @@ public class YAM_Bin_subset
 
   public virtual string getOrderQtyString()
   {
-    return string.Format("{0}", (object) this.OrderQty);
+    return string.Format("{0}", this.OrderQty);
   }
 
   public virtual string get4OrderQtyString()
   {
-    return string.Format("{0,4}", (object) this.OrderQty);
+    return string.Format("{0,4}", this.OrderQty);
   }
 
   public virtual string get5OrderQtyString()
   {
-    return string.Format("{0,5}", (object) this.OrderQty);
+    return string.Format("{0,5}", this.OrderQty);
   }
 
   public virtual short getOrderQty()
@@ -901,17 +901,17 @@ public class YAM_Bin_subset
       flag = false;
     else if (this.Info != inYAM_Bin_subset.Info)
       flag = false;
-    else if ((double) this.AvgCost != (double) inYAM_Bin_subset.AvgCost)
+    else if (this.AvgCost != inYAM_Bin_subset.AvgCost)
       flag = false;
-    else if ((int) this.Qty != (int) inYAM_Bin_subset.Qty)
+    else if (this.Qty != inYAM_Bin_subset.Qty)
       flag = false;
     else if (this.LastUpdate.Ticks != inYAM_Bin_subset.LastUpdate.Ticks)
       flag = false;
-    else if ((int) this.Min != (int) inYAM_Bin_subset.Min)
+    else if (this.Min != inYAM_Bin_subset.Min)
       flag = false;
-    else if ((int) this.Max != (int) inYAM_Bin_subset.Max)
+    else if (this.Max != inYAM_Bin_subset.Max)
       flag = false;
-    else if ((int) this.OrderQty != (int) inYAM_Bin_subset.OrderQty)
+    else if (this.OrderQty != inYAM_Bin_subset.OrderQty)
       flag = false;
     else if (this.PO != inYAM_Bin_subset.PO)
       flag = false;
@@ -923,7 +923,7 @@ public class YAM_Bin_subset
     {
       for (int index = 0; index < 10; ++index)
       {
-        if ((int) this.Year[index] != (int) inYAM_Bin_subset.Year[index])
+        if (this.Year[index] != inYAM_Bin_subset.Year[index])
           flag = false;
       }
     }

@@ -12,9 +12,9 @@ namespace YAMWIN_CONSOLE
   {
     internal static ArrayList multiList1 = new ArrayList();
     internal static Hug myHug = new Hug();
-    internal static PSNet_Files myPSNet_Files = (PSNet_Files) null;
-    internal static YAM_Part_subset myYAM_Part = (YAM_Part_subset) null;
-    internal static YAM_Bin_subset myYAM_Bin = (YAM_Bin_subset) null;
+    internal static PSNet_Files myPSNet_Files = null;
+    internal static YAM_Part_subset myYAM_Part = null;
+    internal static YAM_Bin_subset myYAM_Bin = null;
     internal static string versionString = "";
     internal static string vendorString = "";
     internal static string partNumber = "";
@@ -42,22 +42,22 @@ namespace YAMWIN_CONSOLE
 
     private static void addNoSSLines()
     {
-      YAMWIN_CONSOLE.multiList1.Add((object) ("sD " + YAMWIN_CONSOLE.myYAM_Part.getDescription().Trim()));
-      YAMWIN_CONSOLE.multiList1.Add((object) ("sC " + YAMWIN_CONSOLE.myYAM_Part.get8CostPriceString().Remove(5, 1).Trim()));
-      YAMWIN_CONSOLE.multiList1.Add((object) ("sS " + YAMWIN_CONSOLE.myYAM_Part.get8ListPriceString().Remove(5, 1).Trim()));
-      YAMWIN_CONSOLE.multiList1.Add((object) ("sP " + PSNet_Files.get8CustomPriceString(YAMWIN_CONSOLE.myYAM_Part.getListPrice())));
-      YAMWIN_CONSOLE.multiList1.Add((object) ("sA $ " + string.Format("{0,8:F2}", PSNet_Files.getCustomPrice(YAMWIN_CONSOLE.myYAM_Part.getListPrice())).Trim()));
-      YAMWIN_CONSOLE.multiList1.Add((object) ("sB " + YAMWIN_CONSOLE.showSS + YAMWIN_CONSOLE.useBin));
-      YAMWIN_CONSOLE.multiList1.Add((object) ("sO " + YAMWIN_CONSOLE.useQuantity.ToString()));
+      YAMWIN_CONSOLE.multiList1.Add("sD " + YAMWIN_CONSOLE.myYAM_Part.getDescription().Trim());
+      YAMWIN_CONSOLE.multiList1.Add("sC " + YAMWIN_CONSOLE.myYAM_Part.get8CostPriceString().Remove(5, 1).Trim());
+      YAMWIN_CONSOLE.multiList1.Add("sS " + YAMWIN_CONSOLE.myYAM_Part.get8ListPriceString().Remove(5, 1).Trim());
+      YAMWIN_CONSOLE.multiList1.Add("sP " + PSNet_Files.get8CustomPriceString(YAMWIN_CONSOLE.myYAM_Part.getListPrice()));
+      YAMWIN_CONSOLE.multiList1.Add("sA $ " + string.Format("{0,8:F2}", PSNet_Files.getCustomPrice(YAMWIN_CONSOLE.myYAM_Part.getListPrice())).Trim());
+      YAMWIN_CONSOLE.multiList1.Add("sB " + YAMWIN_CONSOLE.showSS + YAMWIN_CONSOLE.useBin);
+      YAMWIN_CONSOLE.multiList1.Add("sO " + YAMWIN_CONSOLE.useQuantity.ToString());
     }
 
     private static void addNOPartNOBinLines()
     {
-      YAMWIN_CONSOLE.multiList1.Add((object) "sC 0");
-      YAMWIN_CONSOLE.multiList1.Add((object) "sS 0");
-      YAMWIN_CONSOLE.multiList1.Add((object) "sP 0");
-      YAMWIN_CONSOLE.multiList1.Add((object) "sB No record");
-      YAMWIN_CONSOLE.multiList1.Add((object) "sO 0");
+      YAMWIN_CONSOLE.multiList1.Add("sC 0");
+      YAMWIN_CONSOLE.multiList1.Add("sS 0");
+      YAMWIN_CONSOLE.multiList1.Add("sP 0");
+      YAMWIN_CONSOLE.multiList1.Add("sB No record");
+      YAMWIN_CONSOLE.multiList1.Add("sO 0");
     }
 
     private static void popup()
@@ -93,10 +93,10 @@ namespace YAMWIN_CONSOLE
           {
             if (YAMWIN_CONSOLE.useBin.Equals("No Record"))
               YAMWIN_CONSOLE.useBin = YAMWIN_CONSOLE.myYAM_Bin.getBin();
-            if ((int) YAMWIN_CONSOLE.myYAM_Bin.getQty() > 0 && YAMWIN_CONSOLE.useQuantity == 0)
+            if (YAMWIN_CONSOLE.myYAM_Bin.getQty() > 0 && YAMWIN_CONSOLE.useQuantity == 0)
             {
               YAMWIN_CONSOLE.useBin = YAMWIN_CONSOLE.myYAM_Bin.getBin();
-              YAMWIN_CONSOLE.useQuantity = (int) YAMWIN_CONSOLE.myYAM_Bin.getQty();
+              YAMWIN_CONSOLE.useQuantity = YAMWIN_CONSOLE.myYAM_Bin.getQty();
             }
           }
           if (YAMWIN_CONSOLE.myYAM_Part.Superseded && num < 100)
@@ -135,11 +135,11 @@ namespace YAMWIN_CONSOLE
           YAMWIN_CONSOLE.myYAM_Bin.setPartNumber(YAMWIN_CONSOLE.currentPN);
           if (YAM_Bin_subset.getPart(YAMWIN_CONSOLE.myYAM_Bin, false))
           {
-            YAMWIN_CONSOLE.multiList1.Add((object) "sC 0");
-            YAMWIN_CONSOLE.multiList1.Add((object) "sS 0");
-            YAMWIN_CONSOLE.multiList1.Add((object) "sP 0");
-            YAMWIN_CONSOLE.multiList1.Add((object) ("sB " + YAMWIN_CONSOLE.myYAM_Bin.getBin()));
-            YAMWIN_CONSOLE.multiList1.Add((object) ("sO " + YAMWIN_CONSOLE.myYAM_Bin.getQtyString()));
+            YAMWIN_CONSOLE.multiList1.Add("sC 0");
+            YAMWIN_CONSOLE.multiList1.Add("sS 0");
+            YAMWIN_CONSOLE.multiList1.Add("sP 0");
+            YAMWIN_CONSOLE.multiList1.Add("sB " + YAMWIN_CONSOLE.myYAM_Bin.getBin());
+            YAMWIN_CONSOLE.multiList1.Add("sO " + YAMWIN_CONSOLE.myYAM_Bin.getQtyString());
           }
           else
           {
@@ -154,7 +154,7 @@ namespace YAMWIN_CONSOLE
     private static void Main(string[] args)
     {
       System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
-      TcpListener tcpListener = (TcpListener) null;
+      TcpListener tcpListener = null;
       try
       {
         int port = 13000;
@@ -162,14 +162,14 @@ namespace YAMWIN_CONSOLE
         tcpListener = new TcpListener(localaddr, port);
         tcpListener.Start();
         byte[] buffer = new byte[256];
-        string str1 = (string) null;
+        string str1 = null;
         Console.WriteLine("Listening on IP address 127.0.0.1    Port 13000");
         File.WriteAllText(YAMWIN_CONSOLE.path, "555-555-0100");
         while (true)
         {
           Console.Write("Waiting for a connection... ");
           TcpClient tcpClient = tcpListener.AcceptTcpClient();
-          str1 = (string) null;
+          str1 = null;
           NetworkStream stream = tcpClient.GetStream();
           int length;
           try
@@ -185,7 +185,7 @@ namespace YAMWIN_CONSOLE
                 YAMWIN_CONSOLE.versionString = YAMWIN_CONSOLE.versionString.Remove(YAMWIN_CONSOLE.versionString.IndexOf(str2));
               if (YAMWIN_CONSOLE.versionString.IndexOf(str3) != -1)
                 YAMWIN_CONSOLE.versionString = YAMWIN_CONSOLE.versionString.Remove(YAMWIN_CONSOLE.versionString.IndexOf(str3));
-              YAMWIN_CONSOLE.multiList1.Add((object) ("$V " + YAMWIN_CONSOLE.versionString));
+              YAMWIN_CONSOLE.multiList1.Add("$V " + YAMWIN_CONSOLE.versionString);
               if (str1.Contains("sI "))
               {
                 YAMWIN_CONSOLE.vendorString = str1.Contains("SE ") ? str1.Substring(str1.LastIndexOf("SE ") + 3).PadRight(15).Substring(0, 15) : "";
@@ -193,13 +193,13 @@ namespace YAMWIN_CONSOLE
                   YAMWIN_CONSOLE.vendorString = YAMWIN_CONSOLE.vendorString.Remove(YAMWIN_CONSOLE.vendorString.IndexOf(str2));
                 if (YAMWIN_CONSOLE.vendorString.IndexOf(str3) != -1)
                   YAMWIN_CONSOLE.vendorString = YAMWIN_CONSOLE.vendorString.Remove(YAMWIN_CONSOLE.vendorString.IndexOf(str3));
-                YAMWIN_CONSOLE.multiList1.Add((object) ("SE " + YAMWIN_CONSOLE.vendorString));
+                YAMWIN_CONSOLE.multiList1.Add("SE " + YAMWIN_CONSOLE.vendorString);
                 YAMWIN_CONSOLE.partNumber = str1.Substring(str1.LastIndexOf("sI ") + 3).PadRight(15).Substring(0, 15);
                 if (YAMWIN_CONSOLE.partNumber.IndexOf(str2) != -1)
                   YAMWIN_CONSOLE.partNumber = YAMWIN_CONSOLE.partNumber.Remove(YAMWIN_CONSOLE.partNumber.IndexOf(str2));
                 if (YAMWIN_CONSOLE.partNumber.IndexOf(str3) != -1)
                   YAMWIN_CONSOLE.partNumber = YAMWIN_CONSOLE.partNumber.Remove(YAMWIN_CONSOLE.partNumber.IndexOf(str3));
-                YAMWIN_CONSOLE.multiList1.Add((object) ("sI " + YAMWIN_CONSOLE.partNumber));
+                YAMWIN_CONSOLE.multiList1.Add("sI " + YAMWIN_CONSOLE.partNumber);
                 Console.WriteLine("Connected!  " + YAMWIN_CONSOLE.partNumber);
                 YAMWIN_CONSOLE.myPSNet_Files = new PSNet_Files("Yamaha");
                 YAMWIN_CONSOLE.priceFile = PSNet_Files.DevString + PSNet_Files.PriceName;
@@ -214,7 +214,7 @@ namespace YAMWIN_CONSOLE
                 YAM_Part_subset.closeFile();
                 YAM_Bin_subset.closeFile();
               }
-              YAMWIN_CONSOLE.multiList1.Add((object) "QUIT");
+              YAMWIN_CONSOLE.multiList1.Add("QUIT");
               for (int index = 0; index < YAMWIN_CONSOLE.multiList1.Count; ++index)
               {
                 byte[] bytes = Encoding.ASCII.GetBytes(YAMWIN_CONSOLE.multiList1[index].ToString() + "\n");
@@ -224,14 +224,14 @@ namespace YAMWIN_CONSOLE
           }
           catch (IOException ex)
           {
-            Console.WriteLine("IOException: {0}", (object) ex);
+            Console.WriteLine("IOException: {0}", ex);
           }
           tcpClient.Close();
         }
       }
       catch (SocketException ex)
       {
-        Console.WriteLine("SocketException: {0}", (object) ex);
+        Console.WriteLine("SocketException: {0}", ex);
       }
       finally
       {
