@@ -107,15 +107,15 @@ public class YAM_Bin_subset
   {
     get
     {
-      byte[] numArray1 = new byte[20];
-      byte[] numArray2 = new byte[2];
+      byte[] outBytes = new byte[20];
+      byte[] tempBytes = new byte[2];
       for (int index = 0; index <= 9; ++index)
       {
-        numArray2 = Hug.Int16ToBytes(this.Year[index]);
-        numArray1[index * 2] = numArray2[0];
-        numArray1[index * 2 + 1] = numArray2[1];
+        tempBytes = Hug.Int16ToBytes(this.Year[index]);
+        outBytes[index * 2] = tempBytes[0];
+        outBytes[index * 2 + 1] = tempBytes[1];
       }
-      return numArray1;
+      return outBytes;
     }
   }
 
@@ -123,18 +123,18 @@ public class YAM_Bin_subset
   {
     get
     {
-      byte[] numArray = new byte[4];
-      int num1 = this.LastUpdate.Second;
-      int num2 = this.LastUpdate.Minute;
-      int num3 = this.LastUpdate.Hour;
-      int num4 = this.LastUpdate.Day;
-      int num5 = this.LastUpdate.Month;
-      int num6 = this.LastUpdate.Year - 1980;
-      numArray[3] = (byte) ((num6 << 1) + (num5 >> 3));
-      numArray[2] = (byte) (((num5 & 7) << 5) + num4);
-      numArray[1] = (byte) ((num3 << 3) + (num2 >> 3));
-      numArray[0] = (byte) (((num2 & 7) << 5) + (num1 >> 1));
-      return numArray;
+      byte[] outBytes = new byte[4];
+      int inSeconds = this.LastUpdate.Second;
+      int inMinutes = this.LastUpdate.Minute;
+      int inHours = this.LastUpdate.Hour;
+      int inDay = this.LastUpdate.Day;
+      int inMonth = this.LastUpdate.Month;
+      int inYear = this.LastUpdate.Year - 1980;
+      outBytes[3] = (byte) ((inYear << 1) + (inMonth >> 3));
+      outBytes[2] = (byte) (((inMonth & 7) << 5) + inDay);
+      outBytes[1] = (byte) ((inHours << 3) + (inMinutes >> 3));
+      outBytes[0] = (byte) (((inMinutes & 7) << 5) + (inSeconds >> 1));
+      return outBytes;
     }
   }
 
@@ -310,35 +310,35 @@ public class YAM_Bin_subset
 
   public static bool getPart(YAM_Bin_subset inPartRec, bool inUpdateFilePointer)
   {
-    string str = inPartRec.getPartNumber();
-    string s = "                  ";
-    long num1 = 0L;
-    long num2 = -1L;
-    long num3 = YAM_Bin_subset.NumRecords();
-    bool flag = false;
-    while (!flag && num3 > 0L)
+    string partNum = inPartRec.getPartNumber();
+    string diskPartNum = "                  ";
+    long tryPos = 0L;
+    long low = -1L;
+    long high = YAM_Bin_subset.NumRecords();
+    bool found = false;
+    while (!found && high > 0L)
     {
-      num1 = num2 + (num3 + 1L) / 2L;
-      YAM_Bin_subset.RecordSeek(num1);
-      s = YAM_Bin_subset.ReadPartNumber();
-      int num4 = Hug.ASCIICompare(s, str);
-      if (num4 == 0)
+      tryPos = low + (high + 1L) / 2L;
+      YAM_Bin_subset.RecordSeek(tryPos);
+      diskPartNum = YAM_Bin_subset.ReadPartNumber();
+      int result = Hug.ASCIICompare(diskPartNum, partNum);
+      if (result == 0)
       {
-        flag = true;
-        YAM_Bin_subset.RecordSeek(num1);
+        found = true;
+        YAM_Bin_subset.RecordSeek(tryPos);
         YAM_Bin_subset.ReadPart(inPartRec);
       }
-      else if (num4 < 0)
+      else if (result < 0)
       {
-        num3 -= num1 - num2;
-        num2 = num1;
+        high -= tryPos - low;
+        low = tryPos;
       }
       else
-        num3 = num1 - num2 - 1L;
+        high = tryPos - low - 1L;
     }
     if (inUpdateFilePointer)
-      YAM_Bin_subset.myFilePointer = num1;
-    return flag;
+      YAM_Bin_subset.myFilePointer = tryPos;
+    return found;
   }
 
   public static bool savePart(YAM_Bin_subset inPartRec)
@@ -349,48 +349,48 @@ public class YAM_Bin_subset
 
   public static bool savePartWithoutTimestamp(YAM_Bin_subset inPartRec)
   {
-    string str = inPartRec.getPartNumber();
-    string s = "             ";
-    long num1 = 0L;
-    long num2 = -1L;
-    long num3 = YAM_Bin_subset.NumRecords();
-    bool flag = false;
-    int num4 = 0;
-    while (!flag && num3 > 0L)
+    string partNum = inPartRec.getPartNumber();
+    string diskPartNum = "             ";
+    long tryPos = 0L;
+    long low = -1L;
+    long high = YAM_Bin_subset.NumRecords();
+    bool found = false;
+    int result = 0;
+    while (!found && high > 0L)
     {
-      num1 = num2 + (num3 + 1L) / 2L;
-      YAM_Bin_subset.RecordSeek(num1);
-      s = YAM_Bin_subset.ReadPartNumber();
-      num4 = Hug.ASCIICompare(s, str);
-      if (num4 == 0)
+      tryPos = low + (high + 1L) / 2L;
+      YAM_Bin_subset.RecordSeek(tryPos);
+      diskPartNum = YAM_Bin_subset.ReadPartNumber();
+      result = Hug.ASCIICompare(diskPartNum, partNum);
+      if (result == 0)
       {
-        flag = true;
-        YAM_Bin_subset.RecordSeek(num1);
+        found = true;
+        YAM_Bin_subset.RecordSeek(tryPos);
         YAM_Bin_subset.WritePart(inPartRec);
       }
-      else if (num4 < 0)
+      else if (result < 0)
       {
-        num3 -= num1 - num2;
-        num2 = num1;
+        high -= tryPos - low;
+        low = tryPos;
       }
       else
-        num3 = num1 - num2 - 1L;
+        high = tryPos - low - 1L;
     }
-    if (!flag)
+    if (!found)
     {
-      if (num4 < 0)
-        ++num1;
-      YAM_Bin_subset yamBinSubset = new YAM_Bin_subset();
-      for (long index = YAM_Bin_subset.NumRecords() - 1L; index >= num1; --index)
+      if (result < 0)
+        ++tryPos;
+      YAM_Bin_subset tempYAM_Bin_subset = new YAM_Bin_subset();
+      for (long index = YAM_Bin_subset.NumRecords() - 1L; index >= tryPos; --index)
       {
         YAM_Bin_subset.RecordSeek(index);
-        YAM_Bin_subset.ReadPart(yamBinSubset);
-        YAM_Bin_subset.WritePart(yamBinSubset);
+        YAM_Bin_subset.ReadPart(tempYAM_Bin_subset);
+        YAM_Bin_subset.WritePart(tempYAM_Bin_subset);
       }
-      YAM_Bin_subset.RecordSeek(num1);
+      YAM_Bin_subset.RecordSeek(tryPos);
       YAM_Bin_subset.WritePart(inPartRec);
     }
-    return flag;
+    return found;
   }
 
   public static string getFirstPartNumber()
@@ -476,31 +476,31 @@ public class YAM_Bin_subset
 
   public static long NumRecords()
   {
-    long num = 0L;
+    long outNumRecords = 0L;
     try
     {
       if (YAM_Bin_subset.myFileStream != null)
-        num = YAM_Bin_subset.myFileStream.Length / YAM_Bin_subset.RecordLength;
+        outNumRecords = YAM_Bin_subset.myFileStream.Length / YAM_Bin_subset.RecordLength;
     }
     catch (IOException ex)
     {
       Console.Out.WriteLine("YAM_Bin_subset RecordLength error");
     }
-    return num;
+    return outNumRecords;
   }
 
   private static long NumBytes()
   {
-    long num = 0L;
+    long outNumBytes = 0L;
     try
     {
-      num = YAM_Bin_subset.myFileStream.Length;
+      outNumBytes = YAM_Bin_subset.myFileStream.Length;
     }
     catch (IOException ex)
     {
       Console.Out.WriteLine("YAM_Bin_subset ByteLength error");
     }
-    return num;
+    return outNumBytes;
   }
 
   private static void ReadPart(YAM_Bin_subset inPartBuf)
@@ -776,15 +776,15 @@ public class YAM_Bin_subset
 
   public virtual void setLastUpdateFromBytes(byte byte0, byte byte1, byte byte2, byte byte3)
   {
-    int num1 = byte3 >> 1;
-    int num2 = (byte3 & 1) << 3 | byte2 >> 5;
-    int num3 = byte2 & 31;
-    int num4 = byte1 >> 3;
-    int num5 = (byte1 & 7) << 3 | byte0 >> 5;
-    int num6 = (byte0 & 31) << 1;
+    int inYear = byte3 >> 1;
+    int inMonth = (byte3 & 1) << 3 | byte2 >> 5;
+    int inDay = byte2 & 31;
+    int inHours = byte1 >> 3;
+    int inMinutes = (byte1 & 7) << 3 | byte0 >> 5;
+    int inSeconds = (byte0 & 31) << 1;
     try
     {
-      this.LastUpdate = new DateTime(num1 + 1980, num2, num3, num4, num5, num6);
+      this.LastUpdate = new DateTime(inYear + 1980, inMonth, inDay, inHours, inMinutes, inSeconds);
     }
     catch (ArgumentOutOfRangeException ex)
     {
@@ -894,39 +894,39 @@ public class YAM_Bin_subset
 
   public bool Equals(YAM_Bin_subset inYAM_Bin_subset)
   {
-    bool flag = true;
+    bool result = true;
     if (this.PartNumber != inYAM_Bin_subset.PartNumber)
-      flag = false;
+      result = false;
     else if (this.Bin != inYAM_Bin_subset.Bin)
-      flag = false;
+      result = false;
     else if (this.Info != inYAM_Bin_subset.Info)
-      flag = false;
+      result = false;
     else if (this.AvgCost != inYAM_Bin_subset.AvgCost)
-      flag = false;
+      result = false;
     else if (this.Qty != inYAM_Bin_subset.Qty)
-      flag = false;
+      result = false;
     else if (this.LastUpdate.Ticks != inYAM_Bin_subset.LastUpdate.Ticks)
-      flag = false;
+      result = false;
     else if (this.Min != inYAM_Bin_subset.Min)
-      flag = false;
+      result = false;
     else if (this.Max != inYAM_Bin_subset.Max)
-      flag = false;
+      result = false;
     else if (this.OrderQty != inYAM_Bin_subset.OrderQty)
-      flag = false;
+      result = false;
     else if (this.PO != inYAM_Bin_subset.PO)
-      flag = false;
+      result = false;
     else if (this.OrderDate != inYAM_Bin_subset.OrderDate)
     {
-      flag = false;
+      result = false;
     }
     else
     {
       for (int index = 0; index < 10; ++index)
       {
         if (this.Year[index] != inYAM_Bin_subset.Year[index])
-          flag = false;
+          result = false;
       }
     }
-    return flag;
+    return result;
   }
 }
