@@ -79,12 +79,12 @@ namespace YAMWIN_CONSOLE
       YAMWIN_CONSOLE.currentPN = YAMWIN_CONSOLE.partNumber;
       YAMWIN_CONSOLE.useBin = "No Record";
       YAMWIN_CONSOLE.useQuantity = 0;
-      bool flag = false;
-      int num = 0;
+      bool found = false;
+      int x = 0;
       YAMWIN_CONSOLE.showSS = "";
       do
       {
-        ++num;
+        ++x;
         YAMWIN_CONSOLE.myYAM_Part.setPartNumber(YAMWIN_CONSOLE.currentPN);
         if (YAM_Part_subset.getPart(YAMWIN_CONSOLE.myYAM_Part))
         {
@@ -99,19 +99,19 @@ namespace YAMWIN_CONSOLE
               YAMWIN_CONSOLE.useQuantity = YAMWIN_CONSOLE.myYAM_Bin.getQty();
             }
           }
-          if (YAMWIN_CONSOLE.myYAM_Part.Superseded && num < 100)
+          if (YAMWIN_CONSOLE.myYAM_Part.Superseded && x < 100)
           {
             YAMWIN_CONSOLE.currentPN = YAMWIN_CONSOLE.myYAM_Part.getSupersede();
             YAMWIN_CONSOLE.showSS = "SS-->";
           }
           else
           {
-            flag = true;
+            found = true;
             YAMWIN_CONSOLE.addNoSSLines();
             if (File.Exists(YAMWIN_CONSOLE.path))
             {
-              int num2 = File.GetLastWriteTime(YAMWIN_CONSOLE.path).CompareTo(DateTime.Now.AddSeconds(-3.0));
-              if (num2 > 0)
+              int lastWriteCompare = File.GetLastWriteTime(YAMWIN_CONSOLE.path).CompareTo(DateTime.Now.AddSeconds(-3.0));
+              if (lastWriteCompare > 0)
               {
                 File.WriteAllText(YAMWIN_CONSOLE.path, YAMWIN_CONSOLE.currentPN);
               }
@@ -130,7 +130,7 @@ namespace YAMWIN_CONSOLE
         }
         else
         {
-          flag = true;
+          found = true;
           YAMWIN_CONSOLE.myYAM_Part.init18(YAMWIN_CONSOLE.currentPN);
           YAMWIN_CONSOLE.myYAM_Bin.setPartNumber(YAMWIN_CONSOLE.currentPN);
           if (YAM_Bin_subset.getPart(YAMWIN_CONSOLE.myYAM_Bin, false))
@@ -148,7 +148,7 @@ namespace YAMWIN_CONSOLE
           }
         }
       }
-      while (!flag);
+      while (!found);
     }
 
     private static void Main(string[] args)
@@ -162,43 +162,43 @@ namespace YAMWIN_CONSOLE
         tcpListener = new TcpListener(localaddr, port);
         tcpListener.Start();
         byte[] buffer = new byte[256];
-        string str1 = null;
+        string request = null;
         Console.WriteLine("Listening on IP address 127.0.0.1    Port 13000");
         File.WriteAllText(YAMWIN_CONSOLE.path, "555-555-0100");
         while (true)
         {
           Console.Write("Waiting for a connection... ");
           TcpClient tcpClient = tcpListener.AcceptTcpClient();
-          str1 = null;
+          request = null;
           NetworkStream stream = tcpClient.GetStream();
           int length;
           try
           {
             while ((length = stream.Read(buffer, 0, buffer.Length)) != 0)
             {
-              str1 = Encoding.ASCII.GetString(buffer, 0, length);
+              request = Encoding.ASCII.GetString(buffer, 0, length);
               YAMWIN_CONSOLE.multiList1.Clear();
-              string str2 = "\r";
-              string str3 = "\n";
-              YAMWIN_CONSOLE.versionString = str1.Contains("$V ") ? str1.Substring(str1.LastIndexOf("$V ") + 3).PadRight(15).Substring(0, 15) : "";
-              if (YAMWIN_CONSOLE.versionString.IndexOf(str2) != -1)
-                YAMWIN_CONSOLE.versionString = YAMWIN_CONSOLE.versionString.Remove(YAMWIN_CONSOLE.versionString.IndexOf(str2));
-              if (YAMWIN_CONSOLE.versionString.IndexOf(str3) != -1)
-                YAMWIN_CONSOLE.versionString = YAMWIN_CONSOLE.versionString.Remove(YAMWIN_CONSOLE.versionString.IndexOf(str3));
+              string cr = "\r";
+              string lf = "\n";
+              YAMWIN_CONSOLE.versionString = request.Contains("$V ") ? request.Substring(request.LastIndexOf("$V ") + 3).PadRight(15).Substring(0, 15) : "";
+              if (YAMWIN_CONSOLE.versionString.IndexOf(cr) != -1)
+                YAMWIN_CONSOLE.versionString = YAMWIN_CONSOLE.versionString.Remove(YAMWIN_CONSOLE.versionString.IndexOf(cr));
+              if (YAMWIN_CONSOLE.versionString.IndexOf(lf) != -1)
+                YAMWIN_CONSOLE.versionString = YAMWIN_CONSOLE.versionString.Remove(YAMWIN_CONSOLE.versionString.IndexOf(lf));
               YAMWIN_CONSOLE.multiList1.Add("$V " + YAMWIN_CONSOLE.versionString);
-              if (str1.Contains("sI "))
+              if (request.Contains("sI "))
               {
-                YAMWIN_CONSOLE.vendorString = str1.Contains("SE ") ? str1.Substring(str1.LastIndexOf("SE ") + 3).PadRight(15).Substring(0, 15) : "";
-                if (YAMWIN_CONSOLE.vendorString.IndexOf(str2) != -1)
-                  YAMWIN_CONSOLE.vendorString = YAMWIN_CONSOLE.vendorString.Remove(YAMWIN_CONSOLE.vendorString.IndexOf(str2));
-                if (YAMWIN_CONSOLE.vendorString.IndexOf(str3) != -1)
-                  YAMWIN_CONSOLE.vendorString = YAMWIN_CONSOLE.vendorString.Remove(YAMWIN_CONSOLE.vendorString.IndexOf(str3));
+                YAMWIN_CONSOLE.vendorString = request.Contains("SE ") ? request.Substring(request.LastIndexOf("SE ") + 3).PadRight(15).Substring(0, 15) : "";
+                if (YAMWIN_CONSOLE.vendorString.IndexOf(cr) != -1)
+                  YAMWIN_CONSOLE.vendorString = YAMWIN_CONSOLE.vendorString.Remove(YAMWIN_CONSOLE.vendorString.IndexOf(cr));
+                if (YAMWIN_CONSOLE.vendorString.IndexOf(lf) != -1)
+                  YAMWIN_CONSOLE.vendorString = YAMWIN_CONSOLE.vendorString.Remove(YAMWIN_CONSOLE.vendorString.IndexOf(lf));
                 YAMWIN_CONSOLE.multiList1.Add("SE " + YAMWIN_CONSOLE.vendorString);
-                YAMWIN_CONSOLE.partNumber = str1.Substring(str1.LastIndexOf("sI ") + 3).PadRight(15).Substring(0, 15);
-                if (YAMWIN_CONSOLE.partNumber.IndexOf(str2) != -1)
-                  YAMWIN_CONSOLE.partNumber = YAMWIN_CONSOLE.partNumber.Remove(YAMWIN_CONSOLE.partNumber.IndexOf(str2));
-                if (YAMWIN_CONSOLE.partNumber.IndexOf(str3) != -1)
-                  YAMWIN_CONSOLE.partNumber = YAMWIN_CONSOLE.partNumber.Remove(YAMWIN_CONSOLE.partNumber.IndexOf(str3));
+                YAMWIN_CONSOLE.partNumber = request.Substring(request.LastIndexOf("sI ") + 3).PadRight(15).Substring(0, 15);
+                if (YAMWIN_CONSOLE.partNumber.IndexOf(cr) != -1)
+                  YAMWIN_CONSOLE.partNumber = YAMWIN_CONSOLE.partNumber.Remove(YAMWIN_CONSOLE.partNumber.IndexOf(cr));
+                if (YAMWIN_CONSOLE.partNumber.IndexOf(lf) != -1)
+                  YAMWIN_CONSOLE.partNumber = YAMWIN_CONSOLE.partNumber.Remove(YAMWIN_CONSOLE.partNumber.IndexOf(lf));
                 YAMWIN_CONSOLE.multiList1.Add("sI " + YAMWIN_CONSOLE.partNumber);
                 Console.WriteLine("Connected!  " + YAMWIN_CONSOLE.partNumber);
                 YAMWIN_CONSOLE.myPSNet_Files = new PSNet_Files("Yamaha");
