@@ -75,9 +75,9 @@ class YAM_After
 		long min = 0;
 		long max = NumRecords();
 		long index;
-		Boolean notFound = false;
+		Boolean found = false;
 
-		while (!notFound && (max > 0))
+		while (!found && (max > 0))
 		{
 			index = min + ((max + 1) / 2);
 			RecordSeek(index - 1);
@@ -85,7 +85,7 @@ class YAM_After
 			int results = Hug.ASCIICompare(inAfter.getPartNumber(), str);
 			if (results == 0)
 			{
-				notFound = true;
+				found = true;
 				while (Hug.ASCIICompare(inAfter.getPartNumber(), str) == 0)
 				{
 					index = index - 1;
@@ -122,7 +122,7 @@ class YAM_After
 			}
 		}
 
-		return notFound;
+		return found;
 	}
 
 	// Added 9-7-2019

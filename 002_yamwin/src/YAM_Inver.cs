@@ -73,9 +73,9 @@ class YAM_Inver
 		long min = 0;
 		long max = NumRecords();
 		long index;
-		Boolean notFound = false;
+		Boolean found = false;
 
-		while (!notFound && (max > 0))
+		while (!found && (max > 0))
 		{
 			index = min + ((max + 1) / 2);
 			RecordSeek(index - 1);
@@ -83,7 +83,7 @@ class YAM_Inver
 			int results = Hug.ASCIICompare(inInver.getLine(), str);
 			if (results == 0)
 			{
-				notFound = true;
+				found = true;
 			}
 			else if (results < 0)
 			{
@@ -96,7 +96,7 @@ class YAM_Inver
 			}
 		}
 
-		return notFound;
+		return found;
 	}
 
 	///////////////////////////////////////////////
