@@ -30,8 +30,8 @@ using System.Windows.Forms;
 public class YAM_Part
 {
     static System.Text.ASCIIEncoding ascii = new System.Text.ASCIIEncoding();
-    static byte[] byteRec = new byte[70]; //contains 70 bytes, indexed 0..69
-    static byte[] byteRec2 = new byte[70]; //contains 70 bytes, indexed 0..69
+    static byte[] byteRec = new byte[RecordLength]; //contains 70 bytes, indexed 0..69
+    static byte[] byteRec2 = new byte[RecordLength]; //contains 70 bytes, indexed 0..69
     static String str;
     private const int RecordLength = 70;
     static String myFileName;
