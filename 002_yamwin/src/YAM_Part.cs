@@ -299,7 +299,7 @@ public class YAM_Part
         int numSuperseded = 0;
         if (NumRecords(myFileStream2) > 0)
         {
-            YAM_Part ftnYAM_Part = new YAM_Part();
+            YAM_Part fileYAM_Part = new YAM_Part();
             YAM_Part appYAM_Part = new YAM_Part();
             try
             {
@@ -309,22 +309,22 @@ public class YAM_Part
                 myFileStream.Seek(0, SeekOrigin.Begin);
                 myFileStream2.Seek(0, SeekOrigin.Begin);
                 ReadPart(myFileStream2, appYAM_Part);
-                int ftnRecords = (int)NumRecords(myFileStream);
-                for (int r = 0; r < ftnRecords; r++)
+                int fileRecords = (int)NumRecords(myFileStream);
+                for (int r = 0; r < fileRecords; r++)
                 {
-                    ReadPart(myFileStream, ftnYAM_Part);
-                    int compare = Hug.ASCIICompare(ftnYAM_Part.getPartNumber(), appYAM_Part.getPartNumber());
+                    ReadPart(myFileStream, fileYAM_Part);
+                    int compare = Hug.ASCIICompare(fileYAM_Part.getPartNumber(), appYAM_Part.getPartNumber());
                     if (compare < 0)
                     {
-                        WritePart(newFileStream, ftnYAM_Part);
-                        if (ftnYAM_Part.Superseded)
+                        WritePart(newFileStream, fileYAM_Part);
+                        if (fileYAM_Part.Superseded)
                         {
                             numSuperseded++;
                         }
                     }
                     else
                     {
-                        myYAM_ProgressBarGUI.Value2 = (r * 100) / ftnRecords;
+                        myYAM_ProgressBarGUI.Value2 = (r * 100) / fileRecords;
                         bool replaced = false;
                         do
                         {
@@ -342,13 +342,13 @@ public class YAM_Part
                             {
                                 appYAM_Part.setPartNumber("~~~~~~~~~~~~~~~~~~");
                             }
-                            compare = Hug.ASCIICompare(ftnYAM_Part.getPartNumber(), appYAM_Part.getPartNumber());
+                            compare = Hug.ASCIICompare(fileYAM_Part.getPartNumber(), appYAM_Part.getPartNumber());
                         }
                         while (compare >= 0);
                         if (!replaced)
                         {
-                            WritePart(newFileStream, ftnYAM_Part);
-                            if (ftnYAM_Part.Superseded)
+                            WritePart(newFileStream, fileYAM_Part);
+                            if (fileYAM_Part.Superseded)
                             {
                                 numSuperseded++;
                             }
@@ -409,15 +409,15 @@ public class YAM_Part
                                                FileAccess.ReadWrite, FileShare.ReadWrite, RecordLength);
             myFileStream.Seek(0, SeekOrigin.Begin);
 
-            byte[] appYAM_Part = new byte[RecordLength];
+            byte[] partRec = new byte[RecordLength];
             for (int r = 0; r < NumRecords(); r++)
             {
                 myYAM_ProgressBarGUI.Value = (50 + (r * 50) / (int)NumRecords());
                 myYAM_ProgressBarGUI.Value2 = (r * 100) / (int)NumRecords();
-                myFileStream.Read(appYAM_Part, 0, RecordLength);
-                if (appYAM_Part[3] != '~')
+                myFileStream.Read(partRec, 0, RecordLength);
+                if (partRec[3] != '~')
                 {
-                    myFileStream2.Write(appYAM_Part, 0, RecordLength);
+                    myFileStream2.Write(partRec, 0, RecordLength);
                 }
             }
 
