@@ -619,8 +619,8 @@ using Microsoft.Win32;
 
             if (File.Exists(devString + Setup_filename)) {
                 try {
-                    FileStream outFile = File.OpenRead(devString + Setup_filename);
-                    BinaryReader reader = new BinaryReader(outFile);
+                    FileStream setupFile = File.OpenRead(devString + Setup_filename);
+                    BinaryReader reader = new BinaryReader(setupFile);
                     ASCIIEncoding asciiFormat = new ASCIIEncoding();
                     try {
                         length = reader.ReadByte();
