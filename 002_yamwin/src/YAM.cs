@@ -730,9 +730,9 @@ public class YAM
             }
         }
 
-        YAM_Edit myYAM_View = new YAM_Edit(myYAM_Files, this, myYAM_Bin, myYAM_Part);
-        myYAM_View.Show();
-        myYAM_View.location();
+        YAM_Edit myYAM_Edit = new YAM_Edit(myYAM_Files, this, myYAM_Bin, myYAM_Part);
+        myYAM_Edit.Show();
+        myYAM_Edit.location();
 
         YAM_Bin.closeFile();
         YAM_Part.closeFile();
@@ -1104,8 +1104,8 @@ public class YAM
                     rCost = myYAM_Part.getCostPrice();
                     if (inPartNumber.Trim().Equals(bin.getPartNumber().Trim()))
                     {
-                        YAM_PO_BackOrder bom = new YAM_PO_BackOrder(this, current_PO_FileName, bin.getPO(), inPartNumber, myYAM_Part.getDescription(), bin.getBin(), bin.OrderQtyString, backOrder.ToString());
-                        if (bom.ShowDialog() == DialogResult.OK)
+                        YAM_PO_BackOrder myYAM_PO_BackOrder = new YAM_PO_BackOrder(this, current_PO_FileName, bin.getPO(), inPartNumber, myYAM_Part.getDescription(), bin.getBin(), bin.OrderQtyString, backOrder.ToString());
+                        if (myYAM_PO_BackOrder.ShowDialog() == DialogResult.OK)
                         {
                             if (newOrderQty < 0)
                             {
