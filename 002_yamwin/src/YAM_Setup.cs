@@ -158,7 +158,7 @@ public class YAM_Setup : System.Windows.Forms.Form
 	internal System.Windows.Forms.TextBox edit8p;
 	internal System.Windows.Forms.TextBox edit9p;
 	internal System.Windows.Forms.TextBox edit10p;
-	internal System.Windows.Forms.Button button1;
+	internal System.Windows.Forms.Button buttonDefault;
 	internal System.Windows.Forms.Label labelFolder;
 	internal System.Windows.Forms.TextBox editPassword2;
 	internal System.Windows.Forms.Label labelYCSpath;
@@ -1754,7 +1754,7 @@ public class YAM_Setup : System.Windows.Forms.Form
 	// This is here to give us the same Tab order as Delphi.
 	//
 
-	private void button1_click(System.Object source, System.EventArgs e)
+	private void buttonDefault_click(System.Object source, System.EventArgs e)
 	{
 		if (checkBoxSecurity.Focused)
 		{
@@ -2457,7 +2457,7 @@ public class YAM_Setup : System.Windows.Forms.Form
 		this.labelCustom1 = new System.Windows.Forms.Label();
 		this.buttonQuit = new System.Windows.Forms.Button();
 		this.buttonSave = new System.Windows.Forms.Button();
-		this.button1 = new System.Windows.Forms.Button();
+		this.buttonDefault = new System.Windows.Forms.Button();
 		this.tabControl1.SuspendLayout();
 		this.tabPage1.SuspendLayout();
 		this.tabPage2.SuspendLayout();
@@ -4068,24 +4068,24 @@ public class YAM_Setup : System.Windows.Forms.Form
 		this.buttonSave.Text = "Save changes";
 		this.buttonSave.Click += new System.EventHandler(this.buttonSave_click);
 		//
-		// button1
+		// buttonDefault
 		//
-		this.button1.FlatStyle = System.Windows.Forms.FlatStyle.System;
-		this.button1.Location = new System.Drawing.Point(468, 428);
-		this.button1.Name = "button1";
-		this.button1.Size = new System.Drawing.Size(0, 0);
-		this.button1.TabIndex = 3;
-		this.button1.TabStop = false;
-		this.button1.Text = "button1";
-		this.button1.Click += new System.EventHandler(this.button1_click);
+		this.buttonDefault.FlatStyle = System.Windows.Forms.FlatStyle.System;
+		this.buttonDefault.Location = new System.Drawing.Point(468, 428);
+		this.buttonDefault.Name = "buttonDefault";
+		this.buttonDefault.Size = new System.Drawing.Size(0, 0);
+		this.buttonDefault.TabIndex = 3;
+		this.buttonDefault.TabStop = false;
+		this.buttonDefault.Text = "button1";
+		this.buttonDefault.Click += new System.EventHandler(this.buttonDefault_click);
 		//
 		// YAM_Setup
 		//
-		this.AcceptButton = this.button1;
+		this.AcceptButton = this.buttonDefault;
 		this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 		this.CancelButton = this.buttonQuit;
 		this.ClientSize = new System.Drawing.Size(534, 453);
-		this.Controls.Add(this.button1);
+		this.Controls.Add(this.buttonDefault);
 		this.Controls.Add(this.buttonQuit);
 		this.Controls.Add(this.buttonSave);
 		this.Controls.Add(this.tabControl1);
