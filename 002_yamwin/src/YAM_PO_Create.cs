@@ -20,8 +20,8 @@ public class YAM_PO_Create : System.Windows.Forms.Form
     internal System.Windows.Forms.ComboBox comboBoxCrossShip;
     internal System.Windows.Forms.ComboBox comboBoxBackOrder;
     internal System.Windows.Forms.RadioButton radioButtonYDS;
-    internal System.Windows.Forms.GroupBox groupBoxPurchaseFreightCode;
-    internal System.Windows.Forms.Label label1;
+    internal System.Windows.Forms.GroupBox groupBoxPurchaseOrderType;
+    internal System.Windows.Forms.Label labelPurchaseOrderNumberLength;
     internal System.Windows.Forms.RadioButton radioButtonIxvovo;
 
     internal System.ComponentModel.Container components = new System.ComponentModel.Container();
@@ -152,13 +152,13 @@ public class YAM_PO_Create : System.Windows.Forms.Form
         this.comboBoxCrossShip = new System.Windows.Forms.ComboBox();
         this.comboBoxBackOrder = new System.Windows.Forms.ComboBox();
         this.radioButtonYDS = new System.Windows.Forms.RadioButton();
-        this.groupBoxPurchaseFreightCode = new System.Windows.Forms.GroupBox();
+        this.groupBoxPurchaseOrderType = new System.Windows.Forms.GroupBox();
         this.radioButtonIxvovo = new System.Windows.Forms.RadioButton();
-        this.label1 = new System.Windows.Forms.Label();
+        this.labelPurchaseOrderNumberLength = new System.Windows.Forms.Label();
         this.labelMessage = new System.Windows.Forms.Label();
         this.labelFreightCode = new System.Windows.Forms.Label();
         this.comboBoxFreightCode = new System.Windows.Forms.ComboBox();
-        this.groupBoxPurchaseFreightCode.SuspendLayout();
+        this.groupBoxPurchaseOrderType.SuspendLayout();
         this.SuspendLayout();
         // 
         // labelPurchaseOrderNumber
@@ -259,16 +259,16 @@ public class YAM_PO_Create : System.Windows.Forms.Form
         this.radioButtonYDS.Text = "Yamaha Marine Business System";
         this.radioButtonYDS.CheckedChanged += new System.EventHandler(this.radioButtonYDS_checkedChanged);
         // 
-        // groupBoxPurchaseFreightCode
+        // groupBoxPurchaseOrderType
         // 
-        this.groupBoxPurchaseFreightCode.Controls.Add(this.radioButtonIxvovo);
-        this.groupBoxPurchaseFreightCode.Controls.Add(this.radioButtonYDS);
-        this.groupBoxPurchaseFreightCode.Location = new System.Drawing.Point(0, 64);
-        this.groupBoxPurchaseFreightCode.Name = "groupBoxPurchaseFreightCode";
-        this.groupBoxPurchaseFreightCode.Size = new System.Drawing.Size(336, 80);
-        this.groupBoxPurchaseFreightCode.TabIndex = 1;
-        this.groupBoxPurchaseFreightCode.TabStop = false;
-        this.groupBoxPurchaseFreightCode.Text = "Purchase Order Type";
+        this.groupBoxPurchaseOrderType.Controls.Add(this.radioButtonIxvovo);
+        this.groupBoxPurchaseOrderType.Controls.Add(this.radioButtonYDS);
+        this.groupBoxPurchaseOrderType.Location = new System.Drawing.Point(0, 64);
+        this.groupBoxPurchaseOrderType.Name = "groupBoxPurchaseOrderType";
+        this.groupBoxPurchaseOrderType.Size = new System.Drawing.Size(336, 80);
+        this.groupBoxPurchaseOrderType.TabIndex = 1;
+        this.groupBoxPurchaseOrderType.TabStop = false;
+        this.groupBoxPurchaseOrderType.Text = "Purchase Order Type";
         // 
         // radioButtonIxvovo
         // 
@@ -279,13 +279,13 @@ public class YAM_PO_Create : System.Windows.Forms.Form
         this.radioButtonIxvovo.Text = "Ixvovo system Only = Paper/FAX";
         this.radioButtonIxvovo.CheckedChanged += new System.EventHandler(this.radioButtonIxvovo_checkedChanged);
         // 
-        // label1
+        // labelPurchaseOrderNumberLength
         // 
-        this.label1.Location = new System.Drawing.Point(216, 44);
-        this.label1.Name = "label1";
-        this.label1.Size = new System.Drawing.Size(120, 16);
-        this.label1.TabIndex = 7;
-        this.label1.Text = "8 characters maximum";
+        this.labelPurchaseOrderNumberLength.Location = new System.Drawing.Point(216, 44);
+        this.labelPurchaseOrderNumberLength.Name = "labelPurchaseOrderNumberLength";
+        this.labelPurchaseOrderNumberLength.Size = new System.Drawing.Size(120, 16);
+        this.labelPurchaseOrderNumberLength.TabIndex = 7;
+        this.labelPurchaseOrderNumberLength.Text = "8 characters maximum";
         // 
         // labelMessage
         // 
@@ -337,8 +337,8 @@ public class YAM_PO_Create : System.Windows.Forms.Form
         this.Controls.Add(this.comboBoxFreightCode);
         this.Controls.Add(this.labelFreightCode);
         this.Controls.Add(this.labelMessage);
-        this.Controls.Add(this.groupBoxPurchaseFreightCode);
-        this.Controls.Add(this.label1);
+        this.Controls.Add(this.groupBoxPurchaseOrderType);
+        this.Controls.Add(this.labelPurchaseOrderNumberLength);
         this.Controls.Add(this.comboBoxBackOrder);
         this.Controls.Add(this.comboBoxCrossShip);
         this.Controls.Add(this.editPurchaseOrderNumber);
@@ -353,7 +353,7 @@ public class YAM_PO_Create : System.Windows.Forms.Form
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
         this.Text = "Create Yamaha Purchase Order";
         this.Load += new System.EventHandler(this.YAM_PO_Create_Load);
-        this.groupBoxPurchaseFreightCode.ResumeLayout(false);
+        this.groupBoxPurchaseOrderType.ResumeLayout(false);
         this.ResumeLayout(false);
         this.PerformLayout();
 
