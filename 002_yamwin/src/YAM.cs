@@ -871,7 +871,7 @@ public class YAM
 
     public virtual void F9()
     {
-        YAM_Setup mySetup = new YAM_Setup(myYAM_Files);
+        new YAM_Setup(myYAM_Files);
     }
 
     public virtual ArrayList POLowStockReport()
@@ -2706,7 +2706,6 @@ public class YAM
     {
         Boolean retVal = false;
         Boolean bad = false;
-        bad = false;
         int dashCount = 0;
         int d1, d2;
         int[] dashPosition = new int[4];
@@ -2884,7 +2883,6 @@ public class YAM
         theProgressBar.Maximum = 100;
         theProgressBar.Show();
 
-        YAM_After myAfter = new YAM_After();
         YAM_After.NumRecords();
         for (int i = 0; i < YAM_Part.NumRecords(); i++)
         {

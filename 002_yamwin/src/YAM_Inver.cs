@@ -257,7 +257,6 @@ class YAM_Inver
 		string tempPartNumber = "";
 		// this "extra" call is a convert from string to string
 		string PartNumber = getPartNumber();
-		string prefix = PartNumber.Substring(0,4);
 		string suffix = PartNumber.Trim();
 		tempPartNumber = suffix;
 		return tempPartNumber;

@@ -819,8 +819,7 @@ public class YAM_Part
     }
     public virtual float getCostPrice(int inQty)
     {
-        float price = Single.Parse(ShortCostPriceString);
-        price = Single.Parse(getShortQtyCost());
+        float price = Single.Parse(getShortQtyCost());
         return price;
     }
     public virtual void setCostPrice(String inCostPrice)

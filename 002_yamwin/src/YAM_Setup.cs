@@ -405,7 +405,7 @@ public class YAM_Setup : System.Windows.Forms.Form
 		{
 			if (editFolder.Text.Trim() != YAM_Files.Directory.Trim())
 			{
-				response = (int)MessageBox.Show("Any windows you currently have open have data from the old folder. \n\nAny work you do after you save your setup changes will use the new folder.\n\nPlease close any open windows before you save these setup changes.", "Please close any open windows", MessageBoxButtons.OK);
+				MessageBox.Show("Any windows you currently have open have data from the old folder. \n\nAny work you do after you save your setup changes will use the new folder.\n\nPlease close any open windows before you save these setup changes.", "Please close any open windows", MessageBoxButtons.OK);
 				editFolder.Text = editFolder.Text.Trim();
 			}
 		}
