@@ -584,7 +584,7 @@ public class YAM
                             {
                                 //InverFound
                                 addToStack(myYAM_Inver.getPartNumber());
-                                myYAM_GUI.processBarCode(myYAM_Inver.getPaddedPartNumber());
+                                myYAM_GUI.processBarCode(myYAM_Inver.getTrimmedPartNumber());
                             }
                             else
                             {

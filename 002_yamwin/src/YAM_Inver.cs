@@ -252,7 +252,7 @@ class YAM_Inver
 		return PartNumber;
 	}
 
-	public virtual string getPaddedPartNumber()
+	public virtual string getTrimmedPartNumber()
 	{
 		string tempPartNumber = "";
 		// this "extra" call is a convert from string to string
