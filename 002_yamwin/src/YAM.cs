@@ -810,16 +810,16 @@ public class YAM
         {
             theProgressBar.Value = i;
             YAM_Bin.getPart(bin, i);
-            char yam;
+            char pictureFlag;
             if (myMGF.anyPictures("YAM" + bin.get15PartNumber()) == true)
             {
-                yam = 'P';
+                pictureFlag = 'P';
             }
             else
             {
-                yam = ' ';
+                pictureFlag = ' ';
             }
-            multiList1.Add(i.ToString().PadLeft(4) + ' ' + bin.getPartNumber() + ' ' + bin.getBin() + bin.get5QtyString() + bin.get5MinString() + bin.get5MaxString() + bin.get5OrderQtyString() + ' ' + bin.getPO() + ' ' + bin.getOrderDate() + bin.get8AvgCostString() + ' ' + bin.get5YTDString() + ' ' + yam);
+            multiList1.Add(i.ToString().PadLeft(4) + ' ' + bin.getPartNumber() + ' ' + bin.getBin() + bin.get5QtyString() + bin.get5MinString() + bin.get5MaxString() + bin.get5OrderQtyString() + ' ' + bin.getPO() + ' ' + bin.getOrderDate() + bin.get8AvgCostString() + ' ' + bin.get5YTDString() + ' ' + pictureFlag);
         }
 
         theProgressBar.Dispose();
@@ -849,16 +849,16 @@ public class YAM
         {
             theProgressBar.Value = i;
             YAM_Bin.getPart(bin, i);
-            char yam;
+            char pictureFlag;
             if (myMGF.anyPictures("YAM" + bin.get15PartNumber()) == true)
             {
-                yam = 'P';
+                pictureFlag = 'P';
             }
             else
             {
-                yam = ' ';
+                pictureFlag = ' ';
             }
-            multiList1.Add(i.ToString().PadLeft(4) + ' ' + bin.getPartNumber() + ' ' + bin.getBin() + bin.get5QtyString() + bin.get5MinString() + bin.get5MaxString() + bin.get5OrderQtyString() + ' ' + bin.getPO() + ' ' + bin.getOrderDate() + bin.get8AvgCostString() + ' ' + yam);
+            multiList1.Add(i.ToString().PadLeft(4) + ' ' + bin.getPartNumber() + ' ' + bin.getBin() + bin.get5QtyString() + bin.get5MinString() + bin.get5MaxString() + bin.get5OrderQtyString() + ' ' + bin.getPO() + ' ' + bin.getOrderDate() + bin.get8AvgCostString() + ' ' + pictureFlag);
         }
 
         theProgressBar.Dispose();
