@@ -584,7 +584,7 @@ public class YAM
                             {
                                 //InverFound
                                 addToStack(myYAM_Inver.getPartNumber());
-                                myYAM_GUI.processBarCode(myYAM_Inver.getPaddedPartNumber());
+                                myYAM_GUI.processBarCode(myYAM_Inver.getTrimmedPartNumber());
                             }
                             else
                             {
@@ -730,9 +730,9 @@ public class YAM
             }
         }
 
-        YAM_Edit myYAM_View = new YAM_Edit(myYAM_Files, this, myYAM_Bin, myYAM_Part);
-        myYAM_View.Show();
-        myYAM_View.location();
+        YAM_Edit myYAM_Edit = new YAM_Edit(myYAM_Files, this, myYAM_Bin, myYAM_Part);
+        myYAM_Edit.Show();
+        myYAM_Edit.location();
 
         YAM_Bin.closeFile();
         YAM_Part.closeFile();
@@ -810,16 +810,16 @@ public class YAM
         {
             theProgressBar.Value = i;
             YAM_Bin.getPart(bin, i);
-            char yam;
+            char pictureFlag;
             if (myMGF.anyPictures("YAM" + bin.get15PartNumber()) == true)
             {
-                yam = 'P';
+                pictureFlag = 'P';
             }
             else
             {
-                yam = ' ';
+                pictureFlag = ' ';
             }
-            multiList1.Add(i.ToString().PadLeft(4) + ' ' + bin.getPartNumber() + ' ' + bin.getBin() + bin.get5QtyString() + bin.get5MinString() + bin.get5MaxString() + bin.get5OrderQtyString() + ' ' + bin.getPO() + ' ' + bin.getOrderDate() + bin.get8AvgCostString() + ' ' + bin.get5YTDString() + ' ' + yam);
+            multiList1.Add(i.ToString().PadLeft(4) + ' ' + bin.getPartNumber() + ' ' + bin.getBin() + bin.get5QtyString() + bin.get5MinString() + bin.get5MaxString() + bin.get5OrderQtyString() + ' ' + bin.getPO() + ' ' + bin.getOrderDate() + bin.get8AvgCostString() + ' ' + bin.get5YTDString() + ' ' + pictureFlag);
         }
 
         theProgressBar.Dispose();
@@ -849,16 +849,16 @@ public class YAM
         {
             theProgressBar.Value = i;
             YAM_Bin.getPart(bin, i);
-            char yam;
+            char pictureFlag;
             if (myMGF.anyPictures("YAM" + bin.get15PartNumber()) == true)
             {
-                yam = 'P';
+                pictureFlag = 'P';
             }
             else
             {
-                yam = ' ';
+                pictureFlag = ' ';
             }
-            multiList1.Add(i.ToString().PadLeft(4) + ' ' + bin.getPartNumber() + ' ' + bin.getBin() + bin.get5QtyString() + bin.get5MinString() + bin.get5MaxString() + bin.get5OrderQtyString() + ' ' + bin.getPO() + ' ' + bin.getOrderDate() + bin.get8AvgCostString() + ' ' + yam);
+            multiList1.Add(i.ToString().PadLeft(4) + ' ' + bin.getPartNumber() + ' ' + bin.getBin() + bin.get5QtyString() + bin.get5MinString() + bin.get5MaxString() + bin.get5OrderQtyString() + ' ' + bin.getPO() + ' ' + bin.getOrderDate() + bin.get8AvgCostString() + ' ' + pictureFlag);
         }
 
         theProgressBar.Dispose();
@@ -871,7 +871,7 @@ public class YAM
 
     public virtual void F9()
     {
-        YAM_Setup mySetup = new YAM_Setup(myYAM_Files);
+        new YAM_Setup(myYAM_Files);
     }
 
     public virtual ArrayList POLowStockReport()
@@ -1104,8 +1104,8 @@ public class YAM
                     rCost = myYAM_Part.getCostPrice();
                     if (inPartNumber.Trim().Equals(bin.getPartNumber().Trim()))
                     {
-                        YAM_PO_BackOrder bom = new YAM_PO_BackOrder(this, current_PO_FileName, bin.getPO(), inPartNumber, myYAM_Part.getDescription(), bin.getBin(), bin.OrderQtyString, backOrder.ToString());
-                        if (bom.ShowDialog() == DialogResult.OK)
+                        YAM_PO_BackOrder myYAM_PO_BackOrder = new YAM_PO_BackOrder(this, current_PO_FileName, bin.getPO(), inPartNumber, myYAM_Part.getDescription(), bin.getBin(), bin.OrderQtyString, backOrder.ToString());
+                        if (myYAM_PO_BackOrder.ShowDialog() == DialogResult.OK)
                         {
                             if (newOrderQty < 0)
                             {
@@ -2706,7 +2706,6 @@ public class YAM
     {
         Boolean retVal = false;
         Boolean bad = false;
-        bad = false;
         int dashCount = 0;
         int d1, d2;
         int[] dashPosition = new int[4];
@@ -2884,7 +2883,6 @@ public class YAM
         theProgressBar.Maximum = 100;
         theProgressBar.Show();
 
-        YAM_After myAfter = new YAM_After();
         YAM_After.NumRecords();
         for (int i = 0; i < YAM_Part.NumRecords(); i++)
         {
