@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.IO;
 
 //
-// YAM_GUI_event.cs
+// YAM_GUI.Reports.cs
 //
 
 public partial class YAM_GUI : Form
