@@ -271,7 +271,6 @@ public partial class YAM_GUI : Form
                 Console.Out.WriteLine("WinIOException creating YAM_out.txt");
             }
 
-            Process windowprocess = Process.GetCurrentProcess();
             try
             {
                 Process.Start("notepad.exe", YAM_Files.Directory + "YAM_out.txt");
@@ -290,7 +289,6 @@ public partial class YAM_GUI : Form
         /// <param name="e">The type of event.  Not used.</param>
         private void menuItemFileExportPickList_click(Object source, EventArgs e)
         {
-            Process windowprocess = Process.GetCurrentProcess();
             try
             {
                 Process.Start("notepad.exe", YAM_Files.Directory + "YAM_PICK.TXT");
@@ -721,7 +719,6 @@ public partial class YAM_GUI : Form
         /// <param name="e">The event.  It is not needed for this handler</param>
         private void menuItemHelpHugWeb_click(Object source, EventArgs e)
         {
-            Process windowprocess = Process.GetCurrentProcess();
             try
             {
                 Process.Start("http://www.parts-software.example");
@@ -741,7 +738,6 @@ public partial class YAM_GUI : Form
         /// <param name="e">The event.  It is not needed for this handler</param>
         private void menuItemHelpSeldelin_click(Object source, EventArgs e)
         {
-            Process windowprocess = Process.GetCurrentProcess();
             try
             {
                 Process.Start("http://www.parts-lookup.example");
@@ -760,7 +756,6 @@ public partial class YAM_GUI : Form
         /// <param name="e">The event.  It is not needed for this handler</param>
         private void menuItemHelpUpdates_Click(object sender, EventArgs e)
         {
-            Process windowprocess = Process.GetCurrentProcess();
             try
             {
                 Process.Start("http://www.parts-lookup.example/yamwin");
