@@ -147,7 +147,7 @@ using System.Windows.Forms;
             this.menuItemHelpUser = new System.Windows.Forms.MenuItem();
             this.menuItemHelpDivider1 = new System.Windows.Forms.MenuItem();
             this.menuItemHelpIxvovoWeb = new System.Windows.Forms.MenuItem();
-            this.menuItemHelpSeldelin = new System.Windows.Forms.MenuItem();
+            this.menuItemHelpSupportWeb = new System.Windows.Forms.MenuItem();
             this.menuItemHelpUpdates = new System.Windows.Forms.MenuItem();
             this.menuItemHelpDivider2 = new System.Windows.Forms.MenuItem();
             this.menuItem1 = new System.Windows.Forms.MenuItem();
@@ -1179,7 +1179,7 @@ using System.Windows.Forms;
         this.menuItemHelpUser,
         this.menuItemHelpDivider1,
         this.menuItemHelpIxvovoWeb,
-        this.menuItemHelpSeldelin,
+        this.menuItemHelpSupportWeb,
         this.menuItemHelpUpdates,
         this.menuItemHelpDivider2,
         this.menuItem1,
@@ -1202,13 +1202,13 @@ using System.Windows.Forms;
             // 
             this.menuItemHelpIxvovoWeb.Index = 2;
             this.menuItemHelpIxvovoWeb.Text = "Ixvovo on the web (www.dealer-web.example)";
-            this.menuItemHelpIxvovoWeb.Click += new EventHandler(this.menuItemHelpHugWeb_click);
+            this.menuItemHelpIxvovoWeb.Click += new EventHandler(this.menuItemHelpIxvovoWeb_click);
             // 
-            // menuItemHelpSeldelin
+            // menuItemHelpSupportWeb
             // 
-            this.menuItemHelpSeldelin.Index = 3;
-            this.menuItemHelpSeldelin.Text = "Support web site (www.support-desk.example)";
-            this.menuItemHelpSeldelin.Click += new EventHandler(this.menuItemHelpSeldelin_click);
+            this.menuItemHelpSupportWeb.Index = 3;
+            this.menuItemHelpSupportWeb.Text = "Support web site (www.support-desk.example)";
+            this.menuItemHelpSupportWeb.Click += new EventHandler(this.menuItemHelpSupportWeb_click);
             // 
             // menuItemHelpUpdates
             // 

@@ -349,7 +349,7 @@ public partial class YAM_GUI : System.Windows.Forms.Form
    internal System.Windows.Forms.MenuItem UtilitiesPrefixes;
    internal System.Windows.Forms.MenuItem menuItemFileSetup;
    internal System.Windows.Forms.MenuItem menuItemFileEdit;
-   internal System.Windows.Forms.MenuItem menuItemHelpSeldelin;
+   internal System.Windows.Forms.MenuItem menuItemHelpSupportWeb;
    internal System.Windows.Forms.MenuItem menuItemPictures;
    internal System.Windows.Forms.MenuItem menuItemViewPictures;
    internal System.Windows.Forms.MenuItem menuItemViewCropPictureWindows;

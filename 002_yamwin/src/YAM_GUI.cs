@@ -717,7 +717,7 @@ public partial class YAM_GUI : Form
         /// <param name="source">The GUI object reporting the event. 
         ///     It is not needed for this handler</param>
         /// <param name="e">The event.  It is not needed for this handler</param>
-        private void menuItemHelpHugWeb_click(Object source, EventArgs e)
+        private void menuItemHelpIxvovoWeb_click(Object source, EventArgs e)
         {
             try
             {
@@ -736,7 +736,7 @@ public partial class YAM_GUI : Form
         /// <param name="source">The GUI object reporting the event. 
         ///     It is not needed for this handler</param>
         /// <param name="e">The event.  It is not needed for this handler</param>
-        private void menuItemHelpSeldelin_click(Object source, EventArgs e)
+        private void menuItemHelpSupportWeb_click(Object source, EventArgs e)
         {
             try
             {

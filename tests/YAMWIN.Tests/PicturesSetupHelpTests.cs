@@ -142,7 +142,7 @@ public class PicturesSetupHelpTests
                 Click(gui, "menuItemHelpUser");
                 for (int i = 0; i < 100 && !File.Exists(started); i++) Thread.Sleep(50);
                 // Mono here has no browser to hand a URL to: each web link ends in Process.Start(url), which throws
-                foreach (string item in new[] { "menuItemHelpIxvovoWeb", "menuItemHelpSeldelin", "menuItemHelpUpdates" })
+                foreach (string item in new[] { "menuItemHelpIxvovoWeb", "menuItemHelpSupportWeb", "menuItemHelpUpdates" })
                     Assert.Contains("at System.Diagnostics.Process.Start (System.String fileName)", Assert.Throws<Win32Exception>(() => Click(gui, item)).StackTrace);
                 Click(gui, "menuItem1");   // License Unlock
                 YAM_AboutGUI about = Application.OpenForms.OfType<YAM_AboutGUI>().Single();
