@@ -150,7 +150,7 @@ using System.Windows.Forms;
             this.menuItemHelpSupportWeb = new System.Windows.Forms.MenuItem();
             this.menuItemHelpUpdates = new System.Windows.Forms.MenuItem();
             this.menuItemHelpDivider2 = new System.Windows.Forms.MenuItem();
-            this.menuItem1 = new System.Windows.Forms.MenuItem();
+            this.menuItemHelpLicenseUnlock = new System.Windows.Forms.MenuItem();
             this.menuItemHelpAbout = new System.Windows.Forms.MenuItem();
             this.DataDisplayListbox = new System.Windows.Forms.ListBox();
             this.button1 = new System.Windows.Forms.Button();
@@ -1182,7 +1182,7 @@ using System.Windows.Forms;
         this.menuItemHelpSupportWeb,
         this.menuItemHelpUpdates,
         this.menuItemHelpDivider2,
-        this.menuItem1,
+        this.menuItemHelpLicenseUnlock,
         this.menuItemHelpAbout
             });
             this.menuItemHelp.Text = "Help";
@@ -1221,11 +1221,11 @@ using System.Windows.Forms;
             this.menuItemHelpDivider2.Index = 5;
             this.menuItemHelpDivider2.Text = "-";
             // 
-            // menuItem1
+            // menuItemHelpLicenseUnlock
             // 
-            this.menuItem1.Index = 6;
-            this.menuItem1.Text = "License Unlock";
-            this.menuItem1.Click += new EventHandler(this.menuItemHelpAbout_click);
+            this.menuItemHelpLicenseUnlock.Index = 6;
+            this.menuItemHelpLicenseUnlock.Text = "License Unlock";
+            this.menuItemHelpLicenseUnlock.Click += new EventHandler(this.menuItemHelpAbout_click);
             // 
             // menuItemHelpAbout
             // 

@@ -91,7 +91,7 @@ public partial class YAM_GUI : System.Windows.Forms.Form
 	private MenuItem menuItemImageValidate;
 	private MenuItem menuImportInfoFromExcel;
 	private MenuItem menuItemHelpUpdates;
-	private MenuItem menuItem1;
+	private MenuItem menuItemHelpLicenseUnlock;
    private string[] header = new string[8];   // this is only the size of the windows
 
    [DllImport("user32", EntryPoint = "MessageBeep")]

@@ -144,7 +144,7 @@ public class PicturesSetupHelpTests
                 // Mono here has no browser to hand a URL to: each web link ends in Process.Start(url), which throws
                 foreach (string item in new[] { "menuItemHelpIxvovoWeb", "menuItemHelpSupportWeb", "menuItemHelpUpdates" })
                     Assert.Contains("at System.Diagnostics.Process.Start (System.String fileName)", Assert.Throws<Win32Exception>(() => Click(gui, item)).StackTrace);
-                Click(gui, "menuItem1");   // License Unlock
+                Click(gui, "menuItemHelpLicenseUnlock");   // License Unlock
                 YAM_AboutGUI about = Application.OpenForms.OfType<YAM_AboutGUI>().Single();
                 string shown = YamData.Texts(about) + string.Join("\n", about.AboutListBox.Items.Cast<object>());
                 Assert.Contains("YAMAHA price file " + File.GetLastWriteTime(folder + "yamprice.txt").ToString("MM/dd/yyyy hh:mm:ss tt") + ",       8 parts.", shown);
