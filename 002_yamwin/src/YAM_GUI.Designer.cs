@@ -153,7 +153,7 @@ using System.Windows.Forms;
             this.menuItemHelpLicenseUnlock = new System.Windows.Forms.MenuItem();
             this.menuItemHelpAbout = new System.Windows.Forms.MenuItem();
             this.DataDisplayListbox = new System.Windows.Forms.ListBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.buttonLookup = new System.Windows.Forms.Button();
             this.ProgramName = new System.Windows.Forms.Label();
             this.buttonF1 = new System.Windows.Forms.Button();
             this.buttonF2 = new System.Windows.Forms.Button();
@@ -1246,16 +1246,16 @@ using System.Windows.Forms;
             this.DataDisplayListbox.SelectedIndexChanged += new EventHandler(this.DataDisplayListbox_selectedIndexChanged);
             this.DataDisplayListbox.DoubleClick += new EventHandler(this.DataDisplayListbox_doubleClick);
             // 
-            // button1
+            // buttonLookup
             // 
-            this.button1.FlatStyle = FlatStyle.System;
-            this.button1.Location = new Point(544, 80);
-            this.button1.Name = "button1";
-            this.button1.Size = new Size(0, 0);
-            this.button1.TabIndex = 5;
-            this.button1.TabStop = false;
-            this.button1.Text = "Ixvovo Button";
-            this.button1.Click += new EventHandler(this.myLookupMethod);
+            this.buttonLookup.FlatStyle = FlatStyle.System;
+            this.buttonLookup.Location = new Point(544, 80);
+            this.buttonLookup.Name = "buttonLookup";
+            this.buttonLookup.Size = new Size(0, 0);
+            this.buttonLookup.TabIndex = 5;
+            this.buttonLookup.TabStop = false;
+            this.buttonLookup.Text = "Ixvovo Button";
+            this.buttonLookup.Click += new EventHandler(this.myLookupMethod);
             // 
             // ProgramName
             // 
@@ -1424,7 +1424,7 @@ using System.Windows.Forms;
             // 
             // YAM_GUI
             // 
-            this.AcceptButton = (IButtonControl)this.button1;
+            this.AcceptButton = (IButtonControl)this.buttonLookup;
             this.AutoScaleMode = AutoScaleMode.None;
             this.CancelButton = (IButtonControl)this.buttonF3;
             this.ClientSize = new Size(604, 424);
@@ -1443,7 +1443,7 @@ using System.Windows.Forms;
             this.Controls.Add((Control)this.buttonF2);
             this.Controls.Add((Control)this.buttonF1);
             this.Controls.Add((Control)this.ProgramName);
-            this.Controls.Add((Control)this.button1);
+            this.Controls.Add((Control)this.buttonLookup);
             this.Controls.Add((Control)this.DataDisplayListbox);
             this.Controls.Add((Control)this.HeaderListbox);
             this.Controls.Add((Control)this.EnterPartnumberEdit);

@@ -293,7 +293,7 @@ public partial class YAM_GUI : System.Windows.Forms.Form
    internal System.Windows.Forms.MenuItem menuItemHelpAbout;
    internal System.Windows.Forms.MenuItem menuItemHelp;
    internal System.Windows.Forms.ListBox DataDisplayListbox;
-   internal System.Windows.Forms.Button button1;
+   internal System.Windows.Forms.Button buttonLookup;
    internal System.Windows.Forms.Label ProgramName;
    internal System.Windows.Forms.Button buttonF1;
    internal System.Windows.Forms.Button buttonF2;

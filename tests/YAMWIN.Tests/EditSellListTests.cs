@@ -55,7 +55,7 @@ public class EditSellListTests
         gui.Show();
         gui.menuItemViewPictures.Checked = false; // a shown picture window stays open (Xref_Picture.Dispose only hides it)
         gui.EnterPartnumberEdit.Text = part;
-        gui.button1.PerformClick();
+        gui.buttonLookup.PerformClick();
         return gui;
     }
 
@@ -221,7 +221,7 @@ public class EditSellListTests
                     Assert.True(edit.IsDisposed);
 
                     gui.EnterPartnumberEdit.Text = "90890-06756-00";
-                    gui.button1.PerformClick();
+                    gui.buttonLookup.PerformClick();
                     gui.buttonF1.PerformClick();
                     edit = EditWindow();
                     Answering(() => edit.buttonDelete.PerformClick(), Password("PASSWORD"), Click("Yes"), Click("OK"));
@@ -237,7 +237,7 @@ public class EditSellListTests
                     edit.buttonQuit.PerformClick();
 
                     gui.EnterPartnumberEdit.Text = "6H3-44352-00-00";
-                    gui.button1.PerformClick();
+                    gui.buttonLookup.PerformClick();
                     Answering(() => gui.buttonF5.PerformClick(), Password("NOPE"), Click("Cancel"));
                     Assert.Equal(5, Stock("6H3-44352-00-00").getQty());
                 }

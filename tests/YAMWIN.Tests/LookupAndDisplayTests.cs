@@ -21,7 +21,7 @@ public class LookupAndDisplayTests
     static string[] Type(YAM_GUI gui, string typed)
     {
         gui.EnterPartnumberEdit.Text = typed;
-        gui.button1.PerformClick();     // Enter: the form's AcceptButton
+        gui.buttonLookup.PerformClick();     // Enter: the form's AcceptButton
         return Shown(gui);
     }
 
@@ -235,7 +235,7 @@ public static class LookupLimitChild
             while (!YAM_Files.lookupExceeded())
             {
                 gui.EnterPartnumberEdit.Text = "69J-13440-04-00";
-                gui.button1.PerformClick();
+                gui.buttonLookup.PerformClick();
                 if (((string)gui.DataDisplayListbox.Items[0]).StartsWith("OB    69J-13440-04-00")) shown++;
             }
             Console.WriteLine(shown + " lookups shown");
@@ -254,7 +254,7 @@ public static class LookupLimitChild
             };
             close.Start();
             gui.EnterPartnumberEdit.Text = "6H3-44352-00-00";
-            gui.button1.PerformClick();
+            gui.buttonLookup.PerformClick();
             Console.WriteLine("box: [" + gui.EnterPartnumberEdit.Text + "] list kept: "
                 + ((string)gui.DataDisplayListbox.Items[0]).StartsWith("OB    69J-13440-04-00"));
             gui.buttonF3.PerformClick();

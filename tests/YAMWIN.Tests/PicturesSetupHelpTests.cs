@@ -213,14 +213,14 @@ public class PicturesSetupHelpTests
                 foreach (string part in new[] { "6E5-11193-00-00", "90430-08020-00" })
                 {
                     gui.EnterPartnumberEdit.Text = part;
-                    gui.button1.PerformClick();
+                    gui.buttonLookup.PerformClick();
                 }
                 Xref_Picture shown = Application.OpenForms.OfType<Xref_Picture>().Single(p => p.Visible);
                 Assert.Equal("YAM90430-08020-00", shown.Text);
                 Assert.Equal(40, shown.pictureBox1.Image.Width);
                 File.Delete(deflt);
                 gui.EnterPartnumberEdit.Text = "90430-08020-00";
-                gui.button1.PerformClick();
+                gui.buttonLookup.PerformClick();
                 Assert.DoesNotContain(Application.OpenForms.OfType<Xref_Picture>(), p => p.Visible);
             }
         }
