@@ -89,7 +89,7 @@ using System.Windows.Forms;
             this.UtilitiesAvg0To01 = new System.Windows.Forms.MenuItem();
             this.UtilitiesRotateYTD = new System.Windows.Forms.MenuItem();
             this.UtilitiesQTYTo0 = new System.Windows.Forms.MenuItem();
-            this.UtilitiesPrefixes = new System.Windows.Forms.MenuItem();
+            this.UtilitiesRotateYTDSpecial = new System.Windows.Forms.MenuItem();
             this.menuItemUtilitiesReverseSS = new System.Windows.Forms.MenuItem();
             this.menuItemStockUtilities = new System.Windows.Forms.MenuItem();
             this.menuItemStockCheckSort = new System.Windows.Forms.MenuItem();
@@ -745,7 +745,7 @@ using System.Windows.Forms;
         this.UtilitiesAvg0To01,
         this.UtilitiesRotateYTD,
         this.UtilitiesQTYTo0,
-        this.UtilitiesPrefixes,
+        this.UtilitiesRotateYTDSpecial,
         this.menuItemUtilitiesReverseSS
             });
             this.Utilities.Text = "4.  Utilities";
@@ -786,11 +786,11 @@ using System.Windows.Forms;
             this.UtilitiesQTYTo0.Text = "6.  Set all QTY fields back to 0";
             this.UtilitiesQTYTo0.Click += new EventHandler(this.UtilitiesQTYTo0_click);
             // 
-            // UtilitiesPrefixes
+            // UtilitiesRotateYTDSpecial
             // 
-            this.UtilitiesPrefixes.Index = 6;
-            this.UtilitiesPrefixes.Text = "7.  Rotate YTD, Y-1, etc. back combining YTD && Y-1";
-            this.UtilitiesPrefixes.Click += new EventHandler(this.UtilitiesRotateYTDSpecial_click);
+            this.UtilitiesRotateYTDSpecial.Index = 6;
+            this.UtilitiesRotateYTDSpecial.Text = "7.  Rotate YTD, Y-1, etc. back combining YTD && Y-1";
+            this.UtilitiesRotateYTDSpecial.Click += new EventHandler(this.UtilitiesRotateYTDSpecial_click);
             // 
             // menuItemUtilitiesReverseSS
             // 

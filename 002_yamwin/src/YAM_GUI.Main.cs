@@ -346,7 +346,7 @@ public partial class YAM_GUI : System.Windows.Forms.Form
    internal System.Windows.Forms.MenuItem UtilitiesAvg0To01;
    internal System.Windows.Forms.MenuItem UtilitiesRotateYTD;
    internal System.Windows.Forms.MenuItem UtilitiesQTYTo0;
-   internal System.Windows.Forms.MenuItem UtilitiesPrefixes;
+   internal System.Windows.Forms.MenuItem UtilitiesRotateYTDSpecial;
    internal System.Windows.Forms.MenuItem menuItemFileSetup;
    internal System.Windows.Forms.MenuItem menuItemFileEdit;
    internal System.Windows.Forms.MenuItem menuItemHelpSupportWeb;
