@@ -214,7 +214,7 @@ using System.Windows.Forms;
             this.HeaderListbox.ItemHeight = 14;
             this.HeaderListbox.Items.AddRange(new object[1]
             {
-        (object) "COD S XXX-XXXXX-XX-XX    DESCRIPTION......... C PACK    PRICE BIN...   QTY   YTD"
+        "COD S XXX-XXXXX-XX-XX    DESCRIPTION......... C PACK    PRICE BIN...   QTY   YTD"
             });
             this.HeaderListbox.Location = new Point(5, 121);
             this.HeaderListbox.Name = "HeaderListbox";
@@ -1424,31 +1424,31 @@ using System.Windows.Forms;
             // 
             // YAM_GUI
             // 
-            this.AcceptButton = (IButtonControl)this.buttonLookup;
+            this.AcceptButton = this.buttonLookup;
             this.AutoScaleMode = AutoScaleMode.None;
-            this.CancelButton = (IButtonControl)this.buttonF3;
+            this.CancelButton = this.buttonF3;
             this.ClientSize = new Size(604, 424);
-            this.Controls.Add((Control)this.labelStockFileCount);
-            this.Controls.Add((Control)this.labelPriceFileCount);
-            this.Controls.Add((Control)this.labelStockFileDate);
-            this.Controls.Add((Control)this.labelPriceFileDate);
-            this.Controls.Add((Control)this.buttonF10);
-            this.Controls.Add((Control)this.buttonF9);
-            this.Controls.Add((Control)this.buttonF8);
-            this.Controls.Add((Control)this.buttonF7);
-            this.Controls.Add((Control)this.buttonF6);
-            this.Controls.Add((Control)this.buttonF5);
-            this.Controls.Add((Control)this.buttonF4);
-            this.Controls.Add((Control)this.buttonF3);
-            this.Controls.Add((Control)this.buttonF2);
-            this.Controls.Add((Control)this.buttonF1);
-            this.Controls.Add((Control)this.ProgramName);
-            this.Controls.Add((Control)this.buttonLookup);
-            this.Controls.Add((Control)this.DataDisplayListbox);
-            this.Controls.Add((Control)this.HeaderListbox);
-            this.Controls.Add((Control)this.EnterPartnumberEdit);
-            this.Controls.Add((Control)this.EnterPartnumberLabel);
-            this.Controls.Add((Control)this.CompanyNameLabel);
+            this.Controls.Add(this.labelStockFileCount);
+            this.Controls.Add(this.labelPriceFileCount);
+            this.Controls.Add(this.labelStockFileDate);
+            this.Controls.Add(this.labelPriceFileDate);
+            this.Controls.Add(this.buttonF10);
+            this.Controls.Add(this.buttonF9);
+            this.Controls.Add(this.buttonF8);
+            this.Controls.Add(this.buttonF7);
+            this.Controls.Add(this.buttonF6);
+            this.Controls.Add(this.buttonF5);
+            this.Controls.Add(this.buttonF4);
+            this.Controls.Add(this.buttonF3);
+            this.Controls.Add(this.buttonF2);
+            this.Controls.Add(this.buttonF1);
+            this.Controls.Add(this.ProgramName);
+            this.Controls.Add(this.buttonLookup);
+            this.Controls.Add(this.DataDisplayListbox);
+            this.Controls.Add(this.HeaderListbox);
+            this.Controls.Add(this.EnterPartnumberEdit);
+            this.Controls.Add(this.EnterPartnumberLabel);
+            this.Controls.Add(this.CompanyNameLabel);
             this.Icon = (Icon)resources.GetObject("$this.Icon");
             this.Menu = this.mainMenu;
             this.Name = "YAM_GUI";
