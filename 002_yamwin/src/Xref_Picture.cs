@@ -42,20 +42,20 @@ public class Xref_Picture : System.Windows.Forms.Form
 
     instanceString = instanceNumber.ToString();
     myRegStr = inRegStr;
-  RegistryKey HiWinRegKey = Registry.CurrentUser.OpenSubKey(myRegStr,true);
+  RegistryKey RegKey = Registry.CurrentUser.OpenSubKey(myRegStr,true);
   try{
-    RegLocationX = int.Parse(Convert.ToString(HiWinRegKey.GetValue(myRegLocationXStr+instanceString)));
-    RegLocationY = int.Parse(Convert.ToString(HiWinRegKey.GetValue(myRegLocationYStr+instanceString)));
-    RegSizeX = int.Parse(Convert.ToString(HiWinRegKey.GetValue(myRegSizeXStr+instanceString)));
-    RegSizeY = int.Parse(Convert.ToString(HiWinRegKey.GetValue(myRegSizeYStr+instanceString)));
+    RegLocationX = int.Parse(Convert.ToString(RegKey.GetValue(myRegLocationXStr+instanceString)));
+    RegLocationY = int.Parse(Convert.ToString(RegKey.GetValue(myRegLocationYStr+instanceString)));
+    RegSizeX = int.Parse(Convert.ToString(RegKey.GetValue(myRegSizeXStr+instanceString)));
+    RegSizeY = int.Parse(Convert.ToString(RegKey.GetValue(myRegSizeYStr+instanceString)));
   }catch(FormatException){
     Console.Out.WriteLine("NumberFormatException reading Registry");
-    HiWinRegKey.SetValue(myRegLocationXStr+instanceString, Convert.ToString(RegLocationX));
-    HiWinRegKey.SetValue(myRegLocationYStr+instanceString, Convert.ToString(RegLocationY));
-    HiWinRegKey.SetValue(myRegSizeXStr+instanceString, Convert.ToString(RegSizeX));
-    HiWinRegKey.SetValue(myRegSizeYStr+instanceString, Convert.ToString(RegSizeY));
+    RegKey.SetValue(myRegLocationXStr+instanceString, Convert.ToString(RegLocationX));
+    RegKey.SetValue(myRegLocationYStr+instanceString, Convert.ToString(RegLocationY));
+    RegKey.SetValue(myRegSizeXStr+instanceString, Convert.ToString(RegSizeX));
+    RegKey.SetValue(myRegSizeYStr+instanceString, Convert.ToString(RegSizeY));
   }
-  HiWinRegKey.Close();
+  RegKey.Close();
   }
  
   //*********************SET IMAGE*************************
@@ -148,17 +148,17 @@ public class Xref_Picture : System.Windows.Forms.Form
   private void Xref_Picture_resize(object source, System.EventArgs e)
   {
     if(rememberChanges){
-      RegistryKey HiWinRegKey = Registry.CurrentUser.OpenSubKey(myRegStr,true);
+      RegistryKey RegKey = Registry.CurrentUser.OpenSubKey(myRegStr,true);
       //only save to registry if not minimized or maximized
       if(!(WindowState==FormWindowState.Maximized) & !(WindowState==FormWindowState.Minimized)){
         RegSizeX = DesktopBounds.Width;
         RegSizeY = DesktopBounds.Height;
         if(RegSizeX>RegMinSizeX & RegSizeY>RegMinSizeY){
-          HiWinRegKey.SetValue(myRegSizeXStr+instanceString, Convert.ToString(RegSizeX));
-          HiWinRegKey.SetValue(myRegSizeYStr+instanceString, Convert.ToString(RegSizeY));
+          RegKey.SetValue(myRegSizeXStr+instanceString, Convert.ToString(RegSizeX));
+          RegKey.SetValue(myRegSizeYStr+instanceString, Convert.ToString(RegSizeY));
         }
       }
-      HiWinRegKey.Close();
+      RegKey.Close();
     }
     Image_resize();
   }    //*************************** END OF RESIZE **********************
@@ -167,7 +167,7 @@ public class Xref_Picture : System.Windows.Forms.Form
   private void Xref_Picture_move(object source, System.EventArgs e)
   {
     if(rememberChanges){
-      RegistryKey HiWinRegKey = Registry.CurrentUser.OpenSubKey(myRegStr,true);
+      RegistryKey RegKey = Registry.CurrentUser.OpenSubKey(myRegStr,true);
       //only save to registry if not minimized or maximized
       if(!(WindowState==FormWindowState.Maximized) & !(WindowState==FormWindowState.Minimized)){
         RegSizeX = DesktopBounds.Width;
@@ -176,11 +176,11 @@ public class Xref_Picture : System.Windows.Forms.Form
         if(RegSizeX>RegMinSizeX & RegSizeY>RegMinSizeY){
           RegLocationX = DesktopLocation.X;
           RegLocationY = DesktopLocation.Y;
-          HiWinRegKey.SetValue(myRegLocationXStr+instanceString, Convert.ToString(RegLocationX));
-          HiWinRegKey.SetValue(myRegLocationYStr+instanceString, Convert.ToString(RegLocationY));
+          RegKey.SetValue(myRegLocationXStr+instanceString, Convert.ToString(RegLocationX));
+          RegKey.SetValue(myRegLocationYStr+instanceString, Convert.ToString(RegLocationY));
         }
       }
-      HiWinRegKey.Close();
+      RegKey.Close();
    }
   }    //*************************** END OF MOVE **********************
 
