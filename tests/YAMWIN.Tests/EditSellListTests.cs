@@ -3,7 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
-// G3 edit a part (F1, YAM_Edit), G4 sell / receive one (F5 / F6), G5 parts list (F7), and the rules under them.
+// Edit a part (F1, YAM_Edit), sell / receive one (F5 / F6), the parts list (F7), and the rules under them.
 // Every test that writes puts yamstock.txt and yamprice.txt back as they were.
 public class EditSellListTests
 {

@@ -7,7 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
-// G14: File > Export, the pick list (start, F2, export) and the pages of Print / Print Preview.
+// File > Export, the pick list (start, F2, export) and the pages of Print / Print Preview.
 public class ExportPickListPrintTests
 {
     string folder = YamData.Folder;

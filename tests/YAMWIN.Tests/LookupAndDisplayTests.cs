@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Microsoft.CSharp;
 using Xunit;
 
-// Jobs G2 (look up parts) and G13 (display options) of YAMWIN, on the data folder of YamData
+// Looking up parts and the display options of YAMWIN, on the data folder of YamData
 public class LookupAndDisplayTests
 {
     string folder = YamData.Folder;

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
 
-// G12 pictures, G15 setup, G16 help and about, driven through YAMWIN's own menus and forms
+// Pictures, setup, help and about, driven through YAMWIN's own menus and forms
 public class PicturesSetupHelpTests
 {
     string folder = YamData.Folder;

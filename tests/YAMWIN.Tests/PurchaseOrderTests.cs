@@ -5,7 +5,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
-// Reports > 1. Purchase Orders (job G6). Each test restores the shared stock file and the YCS setting,
+// Reports > 1. Purchase Orders. Each test restores the shared stock file and the YCS setting,
 // and deletes the PO and YCS files it made.
 public class PurchaseOrderTests : IDisposable
 {
