@@ -291,8 +291,8 @@ public partial class YAM_GUI : System.Windows.Forms.Form
 		//  Treatment at left and right edges of window
 		////////////////////////////////////////////////////////////
 		int btnDivWidth = btnTxtSpac*4;
-		// spaces between buttons; the "10" is a magic number related to 10 buttons
-		int btnDivSpace = (20 - btnDivWidth/10);
+		// spaces between buttons
+		int btnDivSpace = (20 - btnDivWidth/wndFooButts);
 
 		////////////////////////////////////////////////////////////
 		//  Set Location of Each Button
