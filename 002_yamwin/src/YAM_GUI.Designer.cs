@@ -89,7 +89,7 @@ using System.Windows.Forms;
             this.UtilitiesAvg0To01 = new System.Windows.Forms.MenuItem();
             this.UtilitiesRotateYTD = new System.Windows.Forms.MenuItem();
             this.UtilitiesQTYTo0 = new System.Windows.Forms.MenuItem();
-            this.UtilitiesPrefixes = new System.Windows.Forms.MenuItem();
+            this.UtilitiesRotateYTDSpecial = new System.Windows.Forms.MenuItem();
             this.menuItemUtilitiesReverseSS = new System.Windows.Forms.MenuItem();
             this.menuItemStockUtilities = new System.Windows.Forms.MenuItem();
             this.menuItemStockCheckSort = new System.Windows.Forms.MenuItem();
@@ -147,13 +147,13 @@ using System.Windows.Forms;
             this.menuItemHelpUser = new System.Windows.Forms.MenuItem();
             this.menuItemHelpDivider1 = new System.Windows.Forms.MenuItem();
             this.menuItemHelpIxvovoWeb = new System.Windows.Forms.MenuItem();
-            this.menuItemHelpSeldelin = new System.Windows.Forms.MenuItem();
+            this.menuItemHelpSupportWeb = new System.Windows.Forms.MenuItem();
             this.menuItemHelpUpdates = new System.Windows.Forms.MenuItem();
             this.menuItemHelpDivider2 = new System.Windows.Forms.MenuItem();
-            this.menuItem1 = new System.Windows.Forms.MenuItem();
+            this.menuItemHelpLicenseUnlock = new System.Windows.Forms.MenuItem();
             this.menuItemHelpAbout = new System.Windows.Forms.MenuItem();
             this.DataDisplayListbox = new System.Windows.Forms.ListBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.buttonLookup = new System.Windows.Forms.Button();
             this.ProgramName = new System.Windows.Forms.Label();
             this.buttonF1 = new System.Windows.Forms.Button();
             this.buttonF2 = new System.Windows.Forms.Button();
@@ -214,7 +214,7 @@ using System.Windows.Forms;
             this.HeaderListbox.ItemHeight = 14;
             this.HeaderListbox.Items.AddRange(new object[1]
             {
-        (object) "COD S XXX-XXXXX-XX-XX    DESCRIPTION......... C PACK    PRICE BIN...   QTY   YTD"
+        "COD S XXX-XXXXX-XX-XX    DESCRIPTION......... C PACK    PRICE BIN...   QTY   YTD"
             });
             this.HeaderListbox.Location = new Point(5, 121);
             this.HeaderListbox.Name = "HeaderListbox";
@@ -745,7 +745,7 @@ using System.Windows.Forms;
         this.UtilitiesAvg0To01,
         this.UtilitiesRotateYTD,
         this.UtilitiesQTYTo0,
-        this.UtilitiesPrefixes,
+        this.UtilitiesRotateYTDSpecial,
         this.menuItemUtilitiesReverseSS
             });
             this.Utilities.Text = "4.  Utilities";
@@ -786,11 +786,11 @@ using System.Windows.Forms;
             this.UtilitiesQTYTo0.Text = "6.  Set all QTY fields back to 0";
             this.UtilitiesQTYTo0.Click += new EventHandler(this.UtilitiesQTYTo0_click);
             // 
-            // UtilitiesPrefixes
+            // UtilitiesRotateYTDSpecial
             // 
-            this.UtilitiesPrefixes.Index = 6;
-            this.UtilitiesPrefixes.Text = "7.  Rotate YTD, Y-1, etc. back combining YTD && Y-1";
-            this.UtilitiesPrefixes.Click += new EventHandler(this.UtilitiesRotateYTDSpecial_click);
+            this.UtilitiesRotateYTDSpecial.Index = 6;
+            this.UtilitiesRotateYTDSpecial.Text = "7.  Rotate YTD, Y-1, etc. back combining YTD && Y-1";
+            this.UtilitiesRotateYTDSpecial.Click += new EventHandler(this.UtilitiesRotateYTDSpecial_click);
             // 
             // menuItemUtilitiesReverseSS
             // 
@@ -1179,10 +1179,10 @@ using System.Windows.Forms;
         this.menuItemHelpUser,
         this.menuItemHelpDivider1,
         this.menuItemHelpIxvovoWeb,
-        this.menuItemHelpSeldelin,
+        this.menuItemHelpSupportWeb,
         this.menuItemHelpUpdates,
         this.menuItemHelpDivider2,
-        this.menuItem1,
+        this.menuItemHelpLicenseUnlock,
         this.menuItemHelpAbout
             });
             this.menuItemHelp.Text = "Help";
@@ -1202,13 +1202,13 @@ using System.Windows.Forms;
             // 
             this.menuItemHelpIxvovoWeb.Index = 2;
             this.menuItemHelpIxvovoWeb.Text = "Ixvovo on the web (www.dealer-web.example)";
-            this.menuItemHelpIxvovoWeb.Click += new EventHandler(this.menuItemHelpHugWeb_click);
+            this.menuItemHelpIxvovoWeb.Click += new EventHandler(this.menuItemHelpIxvovoWeb_click);
             // 
-            // menuItemHelpSeldelin
+            // menuItemHelpSupportWeb
             // 
-            this.menuItemHelpSeldelin.Index = 3;
-            this.menuItemHelpSeldelin.Text = "Support web site (www.support-desk.example)";
-            this.menuItemHelpSeldelin.Click += new EventHandler(this.menuItemHelpSeldelin_click);
+            this.menuItemHelpSupportWeb.Index = 3;
+            this.menuItemHelpSupportWeb.Text = "Support web site (www.support-desk.example)";
+            this.menuItemHelpSupportWeb.Click += new EventHandler(this.menuItemHelpSupportWeb_click);
             // 
             // menuItemHelpUpdates
             // 
@@ -1221,11 +1221,11 @@ using System.Windows.Forms;
             this.menuItemHelpDivider2.Index = 5;
             this.menuItemHelpDivider2.Text = "-";
             // 
-            // menuItem1
+            // menuItemHelpLicenseUnlock
             // 
-            this.menuItem1.Index = 6;
-            this.menuItem1.Text = "License Unlock";
-            this.menuItem1.Click += new EventHandler(this.menuItemHelpAbout_click);
+            this.menuItemHelpLicenseUnlock.Index = 6;
+            this.menuItemHelpLicenseUnlock.Text = "License Unlock";
+            this.menuItemHelpLicenseUnlock.Click += new EventHandler(this.menuItemHelpAbout_click);
             // 
             // menuItemHelpAbout
             // 
@@ -1246,16 +1246,16 @@ using System.Windows.Forms;
             this.DataDisplayListbox.SelectedIndexChanged += new EventHandler(this.DataDisplayListbox_selectedIndexChanged);
             this.DataDisplayListbox.DoubleClick += new EventHandler(this.DataDisplayListbox_doubleClick);
             // 
-            // button1
+            // buttonLookup
             // 
-            this.button1.FlatStyle = FlatStyle.System;
-            this.button1.Location = new Point(544, 80);
-            this.button1.Name = "button1";
-            this.button1.Size = new Size(0, 0);
-            this.button1.TabIndex = 5;
-            this.button1.TabStop = false;
-            this.button1.Text = "Ixvovo Button";
-            this.button1.Click += new EventHandler(this.myLookupMethod);
+            this.buttonLookup.FlatStyle = FlatStyle.System;
+            this.buttonLookup.Location = new Point(544, 80);
+            this.buttonLookup.Name = "buttonLookup";
+            this.buttonLookup.Size = new Size(0, 0);
+            this.buttonLookup.TabIndex = 5;
+            this.buttonLookup.TabStop = false;
+            this.buttonLookup.Text = "Ixvovo Button";
+            this.buttonLookup.Click += new EventHandler(this.myLookupMethod);
             // 
             // ProgramName
             // 
@@ -1424,31 +1424,31 @@ using System.Windows.Forms;
             // 
             // YAM_GUI
             // 
-            this.AcceptButton = (IButtonControl)this.button1;
+            this.AcceptButton = this.buttonLookup;
             this.AutoScaleMode = AutoScaleMode.None;
-            this.CancelButton = (IButtonControl)this.buttonF3;
+            this.CancelButton = this.buttonF3;
             this.ClientSize = new Size(604, 424);
-            this.Controls.Add((Control)this.labelStockFileCount);
-            this.Controls.Add((Control)this.labelPriceFileCount);
-            this.Controls.Add((Control)this.labelStockFileDate);
-            this.Controls.Add((Control)this.labelPriceFileDate);
-            this.Controls.Add((Control)this.buttonF10);
-            this.Controls.Add((Control)this.buttonF9);
-            this.Controls.Add((Control)this.buttonF8);
-            this.Controls.Add((Control)this.buttonF7);
-            this.Controls.Add((Control)this.buttonF6);
-            this.Controls.Add((Control)this.buttonF5);
-            this.Controls.Add((Control)this.buttonF4);
-            this.Controls.Add((Control)this.buttonF3);
-            this.Controls.Add((Control)this.buttonF2);
-            this.Controls.Add((Control)this.buttonF1);
-            this.Controls.Add((Control)this.ProgramName);
-            this.Controls.Add((Control)this.button1);
-            this.Controls.Add((Control)this.DataDisplayListbox);
-            this.Controls.Add((Control)this.HeaderListbox);
-            this.Controls.Add((Control)this.EnterPartnumberEdit);
-            this.Controls.Add((Control)this.EnterPartnumberLabel);
-            this.Controls.Add((Control)this.CompanyNameLabel);
+            this.Controls.Add(this.labelStockFileCount);
+            this.Controls.Add(this.labelPriceFileCount);
+            this.Controls.Add(this.labelStockFileDate);
+            this.Controls.Add(this.labelPriceFileDate);
+            this.Controls.Add(this.buttonF10);
+            this.Controls.Add(this.buttonF9);
+            this.Controls.Add(this.buttonF8);
+            this.Controls.Add(this.buttonF7);
+            this.Controls.Add(this.buttonF6);
+            this.Controls.Add(this.buttonF5);
+            this.Controls.Add(this.buttonF4);
+            this.Controls.Add(this.buttonF3);
+            this.Controls.Add(this.buttonF2);
+            this.Controls.Add(this.buttonF1);
+            this.Controls.Add(this.ProgramName);
+            this.Controls.Add(this.buttonLookup);
+            this.Controls.Add(this.DataDisplayListbox);
+            this.Controls.Add(this.HeaderListbox);
+            this.Controls.Add(this.EnterPartnumberEdit);
+            this.Controls.Add(this.EnterPartnumberLabel);
+            this.Controls.Add(this.CompanyNameLabel);
             this.Icon = (Icon)resources.GetObject("$this.Icon");
             this.Menu = this.mainMenu;
             this.Name = "YAM_GUI";

@@ -142,9 +142,9 @@ public class PicturesSetupHelpTests
                 Click(gui, "menuItemHelpUser");
                 for (int i = 0; i < 100 && !File.Exists(started); i++) Thread.Sleep(50);
                 // Mono here has no browser to hand a URL to: each web link ends in Process.Start(url), which throws
-                foreach (string item in new[] { "menuItemHelpIxvovoWeb", "menuItemHelpSeldelin", "menuItemHelpUpdates" })
+                foreach (string item in new[] { "menuItemHelpIxvovoWeb", "menuItemHelpSupportWeb", "menuItemHelpUpdates" })
                     Assert.Contains("at System.Diagnostics.Process.Start (System.String fileName)", Assert.Throws<Win32Exception>(() => Click(gui, item)).StackTrace);
-                Click(gui, "menuItem1");   // License Unlock
+                Click(gui, "menuItemHelpLicenseUnlock");   // License Unlock
                 YAM_AboutGUI about = Application.OpenForms.OfType<YAM_AboutGUI>().Single();
                 string shown = YamData.Texts(about) + string.Join("\n", about.AboutListBox.Items.Cast<object>());
                 Assert.Contains("YAMAHA price file " + File.GetLastWriteTime(folder + "yamprice.txt").ToString("MM/dd/yyyy hh:mm:ss tt") + ",       8 parts.", shown);
@@ -213,14 +213,14 @@ public class PicturesSetupHelpTests
                 foreach (string part in new[] { "6E5-11193-00-00", "90430-08020-00" })
                 {
                     gui.EnterPartnumberEdit.Text = part;
-                    gui.button1.PerformClick();
+                    gui.buttonLookup.PerformClick();
                 }
                 Xref_Picture shown = Application.OpenForms.OfType<Xref_Picture>().Single(p => p.Visible);
                 Assert.Equal("YAM90430-08020-00", shown.Text);
                 Assert.Equal(40, shown.pictureBox1.Image.Width);
                 File.Delete(deflt);
                 gui.EnterPartnumberEdit.Text = "90430-08020-00";
-                gui.button1.PerformClick();
+                gui.buttonLookup.PerformClick();
                 Assert.DoesNotContain(Application.OpenForms.OfType<Xref_Picture>(), p => p.Visible);
             }
         }

@@ -91,7 +91,7 @@ public partial class YAM_GUI : System.Windows.Forms.Form
 	private MenuItem menuItemImageValidate;
 	private MenuItem menuImportInfoFromExcel;
 	private MenuItem menuItemHelpUpdates;
-	private MenuItem menuItem1;
+	private MenuItem menuItemHelpLicenseUnlock;
    private string[] header = new string[8];   // this is only the size of the windows
 
    [DllImport("user32", EntryPoint = "MessageBeep")]
@@ -293,7 +293,7 @@ public partial class YAM_GUI : System.Windows.Forms.Form
    internal System.Windows.Forms.MenuItem menuItemHelpAbout;
    internal System.Windows.Forms.MenuItem menuItemHelp;
    internal System.Windows.Forms.ListBox DataDisplayListbox;
-   internal System.Windows.Forms.Button button1;
+   internal System.Windows.Forms.Button buttonLookup;
    internal System.Windows.Forms.Label ProgramName;
    internal System.Windows.Forms.Button buttonF1;
    internal System.Windows.Forms.Button buttonF2;
@@ -346,10 +346,10 @@ public partial class YAM_GUI : System.Windows.Forms.Form
    internal System.Windows.Forms.MenuItem UtilitiesAvg0To01;
    internal System.Windows.Forms.MenuItem UtilitiesRotateYTD;
    internal System.Windows.Forms.MenuItem UtilitiesQTYTo0;
-   internal System.Windows.Forms.MenuItem UtilitiesPrefixes;
+   internal System.Windows.Forms.MenuItem UtilitiesRotateYTDSpecial;
    internal System.Windows.Forms.MenuItem menuItemFileSetup;
    internal System.Windows.Forms.MenuItem menuItemFileEdit;
-   internal System.Windows.Forms.MenuItem menuItemHelpSeldelin;
+   internal System.Windows.Forms.MenuItem menuItemHelpSupportWeb;
    internal System.Windows.Forms.MenuItem menuItemPictures;
    internal System.Windows.Forms.MenuItem menuItemViewPictures;
    internal System.Windows.Forms.MenuItem menuItemViewCropPictureWindows;
