@@ -101,7 +101,6 @@ internal class Dalrelia
 			BRP_Bin_subset.closeFile();
 			if (fileSize < fileSizeLimit)
 			{
-				System.Diagnostics.Process.GetCurrentProcess();
 				try
 				{
 					string path_BRPWIN_EXE = @"c:\ixvovo\BRPWIN.EXE ";
@@ -119,7 +118,6 @@ internal class Dalrelia
 			YAM_Bin_subset.closeFile();
 			if (fileSize < fileSizeLimit)
 			{
-				System.Diagnostics.Process.GetCurrentProcess();
 				try
 				{
 					string path_YAMWIN_EXE = @"c:\ixvovo\YAMWIN.EXE ";
@@ -137,7 +135,6 @@ internal class Dalrelia
 			SEA_Bin_subset.closeFile();
 			if (fileSize < fileSizeLimit)
 			{
-				System.Diagnostics.Process.GetCurrentProcess();
 				try
 				{
 					string path_SEAWIN_EXE = @"c:\ixvovo\SEAWIN.EXE ";
@@ -155,7 +152,6 @@ internal class Dalrelia
 			MER_Bin_subset.closeFile();
 			if (fileSize < fileSizeLimit)
 			{
-				System.Diagnostics.Process.GetCurrentProcess();
 				try
 				{
 					prevPartNumber = prevPartNumber.Trim().Replace(" ", "");
@@ -176,7 +172,6 @@ internal class Dalrelia
 			SUZ_Bin_subset.closeFile();
 			if (fileSize < fileSizeLimit)
 			{
-				System.Diagnostics.Process.GetCurrentProcess();
 				try
 				{
 					string path_SUZWIN_EXE = @"c:\ixvovo\SUZWIN.EXE ";
@@ -194,7 +189,6 @@ internal class Dalrelia
 			HON_Bin_subset.closeFile();
 			if (fileSize < fileSizeLimit)
 			{
-				System.Diagnostics.Process.GetCurrentProcess();
 				try
 				{
 					string path_HONWIN_EXE = @"c:\ixvovo\HONWIN.EXE ";
@@ -212,7 +206,6 @@ internal class Dalrelia
 			VO9_Bin_subset.closeFile();
 			if (fileSize < fileSizeLimit)
 			{
-				System.Diagnostics.Process.GetCurrentProcess();
 				try
 				{
 					string path_VO9WIN_EXE = @"c:\ixvovo\VO9WIN.EXE ";
